@@ -243,7 +243,7 @@ namespace IxsaNor
 				{
 					sendFlag = 0;
 
-					EndPoint remote = new IPEndPoint(IPAddress.Broadcast, SEND_PORT);
+					EndPoint remote = new IPEndPoint(MyTool.DeviceAddress, SEND_PORT);
 					udpSocket.SendTo(sendBuffer, sendCount, SocketFlags.None, remote);
 				}
 			}
