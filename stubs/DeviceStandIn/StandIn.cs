@@ -37,6 +37,7 @@ namespace DeviceStandIn
 			s.Devices.Add(new Device(7, 0x11, "ADIO-TCP"));
 			s.Devices.Add(new Device(8, 0x21, "PN-H750"));
 			s.Devices.Add(new Device(8, 0x22, "PN-H750"));
+			s.Devices.Add(new PlcDevice(0x31));
 			s.udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, Port));
 			Thread t = new Thread(s.Run) { IsBackground = true };
 			t.Start();
