@@ -305,7 +305,7 @@ namespace IxsaNor
 				if (sendFlag == 1)
 				{
 					sendFlag = 0;
-					EndPoint ep = new IPEndPoint(IPAddress.Broadcast, PN_ECAT_MODBUS_4.SEND_PORT);
+					EndPoint ep = new IPEndPoint(MyTool.DeviceAddress, PN_ECAT_MODBUS_4.SEND_PORT);
 					udpSocket.SendTo(sendBuffer, sendCount, SocketFlags.None, ep);
 				}
 			}

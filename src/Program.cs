@@ -17,6 +17,9 @@ namespace IxsaNor
 			Form form;
 			switch (name)
 			{
+				case "PN_ECAT_MODBUS_4":
+					form = new PN_ECAT_MODBUS_4();
+					break;
 				default:
 					form = new FwUpdateTool();
 					break;
