@@ -223,7 +223,7 @@ namespace IxsaNor
 			this.label69.Location = new System.Drawing.Point(520, 20);
 			this.label69.Name = "label69";
 			this.label69.Text = "固件版本";
-			this.listBox_Device.Font = new System.Drawing.Font("Monospace", 9F);
+			this.listBox_Device.Font = new System.Drawing.Font("宋体", 9F);
 			this.listBox_Device.Location = new System.Drawing.Point(6, 40);
 			this.listBox_Device.Name = "listBox_Device";
 			this.listBox_Device.Size = new System.Drawing.Size(588, 150);
