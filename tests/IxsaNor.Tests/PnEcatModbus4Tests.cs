@@ -28,9 +28,7 @@ namespace IxsaNor.Tests
 
 		void SearchAndSelect()
 		{
-			// Ui.ChooseAdapter passes through index -1, which this form's handler cannot parse; a user
-			// picks the first adapter after the placeholder.
-			Ui.Run(() => Get<ComboBox>("comboBox_NetCard").SelectedIndex = 1);
+			Ui.ChooseAdapter(form);
 			Ui.Call(form, "Button_Search_NetClick");
 			Ui.Run(() => Get<ListBox>("listBox_Device").SelectedIndex = 0);
 		}

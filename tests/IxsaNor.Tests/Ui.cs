@@ -113,7 +113,8 @@ namespace IxsaNor.Tests
 				for (int i = 0; i < cb.Items.Count; i++)
 					if (IPAddress.TryParse(cb.Items[i].ToString().Split('(')[0], out ip))
 					{
-						cb.SelectedIndex = -1;
+						if (cb.SelectedIndex == i)
+							cb.SelectedIndex = -1;
 						cb.SelectedIndex = i;
 						return;
 					}
