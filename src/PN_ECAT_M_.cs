@@ -775,7 +775,7 @@ namespace IxsaNor
                 if (sendFlag == 1)
                 {
                     sendFlag = 0;
-                    EndPoint iep = new IPEndPoint(IPAddress.Broadcast, SEND_PORT);
+                    EndPoint iep = new IPEndPoint(MyTool.DeviceAddress, SEND_PORT);
                     udpSocket.SendTo(sendBuffer, sendCount, SocketFlags.None, iep);
                 }
             }

@@ -17,6 +17,9 @@ namespace IxsaNor
 			Form form;
 			switch (name)
 			{
+				case "PN_ECAT_M_":
+					form = new PN_ECAT_M_();
+					break;
 				default:
 					form = new FwUpdateTool();
 					break;
