@@ -1,0 +1,254 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using DeviceStandIn;
+using Xunit;
+
+namespace IxsaNor.Tests
+{
+	public class PnEcatMTests : IDisposable
+	{
+		const string Dio = "QM-DIO16 8DI/8DO", Coupler = "QM-MC4 Modular coupler";
+
+		// the form reads ./XML/*.xml; the build copies XML/ beside the test assembly
+		static PnEcatMTests()
+		{
+			Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+		}
+
+		readonly PN_ECAT_M_ form = Ui.Open<PN_ECAT_M_>();
+		readonly TreeView slaves;
+		readonly EcatGateway gateway = Ui.Device.Devices.OfType<EcatGateway>().First();
+
+		public PnEcatMTests()
+		{
+			slaves = Ui.Get<TreeView>(form, "treeView_Slave");
+		}
+
+		public void Dispose()
+		{
+			Ui.Release(form);
+		}
+
+		object Invoke(string method, params object[] args)
+		{
+			return Ui.Run(() => typeof(PN_ECAT_M_).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args));
+		}
+
+		ECAT_ESI_Device AddSlave(string name)
+		{
+			Ui.Run(() => Ui.Get<TreeView>(form, "treeView_ESI").SelectedNode = Ui.Get<TreeView>(form, "treeView_ESI").Nodes[0].Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).First(n => n.Text == name));
+			Ui.Call(form, "ToolStripMenuItem_AddSlaveClick");
+			return Slave(slaves.Nodes.Count - 1);
+		}
+
+		ECAT_ESI_Device Slave(int i)
+		{
+			return Ui.Run(() => (ECAT_ESI_Device)slaves.Nodes[i].Tag);
+		}
+
+		/// <summary>A left click on slave i (TreeView_SlaveMouseUp).</summary>
+		void ClickSlave(int i)
+		{
+			var b = Ui.Run(() => slaves.Nodes[i].Bounds);
+			Invoke("TreeView_SlaveMouseUp", slaves, new MouseEventArgs(MouseButtons.Left, 1, b.X + 2, b.Y + b.Height / 2, 0));
+		}
+
+		T Pdo<T>(string kind, ECAT_ESI_PDO pdo) where T : Control
+		{
+			string name = kind + pdo.name.Replace(" ", "_").Replace("[", "_").Replace("]", "_") + "_" + pdo.index.ToString("X4");
+			return Ui.Run(() => (T)Ui.Get<Panel>(form, "panel_Pdo").Controls[name]);
+		}
+
+		void Tick(ECAT_ESI_PDO pdo, bool on)
+		{
+			Ui.Run(() => Pdo<CheckBox>("checkBox_Pdo_", pdo).Checked = on);
+		}
+
+		string[] Column(string grid, int col)
+		{
+			return Ui.Run(() => Ui.Get<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[col].Value).ToArray());
+		}
+
+		void SearchAndSelect()
+		{
+			// as Ui.ChooseAdapter, without its SelectedIndex = -1 step (this handler parses the empty text)
+			Ui.Run(() =>
+			{
+				ComboBox cb = Ui.Get<ComboBox>(form, "comboBox_NetCard");
+				cb.SelectedIndex = Enumerable.Range(0, cb.Items.Count).First(i => IPAddress.TryParse(cb.Items[i].ToString().Split('(')[0], out _));
+			});
+			Ui.Call(form, "Button_SearchGwClick");
+			Ui.Run(() => Ui.Get<ListBox>(form, "listBox_Device").SelectedIndex = 0);
+		}
+
+		[Fact]
+		public void EsiLibraryLoadsAtStart()
+		{
+			TreeNode vendor = Ui.Run(() => Ui.Get<TreeView>(form, "treeView_ESI").Nodes[0]);
+			Assert.Equal("Quillmark Controls", vendor.Text);
+			Assert.Equal(new[] { "DigitalIO/" + Dio, "Coupler/" + Coupler }, Ui.Run(() => vendor.Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>().Select(d => g.Text + "/" + d.Text)).ToArray()));
+		}
+
+		[Fact]
+		public void AddAndDeleteSlaves()
+		{
+			AddSlave(Dio);
+			AddSlave(Coupler);
+			Assert.Equal(new[] { "01: " + Dio, "02: " + Coupler }, Ui.Run(() => slaves.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()));
+			Ui.Run(() => slaves.SelectedNode = slaves.Nodes[0]);
+			Ui.Call(form, "ToolStripMenuItem_DeleteSlaveClick");
+			Assert.Equal(new[] { "01: " + Coupler }, Ui.Run(() => slaves.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()));
+		}
+
+		[Fact]
+		public void SelectSlaveShowsItsDataAndDcMode()
+		{
+			ECAT_ESI_Device dio = AddSlave(Dio);
+			AddSlave(Coupler);
+			ClickSlave(0);
+			Assert.Equal("16#00010010", Ui.Run(() => Ui.Get<TextBox>(form, "textBox_ProductCode").Text));
+			Assert.NotNull(Pdo<CheckBox>("checkBox_Pdo_", dio.pdoList[2]));
+			Assert.Equal(5, Ui.Run(() => Ui.Get<TreeView>(form, "treeView_EsiObj").Nodes.Count));
+			Assert.Equal(new[] { "16#1C12:00", "16#1C12:00", "16#1C13:00", "16#1C13:00", "16#8000:00" }, Column("dataGridView_StartList", 2));
+			Ui.Run(() => Ui.Get<ComboBox>(form, "comboBox_DC_Mode").SelectedIndex = 1);
+			Assert.Equal(1, Slave(0).dcSelectIdx);
+		}
+
+		[Fact]
+		public void ExcludedPdoCannotBeTickedAndClickShowsMapping()
+		{
+			ECAT_ESI_Device dio = AddSlave(Dio);
+			Tick(dio.pdoList[0], true);
+			Assert.True(dio.pdoList[0].selected);
+			Assert.False(Ui.Run(() => Pdo<CheckBox>("checkBox_Pdo_", dio.pdoList[1]).Enabled));
+			Tick(dio.pdoList[0], false);
+			Assert.True(Ui.Run(() => Pdo<CheckBox>("checkBox_Pdo_", dio.pdoList[1]).Enabled));
+			Invoke("labelPdoListClick", Pdo<Label>("label_Pdo_", dio.pdoList[2]), EventArgs.Empty);
+			Assert.Equal(new[] { "16#01", "16#02" }, Column("dataGridView_PdoMap", 2));
+		}
+
+		[Fact]
+		public void AddAndDeleteMappingEntry()
+		{
+			ECAT_ESI_Device dio = AddSlave(Dio);
+			Tick(dio.pdoList[0], true);
+			Ui.Run(() => { TreeView obj = Ui.Get<TreeView>(form, "treeView_EsiObj"); obj.SelectedNode = obj.Nodes[3].Nodes[0]; });
+			Ui.Call(form, "ToolStripMenuItem_AddEsiObjClick");
+			Assert.Equal(new[] { "16#7000", "16#7010" }, Column("dataGridView_PdoMap", 1));
+			Assert.Contains(dio.mapStartList, c => c.index == 0x1600 && c.subIndex == 2 && c.data == 0x70100010);
+			Ui.Run(() => { DataGridView map = Ui.Get<DataGridView>(form, "dataGridView_PdoMap"); map.ClearSelection(); map.Rows[1].Selected = true; });
+			Ui.Call(form, "pdoMapDeleteToolStripMenuItem_Click");
+			Assert.Equal(new ushort[] { 0x7000 }, dio.pdoList[0].mapList.Select(m => m.index));
+			Assert.Equal(new[] { "16#7000" }, Column("dataGridView_PdoMap", 1));
+		}
+
+		[Fact]
+		public void EditEsiStartCommandData()
+		{
+			ECAT_ESI_Device dio = AddSlave(Dio);
+			Ui.Run(() => { DataGridView list = Ui.Get<DataGridView>(form, "dataGridView_StartList"); list.Rows[list.Rows.Count - 1].Cells[3].Value = "16#00000005"; });
+			Assert.Equal(5u, dio.esiStartList[0].data);
+		}
+
+		[Fact]
+		public void MdpAddAndRemoveModule()
+		{
+			ECAT_ESI_Device mc = AddSlave(Coupler);
+			Assert.Equal("QM-DI8", mc.slotModuleMapping[0].type);
+			TreeView slots = Ui.Get<TreeView>(form, "treeView_Slots");
+			Func<TreeNode> slotB1 = () => Ui.Run(() => slots.Nodes[0].Nodes[1].Nodes[0]);
+			Ui.Run(() =>
+			{
+				Timer t = new Timer { Interval = 50 };
+				t.Tick += (s, e) =>
+				{
+					Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Text == "选择模块");
+					if (f == null)
+						return;
+					t.Stop();
+					ListView list = f.Controls.OfType<ListView>().First();
+					list.Items.Cast<ListViewItem>().First(i => i.Text == "QM-DO8").Selected = true;
+					f.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<Button>()).First(b => b.Text == "确定").PerformClick();
+				};
+				t.Start();
+			});
+			Invoke("ShowModuleSelectionDialog", slots, slotB1());
+			Assert.Equal("QM-DO8", mc.slotModuleMapping[0x10].type);
+			Assert.Contains(mc.pdoList, p => p.name == "DO8 Outputs[Module_1_DO8]" && p.index == 0x1601);
+			Invoke("RemoveModuleFromSlot", slots, slotB1());
+			Assert.False(mc.slotModuleMapping.ContainsKey(0x10));
+			Assert.DoesNotContain(mc.pdoList, p => p.name.Contains("[Module_1_"));
+			ClickSlave(0);
+			Assert.Equal("Module 1: (空)", slotB1().Text);
+		}
+
+		[Fact]
+		public void PnIoMapRunsOverAllSlaves()
+		{
+			ECAT_ESI_Device a = AddSlave(Dio), b = AddSlave(Dio);
+			a.pdoList[0].selected = a.pdoList[2].selected = b.pdoList[1].selected = true;
+			Ui.Call(form, "Button_PnMapClick");
+			Assert.Equal(new[] { "01:16#1A00:16#6000:16#01", "01:16#1A00:16#6000:16#02", "01:16#1600:16#7000:16#01", "02:16#1601:16#7010:16#01" }, Column("dataGridView_AllDataMap", 0));
+			Assert.Equal(new[] { "0.0", "1.0", "", "" }, Column("dataGridView_AllDataMap", 2));
+			Assert.Equal(new[] { "", "", "0.0", "1.0" }, Column("dataGridView_AllDataMap", 3));
+		}
+
+		[Fact]
+		public void SearchListsTheGateway()
+		{
+			SearchAndSelect();
+			string[] rows = Ui.Run(() => Ui.Get<ListBox>(form, "listBox_Device").Items.Cast<object>().Select(o => o.ToString()).ToArray());
+			Assert.Single(rows);
+			Assert.StartsWith(gateway.MacText, rows[0]);
+			Assert.Contains("PN-ECAT-M", rows[0]);
+		}
+
+		[Fact]
+		public void ConfigureSendsEverySlaveInOrder()
+		{
+			ECAT_ESI_Device dio = AddSlave(Dio);
+			Tick(dio.pdoList[0], true);
+			AddSlave(Coupler);
+			SearchAndSelect();
+			Assert.Equal("网关配置成功", Ui.Message(form, "Button_CfgGwClick"));
+			Assert.Equal(new[] { "QM-DIO16", "QM-MC4" }, gateway.Slaves.Select(s => s.Type));
+			Assert.Equal(dio.mapStartList.Count + 1, gateway.Slaves[0].StartCmds.Count);
+			Assert.Equal(new byte[] { 8 }, gateway.Slaves[0].OutBits);
+			Assert.Equal(new byte[] { 8 }, gateway.Slaves[1].InBits);
+			Assert.Equal(5000000u, gateway.StartUpDelay);
+		}
+
+		[Fact]
+		public void ConfigureWithoutSelectedGateway()
+		{
+			Assert.Equal("未选中设备", Ui.Message(form, "Button_CfgGwClick"));
+		}
+
+		[Fact]
+		public void ResetClearsTheGatewayConfiguration()
+		{
+			gateway.Slaves.Add(new EcatSlave());
+			SearchAndSelect();
+			Assert.Equal("清除网关配置成功", Ui.Message(form, "Button_ResetGwClick"));
+			Assert.Empty(gateway.Slaves);
+		}
+
+		[Fact]
+		public void SaveAndReadConfiguration()
+		{
+			AddSlave(Dio).pdoList[0].selected = true;
+			AddSlave(Coupler);
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".cfg");
+			Assert.Equal("保存配置成功", Ui.Message(form, "Button_SaveCfgClick", file));
+			Ui.Run(() => slaves.SelectedNode = slaves.Nodes[0]);
+			Ui.Call(form, "ToolStripMenuItem_DeleteSlaveClick");
+			Ui.Call(form, "Button_ReadCfgClick", file);
+			Assert.Equal(new[] { "01: " + Dio, "02: " + Coupler }, Ui.Run(() => slaves.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()));
+			Assert.True(Slave(0).pdoList[0].selected);
+		}
+	}
+}
