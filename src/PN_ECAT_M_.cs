@@ -2008,6 +2008,7 @@ namespace IxsaNor
             // The trailing underscore keeps slot 3 from matching the PDOs of slot 31.
             string marker = string.Format("[Module_{0}_", globalSlotIndex);
             device.pdoList.RemoveAll(pdo => pdo.name.Contains(marker));
+            if (device.pdoClickIdx >= device.pdoList.Count) { device.pdoClickIdx = 0; }
             
             if (device.esiStartList != null)
             {

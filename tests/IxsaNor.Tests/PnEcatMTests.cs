@@ -179,6 +179,7 @@ namespace IxsaNor.Tests
 			Invoke("ShowModuleSelectionDialog", slots, slotB1());
 			Assert.Equal("QM-DO8", mc.slotModuleMapping[0x10].type);
 			Assert.Contains(mc.pdoList, p => p.name == "DO8 Outputs[Module_1_DO8]" && p.index == 0x1601);
+			Invoke("labelPdoListClick", Pdo<Label>("label_Pdo_", mc.pdoList.Last()), EventArgs.Empty);
 			Invoke("RemoveModuleFromSlot", slots, slotB1());
 			Assert.False(mc.slotModuleMapping.ContainsKey(0x10));
 			Assert.DoesNotContain(mc.pdoList, p => p.name.Contains("[Module_1_"));
