@@ -53,18 +53,6 @@ namespace IxsaNor
             }
         }
 
-        private static ECAT_ESI_START_SDO newStartSdo(ushort index, byte subIndex, uint data, byte bitLen, string desc)
-        {
-            ECAT_ESI_START_SDO sdo = new ECAT_ESI_START_SDO();
-            sdo.status = "PS";
-            sdo.index = index;
-            sdo.subIndex = subIndex;
-            sdo.data = data;
-            sdo.bitLen = bitLen;
-            sdo.desc = desc;
-            return sdo;
-        }
-
         /// <summary>
         /// 重新生成映射启动命令（0x1C12/0x1C13 PDO分配，可更改PDO的映射），
         /// 再按 mapStartList、esiStartList 的顺序显示；映射命令行只读
@@ -72,52 +60,57 @@ namespace IxsaNor
         public static void dataGridViewStartListRefresh(DataGridView dataGridView, ECAT_ESI_Device device)
         {
             device.mapStartList = new List<ECAT_ESI_START_SDO>();
+            void add(ushort index, byte subIndex, uint data, byte bitLen, string desc)
+            {
+                ECAT_ESI_START_SDO sdo = new ECAT_ESI_START_SDO();
+                sdo.status = "PS";
+                sdo.index = index;
+                sdo.subIndex = subIndex;
+                sdo.data = data;
+                sdo.bitLen = bitLen;
+                sdo.desc = desc;
+                device.mapStartList.Add(sdo);
+            }
             foreach (ECAT_PDO_TYPE type in new ECAT_PDO_TYPE[] { ECAT_PDO_TYPE.RPDO, ECAT_PDO_TYPE.TPDO })
             {
                 ushort assign = (ushort)(type == ECAT_PDO_TYPE.RPDO ? 0x1C12 : 0x1C13);
                 if (device.pdoList.Find(p => p.type == type) == null) { continue; }
-                device.mapStartList.Add(newStartSdo(assign, 0, 0, 8, "clear pdo 0x" + assign.ToString("X4") + " entries"));
+                add(assign, 0, 0, 8, "clear pdo 0x" + assign.ToString("X4") + " entries");
                 byte count = 0;
                 foreach (ECAT_ESI_PDO pdo in device.pdoList)
                 {
                     if (pdo.selected && pdo.type == type)
                     {
                         count++;
-                        device.mapStartList.Add(newStartSdo(assign, count, pdo.index, 16, "download pdo 0x" + assign.ToString("X4") + ":" + count.ToString("X2") + " index"));
+                        add(assign, count, pdo.index, 16, "download pdo 0x" + assign.ToString("X4") + ":" + count.ToString("X2") + " index");
                     }
                 }
-                device.mapStartList.Add(newStartSdo(assign, 0, count, 8, "download pdo 0x" + assign.ToString("X4") + " count"));
+                add(assign, 0, count, 8, "download pdo 0x" + assign.ToString("X4") + " count");
             }
             foreach (ECAT_ESI_PDO pdo in device.pdoList)
             {
                 if (pdo.selected == false || pdo.fix) { continue; }
-                device.mapStartList.Add(newStartSdo(pdo.index, 0, 0, 8, "clear pdo 0x" + pdo.index.ToString("X4") + " entries"));
+                add(pdo.index, 0, 0, 8, "clear pdo 0x" + pdo.index.ToString("X4") + " entries");
                 for (int i = 0; i < pdo.mapList.Count; i++)
                 {
                     ECAT_ESI_OBJ_SubItem item = pdo.mapList[i];
                     uint data = ((uint)item.index << 16) | ((uint)item.subIndex << 8) | (uint)(item.bitLen & 0xFF);
-                    device.mapStartList.Add(newStartSdo(pdo.index, (byte)(i + 1), data, 32, "download pdo 0x" + pdo.index.ToString("X4") + " entry"));
+                    add(pdo.index, (byte)(i + 1), data, 32, "download pdo 0x" + pdo.index.ToString("X4") + " entry");
                 }
-                device.mapStartList.Add(newStartSdo(pdo.index, 0, (uint)pdo.mapList.Count, 8, "download pdo 0x" + pdo.index.ToString("X4") + " entry count"));
+                add(pdo.index, 0, (uint)pdo.mapList.Count, 8, "download pdo 0x" + pdo.index.ToString("X4") + " entry count");
             }
 
             dataGridView.Rows.Clear();
-            int row = 0;
-            foreach (ECAT_ESI_START_SDO sdo in device.mapStartList)
+            List<ECAT_ESI_START_SDO> allList = new List<ECAT_ESI_START_SDO>(device.mapStartList);
+            allList.AddRange(device.esiStartList);
+            for (int i = 0; i < allList.Count; i++)
             {
-                dataGridView.Rows.Add(startListRow(row++, sdo));
-                dataGridView.Rows[dataGridView.Rows.Count - 1].ReadOnly = true;
+                ECAT_ESI_START_SDO sdo = allList[i];
+                dataGridView.Rows.Add((i + 1).ToString(), sdo.status, "16#" + sdo.index.ToString("X4") + ":" + sdo.subIndex.ToString("X2"),
+                    "16#" + sdo.data.ToString("X8"), sdo.bitLen.ToString(), sdo.desc);
+                // 映射命令由PDO选择生成，不可编辑
+                if (i < device.mapStartList.Count) { dataGridView.Rows[i].ReadOnly = true; }
             }
-            foreach (ECAT_ESI_START_SDO sdo in device.esiStartList)
-            {
-                dataGridView.Rows.Add(startListRow(row++, sdo));
-            }
-        }
-
-        private static object[] startListRow(int row, ECAT_ESI_START_SDO sdo)
-        {
-            return new object[] { (row + 1).ToString(), sdo.status, "16#" + sdo.index.ToString("X4") + ":" + sdo.subIndex.ToString("X2"),
-                "16#" + sdo.data.ToString("X8"), sdo.bitLen.ToString(), sdo.desc };
         }
 
         /// <summary>
