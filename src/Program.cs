@@ -20,6 +20,9 @@ namespace IxsaNor
 				case "PN_ECAT_MODBUS_4":
 					form = new PN_ECAT_MODBUS_4();
 					break;
+				case "PN_ECAT_M_":
+					form = new PN_ECAT_M_();
+					break;
 				default:
 					form = new FwUpdateTool();
 					break;
