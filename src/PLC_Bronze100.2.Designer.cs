@@ -1,4 +1,3 @@
-using LTSM;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,8 +7,6 @@ using System.Runtime.Serialization.Formatters;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Resources;
 using System.Windows.Forms;
-using LtdcCom;
-using LTDMC;
 using System.Windows.Forms.DataVisualization.Charting;
 using Microsoft.VisualBasic;
 using IxsaNor;

@@ -872,7 +872,7 @@ namespace IxsaNor
                     MessageBox.Show("RUN PLC程序请求发送成功", "SUCCESS");
                     return;
                 }
-                else if(checkPlcRespCmdMAC() == 2)
+                else if(k== 2)
                 {
                     return;
                 }

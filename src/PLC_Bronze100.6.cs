@@ -14,32 +14,6 @@ namespace IxsaNor
     public partial class PLC_Bronze100 : System.Windows.Forms.Form
     {
         #region Private num
-        private System.Windows.Forms.ListBox listBox_PLC;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_RatioX;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_RatioY;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_RatioZ;
-        private System.Windows.Forms.DataVisualization.Charting.Chart chart_MgElliCurve;
-        private System.Windows.Forms.ComboBox comboBox_MgElliCurve_CW_CCW;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_VX;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_SF;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_VY;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_VF;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_Turns;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_SY;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_SX;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_CY;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_CX;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_Len;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_Acce;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_VConst;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_Dece;
-        private System.Windows.Forms.ComboBox comboBox_MgElliCurve_Type;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_VEnd;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_Jerk;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_Minor;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_Major;
-        private System.Windows.Forms.TextBox textBox_MgElliCurve_AddLen;
-        private System.Windows.Forms.ComboBox comboBox_MgElliCurve_Mode;
         /// <summary>
         /// Send/receive handshake: the click handler sets sendCount and both flags, then polls
         /// receiveCount.

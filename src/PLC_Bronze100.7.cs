@@ -7,8 +7,6 @@ using System.Net.Sockets;
 using System.Timers;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using PNPLCN;
-using TJ_EtherCAT;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace IxsaNor

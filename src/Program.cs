@@ -13,10 +13,13 @@ namespace IxsaNor
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			string name = args.Length > 0 ? args[0] : "FwUpdateTool";
+			string name = args.Length > 0 ? args[0] : "PLC_Bronze100";
 			Form form;
 			switch (name)
 			{
+				case "PLC_Bronze100":
+					form = new PLC_Bronze100();
+					break;
 				default:
 					form = new FwUpdateTool();
 					break;
