@@ -79,7 +79,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 					using (Brush b = new SolidBrush(c))
 						e.Graphics.DrawString(list[i].Name, Font, b, r.Right + 4, r.Top + 14 * i);
 				}
-				e.Graphics.DrawString(x0.ToString("G4") + " .. " + x1.ToString("G4"), Font, Brushes.Gray, r.Left, r.Bottom);
+				e.Graphics.DrawString(x0.ToString("G4") + " .. " + x1.ToString("G4"), Font, Brushes.Gray, r.Left + 2, r.Top + 2);
 			}
 		}
 	}
