@@ -13,7 +13,7 @@ namespace IxsaNor
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			string name = args.Length > 0 ? args[0] : "FwUpdateTool";
+			string name = args.Length > 0 ? args[0] : "PLC_Bronze100";
 			Form form;
 			switch (name)
 			{
@@ -22,6 +22,9 @@ namespace IxsaNor
 					break;
 				case "PN_ECAT_M_":
 					form = new PN_ECAT_M_();
+					break;
+				case "PLC_Bronze100":
+					form = new PLC_Bronze100();
 					break;
 				default:
 					form = new FwUpdateTool();
