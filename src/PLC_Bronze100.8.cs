@@ -529,6 +529,7 @@ namespace IxsaNor
             this.chart_MgCirCurve.TabIndex = 225;
             this.chart_MgCirCurve.Text = "chart1";
             this.chart_MgCirCurve.DoubleClick += new System.EventHandler(this.Chart_MgCirCurveDoubleClick);
+            this.chart_MgCirCurve.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.chart_MgCirCurve_MouseWheel);
             // comboBox_MgCirCurve_CW_CCW
             this.comboBox_MgCirCurve_CW_CCW.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_MgCirCurve_CW_CCW.FormattingEnabled = true;

@@ -1258,6 +1258,7 @@ namespace IxsaNor
             this.chart_OneMcCurve.TabIndex = 18;
             this.chart_OneMcCurve.Text = "chart1";
             this.chart_OneMcCurve.DoubleClick += new System.EventHandler(this.Chart_OneMcCurveDoubleClick);
+            this.chart_OneMcCurve.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.chart_OneMcCurve_MouseWheel);
             // 
             // textBox_OneMcCurve_Len
             // 
