@@ -67,6 +67,7 @@ namespace DeviceStandIn
 				default:
 					if (q.Length < new[] { 85, 141, 229, 245 }[c - 0xC2])
 						return null;
+					// [21] 0 plans the whole curve; each request then gets its next frame.
 					if (q[21] == 0)
 					{
 						curveFrames = Curve(q);
