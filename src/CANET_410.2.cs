@@ -1,3 +1,5 @@
+using System;
+using System.Net;
 using System.Windows.Forms;
 using System.Net.Sockets;
 
@@ -518,6 +520,263 @@ private void refreshFormDisplay(int offset)
     // updated.
     textBox_CANET410Chan4CanExtendStop.Text = Temp_32.ToString("X8");
 
+}
+
+/// <summary>
+/// Encodes the form into the 504-byte parameter block at offset in buf, field for field the inverse
+/// of refreshFormDisplay: the same offsets, integers low byte first, baud rates and ports in decimal,
+/// CAN IDs in hex. The skipped bytes are sent as zero.
+/// </summary>
+private void saveFormDisplay(byte[] buf, int offset)
+{
+    int Pointer = offset;
+    Array.Clear(buf, offset, 504);
+    // 基本参数
+    buf[Pointer++] = Convert.ToByte(textBox_CANET410Id.Text);
+    buf[Pointer++] = (byte)comboBox_CANET410IpType.SelectedIndex;
+    MyTool.getMacFromString(buf, Pointer, textBox_CANET410MacAdd.Text);
+    Pointer += 6;
+    Pointer = putIp(buf, Pointer, textBox_CANET410IpAdd);
+    Pointer = putIp(buf, Pointer, textBox_CANET410SubMask);
+    Pointer = putIp(buf, Pointer, textBox_CANET410GateWay);
+    Pointer = putIp(buf, Pointer, textBox_CANET410DnsServer1);
+    // 通道1参数
+    buf[Pointer++] = (byte)(checkBox_CANET410Chan1En.Checked ? 1 : 0);
+    buf[Pointer++] = (byte)comboBox_CANET410Chan1Mode.SelectedIndex;
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan1LPort.Text), 2);
+    // 通道1-[组1]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan1Group1Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan1Group1StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan1Group1StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan1Group1Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan1Group1sPort.Text), 2);
+    // 通道1-[组2]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan1Group2Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan1Group2StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan1Group2StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan1Group2Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan1Group2sPort.Text), 2);
+    // 通道1-[组3]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan1Group3Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan1Group3StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan1Group3StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan1Group3Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan1Group3sPort.Text), 2);
+    // 通道1-[组4]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan1Group4Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan1Group4StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan1Group4StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan1Group4Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan1Group4sPort.Text), 2);
+    // 通道1-[组5]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan1Group5Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan1Group5StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan1Group5StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan1Group5Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan1Group5sPort.Text), 2);
+    // 通道1-[组6]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan1Group6Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan1Group6StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan1Group6StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan1Group6Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan1Group6sPort.Text), 2);
+    // 通道2参数
+    buf[Pointer++] = (byte)(checkBox_CANET410Chan2En.Checked ? 1 : 0);
+    buf[Pointer++] = (byte)comboBox_CANET410Chan2Mode.SelectedIndex;
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan2LPort.Text), 2);
+    // 通道2-[组1]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan2Group1Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan2Group1StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan2Group1StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan2Group1Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan2Group1sPort.Text), 2);
+    // 通道2-[组2]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan2Group2Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan2Group2StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan2Group2StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan2Group2Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan2Group2sPort.Text), 2);
+    // 通道2-[组3]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan2Group3Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan2Group3StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan2Group3StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan2Group3Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan2Group3sPort.Text), 2);
+    // 通道2-[组4]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan2Group4Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan2Group4StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan2Group4StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan2Group4Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan2Group4sPort.Text), 2);
+    // 通道2-[组5]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan2Group5Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan2Group5StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan2Group5StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan2Group5Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan2Group5sPort.Text), 2);
+    // 通道2-[组6]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan2Group6Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan2Group6StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan2Group6StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan2Group6Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan2Group6sPort.Text), 2);
+    // 通道3参数
+    buf[Pointer++] = (byte)(checkBox_CANET410Chan3En.Checked ? 1 : 0);
+    buf[Pointer++] = (byte)comboBox_CANET410Chan3Mode.SelectedIndex;
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan3LPort.Text), 2);
+    // 通道3-[组1]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan3Group1Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan3Group1StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan3Group1StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan3Group1Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan3Group1sPort.Text), 2);
+    // 通道3-[组2]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan3Group2Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan3Group2StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan3Group2StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan3Group2Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan3Group2sPort.Text), 2);
+    // 通道3-[组3]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan3Group3Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan3Group3StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan3Group3StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan3Group3Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan3Group3sPort.Text), 2);
+    // 通道3-[组4]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan3Group4Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan3Group4StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan3Group4StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan3Group4Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan3Group4sPort.Text), 2);
+    // 通道3-[组5]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan3Group5Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan3Group5StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan3Group5StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan3Group5Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan3Group5sPort.Text), 2);
+    // 通道3-[组6]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan3Group6Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan3Group6StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan3Group6StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan3Group6Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan3Group6sPort.Text), 2);
+    // 通道4参数
+    buf[Pointer++] = (byte)(checkBox_CANET410Chan4En.Checked ? 1 : 0);
+    buf[Pointer++] = (byte)comboBox_CANET410Chan4Mode.SelectedIndex;
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan4LPort.Text), 2);
+    // 通道4-[组1]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan4Group1Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan4Group1StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan4Group1StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan4Group1Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan4Group1sPort.Text), 2);
+    // 通道4-[组2]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan4Group2Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan4Group2StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan4Group2StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan4Group2Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan4Group2sPort.Text), 2);
+    // 通道4-[组3]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan4Group3Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan4Group3StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan4Group3StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan4Group3Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan4Group3sPort.Text), 2);
+    // 通道4-[组4]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan4Group4Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan4Group4StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan4Group4StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan4Group4Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan4Group4sPort.Text), 2);
+    // 通道4-[组5]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan4Group5Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan4Group5StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan4Group5StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan4Group5Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan4Group5sPort.Text), 2);
+    // 通道4-[组6]
+    buf[Pointer++] = (byte)comboBox_CANET410Chan4Group6Type.SelectedIndex;
+    Pointer += 3;
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan4Group6StartIP);
+    Pointer = putIp(buf, Pointer, textBox_CANET410Chan4Group6StopIP);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan4Group6Port.Text), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan4Group6sPort.Text), 2);
+    // 通道1-CAN类型及CAN波特率
+    buf[Pointer++] = (byte)comboBox_CANET410Chan1CanType.SelectedIndex;
+    Pointer += 3;
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan1CanBaud.Text), 4);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan1CanStandStart.Text, 16), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan1CanStandStop.Text, 16), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan1CanExtendStart.Text, 16), 4);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan1CanExtendStop.Text, 16), 4);
+    // 通道2-CAN类型及CAN波特率
+    buf[Pointer++] = (byte)comboBox_CANET410Chan2CanType.SelectedIndex;
+    Pointer += 3;
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan2CanBaud.Text), 4);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan2CanStandStart.Text, 16), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan2CanStandStop.Text, 16), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan2CanExtendStart.Text, 16), 4);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan2CanExtendStop.Text, 16), 4);
+    // 通道3-CAN类型及CAN波特率
+    buf[Pointer++] = (byte)comboBox_CANET410Chan3CanType.SelectedIndex;
+    Pointer += 3;
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan3CanBaud.Text), 4);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan3CanStandStart.Text, 16), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan3CanStandStop.Text, 16), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan3CanExtendStart.Text, 16), 4);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan3CanExtendStop.Text, 16), 4);
+    // 通道4-CAN类型及CAN波特率
+    buf[Pointer++] = (byte)comboBox_CANET410Chan4CanType.SelectedIndex;
+    Pointer += 3;
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan4CanBaud.Text), 4);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan4CanStandStart.Text, 16), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan4CanStandStop.Text, 16), 2);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan4CanExtendStart.Text, 16), 4);
+    Pointer = putValue(buf, Pointer, Convert.ToUInt32(textBox_CANET410Chan4CanExtendStop.Text, 16), 4);
+}
+
+/// <summary>
+/// Writes the dotted address of box as 4 bytes at Pointer and returns the position after them.
+/// </summary>
+private static int putIp(byte[] buf, int Pointer, TextBox box)
+{
+    IPAddress.Parse(box.Text.Trim()).GetAddressBytes().CopyTo(buf, Pointer);
+    return Pointer + 4;
+}
+
+/// <summary>
+/// Writes value as size bytes, low byte first, at Pointer and returns the position after them.
+/// </summary>
+private static int putValue(byte[] buf, int Pointer, uint value, int size)
+{
+    for (int i = 0; i < size; i++)
+    {
+        buf[Pointer++] = (byte)(value >> (8 * i));
+    }
+    return Pointer;
 }
 
     }

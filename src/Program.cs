@@ -17,6 +17,9 @@ namespace IxsaNor
 			Form form;
 			switch (name)
 			{
+				case "CANET_410":
+					form = new CANET_410();
+					break;
 				default:
 					form = new FwUpdateTool();
 					break;

@@ -38,6 +38,7 @@ namespace DeviceStandIn
 			s.Devices.Add(new Device(8, 0x21, "PN-H750"));
 			s.Devices.Add(new Device(8, 0x22, "PN-H750"));
 			s.Devices.Add(new PlcDevice(0x31));
+			s.Devices.Add(new CanetDevice(0x41));
 			s.udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, Port));
 			Thread t = new Thread(s.Run) { IsBackground = true };
 			t.Start();
