@@ -111,7 +111,7 @@ namespace IxsaNor.Tests
 		{
 			SearchAndSelect();
 			Ui.Message(form, "Button_CANET410GetClick");
-			string file = Path.GetTempFileName();
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".cfg");
 			Assert.Equal("保存配置成功", Ui.Message(form, "Button_CANET410SaveCfgClick", file));
 			Assert.Equal(dev.Block, File.ReadAllBytes(file));
 			Text("textBox_CANET410Chan1Group2StopIP", "192.0.2.5");
@@ -133,6 +133,7 @@ namespace IxsaNor.Tests
 			Assert.True(on("comboBox_CANET410Chan3Group6Type"));
 			pick("comboBox_CANET410Chan3Mode", 2);
 			Assert.True(on("textBox_CANET410Chan3LPort") && on("comboBox_CANET410Chan3Group1Type"));
+			Ui.Run(() => Ui.Get<CheckBox>(form, "checkBox_CANET410Chan3En").Checked = true);
 			Ui.Run(() => Ui.Get<CheckBox>(form, "checkBox_CANET410Chan3En").Checked = false);
 			Assert.False(on("comboBox_CANET410Chan3Mode") || on("comboBox_CANET410Chan3Group1Type") || on("textBox_CANET410Chan3CanBaud"));
 			pick("comboBox_CANET410Chan4CanType", 0);
