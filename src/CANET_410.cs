@@ -3952,72 +3952,65 @@ namespace IxsaNor
 			// 
 			// button_CANET410Search
 			// 
-			this.button_CANET410Search.Location = new System.Drawing.Point(730, 40);
+			this.button_CANET410Search.Location = new System.Drawing.Point(722, 40);
 			this.button_CANET410Search.Name = "button_CANET410Search";
 			this.button_CANET410Search.Size = new System.Drawing.Size(140, 35);
 			this.button_CANET410Search.TabIndex = 6;
 			this.button_CANET410Search.Text = "搜索网关";
-			this.button_CANET410Search.UseVisualStyleBackColor = true;
 			this.button_CANET410Search.Click += new System.EventHandler(this.Button_CANET410SearchClick);
 			// 
 			// button_CANET410Get
 			// 
-			this.button_CANET410Get.Location = new System.Drawing.Point(730, 86);
+			this.button_CANET410Get.Location = new System.Drawing.Point(722, 86);
 			this.button_CANET410Get.Name = "button_CANET410Get";
 			this.button_CANET410Get.Size = new System.Drawing.Size(140, 35);
 			this.button_CANET410Get.TabIndex = 7;
 			this.button_CANET410Get.Text = "获取参数";
-			this.button_CANET410Get.UseVisualStyleBackColor = true;
 			this.button_CANET410Get.Click += new System.EventHandler(this.Button_CANET410GetClick);
 			// 
 			// button_CANET410Cfg
 			// 
-			this.button_CANET410Cfg.Location = new System.Drawing.Point(730, 132);
+			this.button_CANET410Cfg.Location = new System.Drawing.Point(722, 132);
 			this.button_CANET410Cfg.Name = "button_CANET410Cfg";
 			this.button_CANET410Cfg.Size = new System.Drawing.Size(140, 35);
 			this.button_CANET410Cfg.TabIndex = 8;
 			this.button_CANET410Cfg.Text = "配置参数";
-			this.button_CANET410Cfg.UseVisualStyleBackColor = true;
 			this.button_CANET410Cfg.Click += new System.EventHandler(this.Button_CANET410CfgClick);
 			// 
 			// button_CANET410Reset
 			// 
-			this.button_CANET410Reset.Location = new System.Drawing.Point(880, 40);
+			this.button_CANET410Reset.Location = new System.Drawing.Point(868, 40);
 			this.button_CANET410Reset.Name = "button_CANET410Reset";
 			this.button_CANET410Reset.Size = new System.Drawing.Size(140, 35);
 			this.button_CANET410Reset.TabIndex = 9;
 			this.button_CANET410Reset.Text = "重启网关";
-			this.button_CANET410Reset.UseVisualStyleBackColor = true;
 			this.button_CANET410Reset.Click += new System.EventHandler(this.Button_CANET410ResetClick);
 			// 
 			// button_CANET410Recover
 			// 
-			this.button_CANET410Recover.Location = new System.Drawing.Point(880, 86);
+			this.button_CANET410Recover.Location = new System.Drawing.Point(868, 86);
 			this.button_CANET410Recover.Name = "button_CANET410Recover";
 			this.button_CANET410Recover.Size = new System.Drawing.Size(140, 35);
 			this.button_CANET410Recover.TabIndex = 10;
 			this.button_CANET410Recover.Text = "恢复出厂设置";
-			this.button_CANET410Recover.UseVisualStyleBackColor = true;
 			this.button_CANET410Recover.Click += new System.EventHandler(this.Button_CANET410RecoverClick);
 			// 
 			// button_CANET410SaveCfg
 			// 
-			this.button_CANET410SaveCfg.Location = new System.Drawing.Point(1030, 40);
+			this.button_CANET410SaveCfg.Location = new System.Drawing.Point(1014, 40);
 			this.button_CANET410SaveCfg.Name = "button_CANET410SaveCfg";
 			this.button_CANET410SaveCfg.Size = new System.Drawing.Size(140, 35);
 			this.button_CANET410SaveCfg.TabIndex = 11;
 			this.button_CANET410SaveCfg.Text = "保存配置到文件";
-			this.button_CANET410SaveCfg.UseVisualStyleBackColor = true;
 			this.button_CANET410SaveCfg.Click += new System.EventHandler(this.Button_CANET410SaveCfgClick);
 			// 
 			// button_CANET410ReadCfg
 			// 
-			this.button_CANET410ReadCfg.Location = new System.Drawing.Point(1030, 86);
+			this.button_CANET410ReadCfg.Location = new System.Drawing.Point(1014, 86);
 			this.button_CANET410ReadCfg.Name = "button_CANET410ReadCfg";
 			this.button_CANET410ReadCfg.Size = new System.Drawing.Size(140, 35);
 			this.button_CANET410ReadCfg.TabIndex = 12;
 			this.button_CANET410ReadCfg.Text = "从文件读取配置";
-			this.button_CANET410ReadCfg.UseVisualStyleBackColor = true;
 			this.button_CANET410ReadCfg.Click += new System.EventHandler(this.Button_CANET410ReadCfgClick);
 			// 
 			// CANET_410

@@ -117,6 +117,7 @@ namespace IxsaNor.Tests
 			Text("textBox_CANET410Chan1Group2StopIP", "192.0.2.5");
 			Assert.Equal("读取配置成功", Ui.Message(form, "Button_CANET410ReadCfgClick", file));
 			Assert.Equal(dev.Block, Shown());
+			File.Delete(file);
 		}
 
 		[Fact]
