@@ -26,6 +26,9 @@ namespace IxsaNor
 				case "PLC_Bronze100":
 					form = new PLC_Bronze100();
 					break;
+				case "CANET_410":
+					form = new CANET_410();
+					break;
 				default:
 					form = new FwUpdateTool();
 					break;

@@ -40,6 +40,7 @@ namespace DeviceStandIn
 			s.Devices.Add(new PlcDevice(0x31));
 			s.Devices.Add(new ModbusGateway(0x23));
 			s.Devices.Add(new EcatGateway(0x41));
+			s.Devices.Add(new CanetDevice(0x41));
 			s.udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, Port));
 			Thread t = new Thread(s.Run) { IsBackground = true };
 			t.Start();
