@@ -134,7 +134,7 @@ namespace IxsaNor
                     MessageBox.Show("设置Modbus从站映射表成功", "SUCCESS");
                     return;
                 }
-                else if(k == 2)
+                else if(k== 2)
                 {
                     return;
                 }
@@ -181,7 +181,7 @@ namespace IxsaNor
                     MessageBox.Show("恢复Modbus从站映射表出厂设置成功", "SUCCESS");
                     return;
                 }
-                else if(k == 2)
+                else if(k== 2)
                 {
                     return;
                 }
@@ -661,7 +661,7 @@ namespace IxsaNor
                     MessageBox.Show("复位原点成功", "SUCCESS");
                     return;
                 }
-                else if(k == 2)
+                else if(k== 2)
                 {
                     return;
                 }
@@ -811,7 +811,7 @@ namespace IxsaNor
                         }
                         
                     }
-                    else if(k == 2)
+                    else if(k== 2)
                     {
                         progressBar_Download.Visible = false;
                         return;
@@ -872,7 +872,7 @@ namespace IxsaNor
                     MessageBox.Show("RUN PLC程序请求发送成功", "SUCCESS");
                     return;
                 }
-                else if(k == 2)
+                else if(k== 2)
                 {
                     return;
                 }
