@@ -184,18 +184,10 @@ namespace IxsaNor
 
             List<ECAT_ESI_Device> slaveList;
             byte[] fileHead = new byte[7];
-            try
+            using (FileStream fs = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read))
             {
-                using (FileStream fs = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read))
-                {
-                    if (fs.Read(fileHead, 0, 7) != 7) { throw new InvalidDataException(); }
-                    slaveList = (List<ECAT_ESI_Device>)new BinaryFormatter().Deserialize(fs);
-                }
-            }
-            catch (Exception)
-            {
-                MessageBox.Show("读取配置失败，文件格式错误", "ERROR");
-                return head;
+                fs.Read(fileHead, 0, 7);
+                slaveList = (List<ECAT_ESI_Device>)new BinaryFormatter().Deserialize(fs);
             }
 
             treeView.Nodes.Clear();

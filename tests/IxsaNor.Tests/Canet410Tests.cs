@@ -129,19 +129,19 @@ namespace IxsaNor.Tests
 			Assert.False(on("textBox_CANET410IpAdd") || on("textBox_CANET410SubMask") || on("textBox_CANET410GateWay"));
 			pick("comboBox_CANET410IpType", 0);
 			Assert.True(on("textBox_CANET410IpAdd") && on("textBox_CANET410SubMask") && on("textBox_CANET410GateWay"));
-			pick("comboBox_CANET410Chan3Mode", 1);
-			Assert.False(on("textBox_CANET410Chan3LPort"));
-			Assert.True(on("comboBox_CANET410Chan3Group6Type"));
-			pick("comboBox_CANET410Chan3Mode", 2);
-			Assert.True(on("textBox_CANET410Chan3LPort") && on("comboBox_CANET410Chan3Group1Type"));
-			Ui.Run(() => Ui.Get<CheckBox>(form, "checkBox_CANET410Chan3En").Checked = true);
-			Ui.Run(() => Ui.Get<CheckBox>(form, "checkBox_CANET410Chan3En").Checked = false);
-			Assert.False(on("comboBox_CANET410Chan3Mode") || on("comboBox_CANET410Chan3Group1Type") || on("textBox_CANET410Chan3CanBaud"));
-			pick("comboBox_CANET410Chan4CanType", 0);
-			Assert.False(on("textBox_CANET410Chan4CanExtendStart") || on("textBox_CANET410Chan4CanExtendStop"));
-			pick("comboBox_CANET410Chan4CanType", 1);
-			Assert.False(on("textBox_CANET410Chan4CanStandStart"));
-			Assert.True(on("textBox_CANET410Chan4CanExtendStop"));
+			pick("comboBox_CANET410Chan1Mode", 1);
+			Assert.False(on("textBox_CANET410Chan1LPort"));
+			Assert.True(on("comboBox_CANET410Chan1Group6Type"));
+			pick("comboBox_CANET410Chan1Mode", 2);
+			Assert.True(on("textBox_CANET410Chan1LPort") && on("comboBox_CANET410Chan1Group1Type"));
+			Ui.Run(() => Ui.Get<CheckBox>(form, "checkBox_CANET410Chan1En").Checked = true);
+			Ui.Run(() => Ui.Get<CheckBox>(form, "checkBox_CANET410Chan1En").Checked = false);
+			Assert.False(on("comboBox_CANET410Chan1Mode") || on("comboBox_CANET410Chan1Group1Type") || on("textBox_CANET410Chan1CanBaud"));
+			pick("comboBox_CANET410Chan1CanType", 0);
+			Assert.False(on("textBox_CANET410Chan1CanExtendStart") || on("textBox_CANET410Chan1CanExtendStop"));
+			pick("comboBox_CANET410Chan1CanType", 1);
+			Assert.False(on("textBox_CANET410Chan1CanStandStart"));
+			Assert.True(on("textBox_CANET410Chan1CanExtendStop"));
 		}
 	}
 }

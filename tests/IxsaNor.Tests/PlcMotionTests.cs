@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using DeviceStandIn;
@@ -151,6 +152,25 @@ namespace IxsaNor.Tests
 			Assert.InRange(x.Max() - x.Min(), 19.8, 20);
 			Assert.InRange(y.Max() - y.Min(), 9.8, 10);
 			Assert.Empty(Ys("chart_MgElliCurve", 5));
+		}
+
+		[Fact]
+		public void ArcCurveZoomsBothAreasAndResets()
+		{
+			foreach (string r in new[] { "RatioX", "RatioY", "RatioZ" })
+				Set("textBox_MgCirCurve_" + r, "0.1");
+			Set("textBox_MgCirCurve_AX", "10");
+			Set("textBox_MgCirCurve_EX", "20");
+			Assert.Equal("获取曲线成功", Ui.Message(form, "Button_MgCirCurveClick"));
+			Chart chart = Ui.Get<Chart>(form, "chart_MgCirCurve");
+			Func<double[]> ranges = () => Ui.Run(() => chart.ChartAreas.Select(a => a.AxisX.ScaleView.ViewMaximum - a.AxisX.ScaleView.ViewMinimum).ToArray());
+			double[] full = ranges();
+			Ui.Run(() => form.GetType().GetMethod("chart_MgCirCurve_MouseWheel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { chart, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120) }));
+			double[] zoomed = ranges();
+			Assert.InRange(zoomed[0], 0, full[0] * 0.95);
+			Assert.Equal(zoomed[0], zoomed[1], 6);
+			Ui.Call(form, "Chart_MgCirCurveDoubleClick");
+			Assert.Equal(full, ranges());
 		}
 
 		[Fact]
