@@ -173,7 +173,7 @@ namespace IxsaNor
         }
 
         /// <summary>
-        /// 读取配置文件到从站列表，返回文件头7字节；取消或读取失败时从站列表不变，返回默认值
+        /// 读取配置文件到从站列表，返回文件头7字节；取消时从站列表不变，返回默认值
         /// </summary>
         public static byte[] ReadCfg(TreeView treeView)
         {
