@@ -137,17 +137,7 @@ namespace DeviceStandIn
 				case 0x85:
 					if (Running)
 						return Reply(7, NotStopped, 1, null, 0);
-					uint index = (uint)(p[0] << 24 | p[1] << 16 | p[2] << 8 | p[3]);
-					if (index == 0 || ImageComplete)
-					{
-						Image.Clear();
-						Packets = 0;
-					}
-					Image.AddRange(p.Skip(5).Take(256));
-					Packets++;
-					ImageComplete = index == 0xFFFFFFFF;
-					uint ack = ImageComplete ? (uint)Packets : index + 1;
-					return Ok(q, new byte[] { (byte)(ack >> 24), (byte)(ack >> 16), (byte)(ack >> 8), (byte)ack });
+					return Ok(q, AddPacket(q));
 				case 0x86:
 					Running = true;
 					return Ok(q);

@@ -89,7 +89,7 @@ namespace DeviceStandIn
 	{
 		public readonly byte Code;
 		public readonly byte[] Mac;
-		public byte[] Ip = { 192, 0, 2, 100 };
+		public byte[] Ip;
 		public string Name;
 		public byte[] UserMac;                              // set by Set MAC, applied at restart
 		public List<byte> Image = new List<byte>();         // received firmware
@@ -125,18 +125,7 @@ namespace DeviceStandIn
 				case 0x07:
 					if (q.Length < 282 || !For(q, 15))
 						return null;
-					uint index = (uint)(q[21] << 24 | q[22] << 16 | q[23] << 8 | q[24]);
-					if (index == 0)
-					{
-						Image.Clear();
-						Packets = 0;
-						ImageComplete = false;
-					}
-					Image.AddRange(q.Skip(26).Take(256));
-					Packets++;
-					ImageComplete = index == 0xFFFFFFFF;
-					uint ack = ImageComplete ? (uint)Packets : index + 1;
-					return Reply(11, 0x07, 1, new byte[] { (byte)(ack >> 24), (byte)(ack >> 16), (byte)(ack >> 8), (byte)ack }, 7);
+					return Reply(11, 0x07, 1, AddPacket(q), 7);
 				case 0x09:
 					if (!For(q, 15))
 						return null;
@@ -152,6 +141,26 @@ namespace DeviceStandIn
 					return Reply(0, 0x22, 2, Encoding.ASCII.GetBytes(Adio3Text(q[15])), 8, q[15]);
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// Stores a firmware or program packet: index (u32 big-endian) at 21, 256 data bytes at 26.
+		/// Index 0, or any packet after a complete image, starts a new image; 0xFFFFFFFF ends it.
+		/// Returns the ack (big-endian): the next index, or the packet count at the end.
+		/// </summary>
+		protected byte[] AddPacket(byte[] q)
+		{
+			uint index = (uint)(q[21] << 24 | q[22] << 16 | q[23] << 8 | q[24]);
+			if (index == 0 || ImageComplete)
+			{
+				Image.Clear();
+				Packets = 0;
+			}
+			Image.AddRange(q.Skip(26).Take(256));
+			Packets++;
+			ImageComplete = index == 0xFFFFFFFF;
+			uint ack = ImageComplete ? (uint)Packets : index + 1;
+			return new byte[] { (byte)(ack >> 24), (byte)(ack >> 16), (byte)(ack >> 8), (byte)ack };
 		}
 
 		string Adio3Text(byte sub)
