@@ -31,11 +31,6 @@ namespace IxsaNor.Tests
 			Ui.Run(() => List.SelectedItem = List.Items.Cast<string>().First(r => r.StartsWith(dev.MacText)));
 		}
 
-		string Text(string box, string text = null)
-		{
-			return Ui.Run(() => text == null ? Ui.Get<Control>(form, box).Text : Ui.Get<Control>(form, box).Text = text);
-		}
-
 		/// <summary>The block the window shows, encoded by the window.</summary>
 		byte[] Shown()
 		{
@@ -58,9 +53,9 @@ namespace IxsaNor.Tests
 		{
 			SearchAndSelect();
 			Assert.Equal("获取参数成功", Ui.Message(form, "Button_CANET410GetClick"));
-			Assert.Equal(dev.MacText, Text("textBox_CANET410MacAdd"));
-			Assert.Equal("6006", Text("textBox_CANET410Chan4Group6sPort"));
-			Assert.Equal("1FFFFFFF", Text("textBox_CANET410Chan4CanExtendStop"));
+			Assert.Equal(dev.MacText, Ui.Text(form, "textBox_CANET410MacAdd"));
+			Assert.Equal("6006", Ui.Text(form, "textBox_CANET410Chan4Group6sPort"));
+			Assert.Equal("1FFFFFFF", Ui.Text(form, "textBox_CANET410Chan4CanExtendStop"));
 			Assert.Equal(dev.Block, Shown());
 		}
 
@@ -75,18 +70,18 @@ namespace IxsaNor.Tests
 		{
 			SearchAndSelect();
 			Ui.Message(form, "Button_CANET410GetClick");
-			Text("textBox_CANET410IpAdd", "192.0.2.77");
+			Ui.Type(form, "textBox_CANET410IpAdd", "192.0.2.77");
 			Ui.Run(() => Ui.Get<ComboBox>(form, "comboBox_CANET410Chan2Mode").SelectedIndex = 2);
-			Text("textBox_CANET410Chan2CanBaud", "250000");
-			Text("textBox_CANET410Chan3Group1StartIP", "192.0.2.99");
+			Ui.Type(form, "textBox_CANET410Chan2CanBaud", "250000");
+			Ui.Type(form, "textBox_CANET410Chan3Group1StartIP", "192.0.2.99");
 			byte[] sent = Shown();
 			Assert.Equal("配置网关成功", Ui.Message(form, "Button_CANET410CfgClick"));
-			Text("textBox_CANET410IpAdd", "0.0.0.0");
+			Ui.Type(form, "textBox_CANET410IpAdd", "0.0.0.0");
 			Ui.Message(form, "Button_CANET410GetClick");
-			Assert.Equal("192.0.2.77", Text("textBox_CANET410IpAdd"));
+			Assert.Equal("192.0.2.77", Ui.Text(form, "textBox_CANET410IpAdd"));
 			Assert.Equal(2, Ui.Run(() => Ui.Get<ComboBox>(form, "comboBox_CANET410Chan2Mode").SelectedIndex));
-			Assert.Equal("250000", Text("textBox_CANET410Chan2CanBaud"));
-			Assert.Equal("192.0.2.99", Text("textBox_CANET410Chan3Group1StartIP"));
+			Assert.Equal("250000", Ui.Text(form, "textBox_CANET410Chan2CanBaud"));
+			Assert.Equal("192.0.2.99", Ui.Text(form, "textBox_CANET410Chan3Group1StartIP"));
 			Assert.Equal(sent, dev.Block);
 		}
 
@@ -95,14 +90,14 @@ namespace IxsaNor.Tests
 		{
 			SearchAndSelect();
 			Ui.Message(form, "Button_CANET410GetClick");
-			Text("textBox_CANET410GateWay", "192.0.2.254");
+			Ui.Type(form, "textBox_CANET410GateWay", "192.0.2.254");
 			Ui.Message(form, "Button_CANET410CfgClick");
 			Assert.Equal("重启网关成功", Ui.Message(form, "Button_CANET410ResetClick"));
 			Ui.Message(form, "Button_CANET410GetClick");
-			Assert.Equal("192.0.2.254", Text("textBox_CANET410GateWay"));
+			Assert.Equal("192.0.2.254", Ui.Text(form, "textBox_CANET410GateWay"));
 			Assert.Equal("恢复出厂设置成功", Ui.Message(form, "Button_CANET410RecoverClick"));
 			Ui.Message(form, "Button_CANET410GetClick");
-			Assert.Equal("192.0.2.1", Text("textBox_CANET410GateWay"));
+			Assert.Equal("192.0.2.1", Ui.Text(form, "textBox_CANET410GateWay"));
 			Assert.Equal(dev.Defaults(), Shown());
 		}
 
@@ -114,7 +109,7 @@ namespace IxsaNor.Tests
 			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".cfg");
 			Assert.Equal("保存配置成功", Ui.Message(form, "Button_CANET410SaveCfgClick", file));
 			Assert.Equal(dev.Block, File.ReadAllBytes(file));
-			Text("textBox_CANET410Chan1Group2StopIP", "192.0.2.5");
+			Ui.Type(form, "textBox_CANET410Chan1Group2StopIP", "192.0.2.5");
 			Assert.Equal("读取配置成功", Ui.Message(form, "Button_CANET410ReadCfgClick", file));
 			Assert.Equal(dev.Block, Shown());
 			File.Delete(file);

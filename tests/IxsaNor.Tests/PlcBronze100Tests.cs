@@ -29,16 +29,6 @@ namespace IxsaNor.Tests
 			Ui.Run(() => Ui.Get<ListBox>(form, "listBox_PLC").SelectedIndex = 0);
 		}
 
-		string Text(string box)
-		{
-			return Ui.Run(() => Ui.Get<TextBox>(form, box).Text);
-		}
-
-		void Type(string box, string text)
-		{
-			Ui.Run(() => Ui.Get<TextBox>(form, box).Text = text);
-		}
-
 		[Fact]
 		public void SearchListsThePlc()
 		{
@@ -58,32 +48,32 @@ namespace IxsaNor.Tests
 		public void NameAndIpSetGetReset()
 		{
 			Search();
-			Type("textBox_Name", "Line 7");
-			Type("textBox_Ip4", "192.0.2.77");
+			Ui.Type(form, "textBox_Name", "Line 7");
+			Ui.Type(form, "textBox_Ip4", "192.0.2.77");
 			Assert.Equal("设置名称和IP地址成功", Ui.Message(form, "Button_SetNameIPClick"));
-			Type("textBox_Name", "");
+			Ui.Type(form, "textBox_Name", "");
 			Assert.Equal("获取名称和IP地址成功", Ui.Message(form, "Button_GetNameIPClick"));
-			Assert.Equal("Line 7", Text("textBox_Name"));
-			Assert.Equal("192.0.2.77", Text("textBox_Ip4"));
+			Assert.Equal("Line 7", Ui.Text(form, "textBox_Name"));
+			Assert.Equal("192.0.2.77", Ui.Text(form, "textBox_Ip4"));
 			Assert.Equal("恢复名称和IP地址出厂设置成功", Ui.Message(form, "Button_ResetNameIPClick"));
 			Ui.Message(form, "Button_GetNameIPClick");
-			Assert.Equal("PLC", Text("textBox_Name"));
+			Assert.Equal("PLC", Ui.Text(form, "textBox_Name"));
 		}
 
 		[Fact]
 		public void TimeSetGetAndPcTime()
 		{
 			Search();
-			Type("textBox_Year", "2031");
-			Type("textBox_Month", "7");
-			Type("textBox_Date", "9");
+			Ui.Type(form, "textBox_Year", "2031");
+			Ui.Type(form, "textBox_Month", "7");
+			Ui.Type(form, "textBox_Date", "9");
 			Assert.Equal("设置时间成功", Ui.Message(form, "Button_SetTimeClick"));
-			Type("textBox_Year", "");
+			Ui.Type(form, "textBox_Year", "");
 			Assert.Equal("获取时间成功", Ui.Message(form, "Button_GetTimeClick"));
-			Assert.Equal(new[] { "2031", "7", "9", "3" }, new[] { "textBox_Year", "textBox_Month", "textBox_Date", "textBox_Week" }.Select(Text));
+			Assert.Equal(new[] { "2031", "7", "9", "3" }, new[] { "textBox_Year", "textBox_Month", "textBox_Date", "textBox_Week" }.Select(b => Ui.Text(form, b)));
 			Assert.Equal("设置时间成功", Ui.Message(form, "Button_SetPcTimeClick"));
 			Ui.Message(form, "Button_GetTimeClick");
-			Assert.Equal(DateTime.Now.Year.ToString(), Text("textBox_Year"));
+			Assert.Equal(DateTime.Now.Year.ToString(), Ui.Text(form, "textBox_Year"));
 		}
 
 		[Fact]
@@ -110,29 +100,29 @@ namespace IxsaNor.Tests
 		public void SeniorFiltersSetGetReset()
 		{
 			Search();
-			Type("textBox_SwitchFilter", "33");
-			Type("textBox_PowerFilter", "444");
+			Ui.Type(form, "textBox_SwitchFilter", "33");
+			Ui.Type(form, "textBox_PowerFilter", "444");
 			Assert.Equal("设置高级系统参数成功", Ui.Message(form, "Button_SetSeniorClick"));
-			Type("textBox_SwitchFilter", "");
+			Ui.Type(form, "textBox_SwitchFilter", "");
 			Assert.Equal("获取高级系统参数成功", Ui.Message(form, "Button_GetSeniorClick"));
-			Assert.Equal("33 444", Text("textBox_SwitchFilter") + " " + Text("textBox_PowerFilter"));
+			Assert.Equal("33 444", Ui.Text(form, "textBox_SwitchFilter") + " " + Ui.Text(form, "textBox_PowerFilter"));
 			Assert.Equal("恢复高级系统参数出厂设置成功", Ui.Message(form, "Button_ResetSeniorClick"));
 			Ui.Message(form, "Button_GetSeniorClick");
-			Assert.Equal("10 20", Text("textBox_SwitchFilter") + " " + Text("textBox_PowerFilter"));
+			Assert.Equal("10 20", Ui.Text(form, "textBox_SwitchFilter") + " " + Ui.Text(form, "textBox_PowerFilter"));
 		}
 
 		[Fact]
 		public void MacSetGetReset()
 		{
 			Search();
-			Type("textBox_UserMAC", "0A:0B:0C:0D:0E:0F");
+			Ui.Type(form, "textBox_UserMAC", "0A:0B:0C:0D:0E:0F");
 			Assert.Equal("设置MAC地址成功", Ui.Message(form, "Button_SetMACClick"));
-			Type("textBox_UserMAC", "");
+			Ui.Type(form, "textBox_UserMAC", "");
 			Assert.Equal("获取MAC地址成功", Ui.Message(form, "Button_GetMACClick"));
-			Assert.Equal("0A:0B:0C:0D:0E:0F", Text("textBox_UserMAC"));
+			Assert.Equal("0A:0B:0C:0D:0E:0F", Ui.Text(form, "textBox_UserMAC"));
 			Assert.Equal("恢复MAC地址出厂设置成功", Ui.Message(form, "Button_ResetMACClick"));
 			Ui.Message(form, "Button_GetMACClick");
-			Assert.Equal(plc.MacText, Text("textBox_UserMAC"));
+			Assert.Equal(plc.MacText, Ui.Text(form, "textBox_UserMAC"));
 		}
 
 		[Fact]
@@ -140,11 +130,11 @@ namespace IxsaNor.Tests
 		{
 			Search();
 			Assert.Equal("获取固件版本成功", Ui.Message(form, "Button_GetFwVerClick"));
-			Assert.StartsWith("Bronze100 FW", Text("textBox_FwVer"));
+			Assert.StartsWith("Bronze100 FW", Ui.Text(form, "textBox_FwVer"));
 			Assert.Equal("获取PLC程序运行状态成功", Ui.Message(form, "Button_GetRunStatusClick"));
-			Assert.Contains("restarts", Text("textBox_RunStatus"));
+			Assert.Contains("restarts", Ui.Text(form, "textBox_RunStatus"));
 			Assert.Equal("获取周期成功", Ui.Message(form, "Button_GetCycleClick"));
-			Assert.StartsWith("cycle ", Text("textBox_GetCycle"));
+			Assert.StartsWith("cycle ", Ui.Text(form, "textBox_GetCycle"));
 		}
 
 		[Fact]
@@ -156,10 +146,10 @@ namespace IxsaNor.Tests
 			Assert.Equal("复位原点成功", Ui.Message(form, "Button_ResetOriginClick"));
 			Assert.Equal("RUN PLC程序请求发送成功", Ui.Message(form, "Button_RunClick"));
 			Ui.Message(form, "Button_GetRunStatusClick");
-			Assert.StartsWith("RUN, restarts " + (restarts + 1) + ", origin resets " + (origins + 1), Text("textBox_RunStatus"));
+			Assert.StartsWith("RUN, restarts " + (restarts + 1) + ", origin resets " + (origins + 1), Ui.Text(form, "textBox_RunStatus"));
 			Assert.Equal("STOP PLC程序请求发送成功", Ui.Message(form, "Button_StopClick"));
 			Ui.Message(form, "Button_GetRunStatusClick");
-			Assert.StartsWith("STOP", Text("textBox_RunStatus"));
+			Assert.StartsWith("STOP", Ui.Text(form, "textBox_RunStatus"));
 		}
 
 		[Fact]

@@ -25,16 +25,6 @@ namespace IxsaNor.Tests
 			Ui.Release(form);
 		}
 
-		void Set(string box, string text)
-		{
-			Ui.Run(() => Ui.Get<Control>(form, box).Text = text);
-		}
-
-		string Text(string control)
-		{
-			return Ui.Run(() => Ui.Get<Control>(form, control).Text);
-		}
-
 		double[] Ys(string chart, int series)
 		{
 			return Ui.Run(() => Ui.Get<Chart>(form, chart).Series[series].Points.Select(p => p.Y).ToArray());
@@ -45,15 +35,15 @@ namespace IxsaNor.Tests
 		{
 			for (int n = 0; n < 3; n++)
 			{
-				Set("textBox_MC" + n + "_UnitPluse", "123" + n);
+				Ui.Type(form, "textBox_MC" + n + "_UnitPluse", "123" + n);
 				Assert.Equal("设置脉冲轴" + n + "成功", Ui.Message(form, "Button_SetMC" + n + "Click"));
-				Set("textBox_MC" + n + "_UnitPluse", "");
+				Ui.Type(form, "textBox_MC" + n + "_UnitPluse", "");
 				Assert.Equal("获取脉冲轴" + n + "配置成功", Ui.Message(form, "Button_GetMC" + n + "Click"));
-				Assert.Equal("123" + n, Text("textBox_MC" + n + "_UnitPluse"));
+				Assert.Equal("123" + n, Ui.Text(form, "textBox_MC" + n + "_UnitPluse"));
 				Assert.Equal("恢复脉冲轴" + n + "出厂设置成功", Ui.Message(form, "Button_ResetMC" + n + "Click"));
 				Ui.Message(form, "Button_GetMC" + n + "Click");
-				Assert.Equal("10000", Text("textBox_MC" + n + "_UnitPluse"));
-				Assert.Equal("19", Text("comboBox_MC" + n + "_HomeMode"));
+				Assert.Equal("10000", Ui.Text(form, "textBox_MC" + n + "_UnitPluse"));
+				Assert.Equal("19", Ui.Text(form, "comboBox_MC" + n + "_HomeMode"));
 			}
 		}
 
@@ -69,8 +59,8 @@ namespace IxsaNor.Tests
 					Ui.Get<ComboBox>(form, "comboBox_" + mc + "UnitUnit").SelectedIndex = 2;
 					Ui.Get<ComboBox>(form, "comboBox_" + mc + "ModeMode").SelectedIndex = 1;
 				});
-				Assert.Equal("脉冲引脚：Q" + 2 * n + "，方向引脚：Q" + (2 * n + 1), Text("label_" + mc + "OutMode"));
-				Assert.Equal("毫米/s^2", Text("label_" + mc + "UserUnitAcce3"));
+				Assert.Equal("脉冲引脚：Q" + 2 * n + "，方向引脚：Q" + (2 * n + 1), Ui.Text(form, "label_" + mc + "OutMode"));
+				Assert.Equal("毫米/s^2", Ui.Text(form, "label_" + mc + "UserUnitAcce3"));
 				Func<string, bool> on = name => Ui.Run(() => Ui.Get<Control>(form, name).Enabled);
 				Assert.True(on("textBox_" + mc + "ModeCirclePeriod"));
 				Assert.False(on("checkBox_" + mc + "ModeEnSoftLimitP"));
@@ -105,10 +95,10 @@ namespace IxsaNor.Tests
 		[Fact]
 		public void SingleAxisCurveFollowsTheTypedProfile()
 		{
-			Set("textBox_OneMcCurve_S", "2000");
-			Set("textBox_OneMcCurve_VStart", "100");
-			Set("textBox_OneMcCurve_VConst", "1000");
-			Set("textBox_OneMcCurve_VEnd", "200");
+			Ui.Type(form, "textBox_OneMcCurve_S", "2000");
+			Ui.Type(form, "textBox_OneMcCurve_VStart", "100");
+			Ui.Type(form, "textBox_OneMcCurve_VConst", "1000");
+			Ui.Type(form, "textBox_OneMcCurve_VEnd", "200");
 			Assert.Equal("获取曲线成功", Ui.Message(form, "Button_McCurveClick"));
 			double[] v = Ys("chart_OneMcCurve", 0), s = Ys("chart_OneMcCurve", 1);
 			Assert.Equal(2000, s.Length);
@@ -116,7 +106,7 @@ namespace IxsaNor.Tests
 			Assert.Equal(1000, v.Max());
 			Assert.InRange(v.First(), 100, 300);
 			Assert.InRange(v.Last(), 200, 300);
-			Assert.StartsWith("s: 2000  section: ", Text("textBox_OneMcCurve_Len"));
+			Assert.StartsWith("s: 2000  section: ", Ui.Text(form, "textBox_OneMcCurve_Len"));
 		}
 
 		[Fact]
@@ -124,29 +114,29 @@ namespace IxsaNor.Tests
 		{
 			foreach (string c in new[] { "Line", "Cir", "Elli" })
 				foreach (string r in new[] { "RatioX", "RatioY", "RatioZ" })
-					Set("textBox_Mg" + c + "Curve_" + r, "0.1");
-			Set("textBox_MgLineCurve_SX", "30");
-			Set("textBox_MgLineCurve_SY", "20");
-			Set("textBox_MgLineCurve_SZ", "-10");
+					Ui.Type(form, "textBox_Mg" + c + "Curve_" + r, "0.1");
+			Ui.Type(form, "textBox_MgLineCurve_SX", "30");
+			Ui.Type(form, "textBox_MgLineCurve_SY", "20");
+			Ui.Type(form, "textBox_MgLineCurve_SZ", "-10");
 			Assert.Equal("获取曲线成功", Ui.Message(form, "Button_MgLineCurveClick"));
 			Assert.Equal(new[] { 30.0, 20, -10 }, new[] { 3, 4, 5 }.Select(i => Math.Round(Ys("chart_MgLineCurve", i).Last(), 6)));
 
 			// Arc round the centre A = (10, 0) from S = (0, 0) to E = (20, 0), rising sF = 5.
-			Set("textBox_MgCirCurve_AX", "10");
-			Set("textBox_MgCirCurve_EX", "20");
-			Set("textBox_MgCirCurve_SF", "5");
+			Ui.Type(form, "textBox_MgCirCurve_AX", "10");
+			Ui.Type(form, "textBox_MgCirCurve_EX", "20");
+			Ui.Type(form, "textBox_MgCirCurve_SF", "5");
 			Assert.Equal("获取曲线成功", Ui.Message(form, "Button_MgCirCurveClick"));
 			Assert.Equal(20, Ys("chart_MgCirCurve", 3).Last(), 6);
 			Assert.InRange(Ys("chart_MgCirCurve", 4).Max(v => Math.Abs(v)), 9.9, 10);
 			Assert.Equal(5, Ys("chart_MgCirCurve", 5).Last(), 6);
 
 			// One turn of the ellipse with semi-axes 10 and 5 round C = (10, 0), starting at S = (0, 0).
-			Set("textBox_MgElliCurve_CX", "10");
-			Set("textBox_MgElliCurve_CY", "0");
-			Set("textBox_MgElliCurve_Major", "10");
-			Set("textBox_MgElliCurve_Minor", "5");
-			Set("textBox_MgElliCurve_AddLen", "0");
-			Set("textBox_MgElliCurve_SF", "0");
+			Ui.Type(form, "textBox_MgElliCurve_CX", "10");
+			Ui.Type(form, "textBox_MgElliCurve_CY", "0");
+			Ui.Type(form, "textBox_MgElliCurve_Major", "10");
+			Ui.Type(form, "textBox_MgElliCurve_Minor", "5");
+			Ui.Type(form, "textBox_MgElliCurve_AddLen", "0");
+			Ui.Type(form, "textBox_MgElliCurve_SF", "0");
 			Assert.Equal("获取曲线成功", Ui.Message(form, "Button_MgElliCurveClick"));
 			double[] x = Ys("chart_MgElliCurve", 3), y = Ys("chart_MgElliCurve", 4);
 			Assert.InRange(x.Max() - x.Min(), 19.8, 20);
@@ -158,9 +148,9 @@ namespace IxsaNor.Tests
 		public void ArcCurveZoomsBothAreasAndResets()
 		{
 			foreach (string r in new[] { "RatioX", "RatioY", "RatioZ" })
-				Set("textBox_MgCirCurve_" + r, "0.1");
-			Set("textBox_MgCirCurve_AX", "10");
-			Set("textBox_MgCirCurve_EX", "20");
+				Ui.Type(form, "textBox_MgCirCurve_" + r, "0.1");
+			Ui.Type(form, "textBox_MgCirCurve_AX", "10");
+			Ui.Type(form, "textBox_MgCirCurve_EX", "20");
 			Assert.Equal("获取曲线成功", Ui.Message(form, "Button_MgCirCurveClick"));
 			Chart chart = Ui.Get<Chart>(form, "chart_MgCirCurve");
 			Func<double[]> ranges = () => Ui.Run(() => chart.ChartAreas.Select(a => a.AxisX.ScaleView.ViewMaximum - a.AxisX.ScaleView.ViewMinimum).ToArray());
@@ -176,7 +166,7 @@ namespace IxsaNor.Tests
 		[Fact]
 		public void CurveWithoutConstantSpeedIsAnError()
 		{
-			Set("textBox_OneMcCurve_VConst", "0");
+			Ui.Type(form, "textBox_OneMcCurve_VConst", "0");
 			Assert.Equal("曲线发生错误", Ui.Message(form, "Button_McCurveClick"));
 		}
 	}

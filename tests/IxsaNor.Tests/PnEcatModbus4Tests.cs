@@ -21,11 +21,6 @@ namespace IxsaNor.Tests
 			return Ui.Get<T>(form, name);
 		}
 
-		string Text(string name)
-		{
-			return Ui.Run(() => Get<Control>(name).Text);
-		}
-
 		void SearchAndSelect()
 		{
 			Ui.ChooseAdapter(form);
@@ -54,11 +49,11 @@ namespace IxsaNor.Tests
 				string n = "_" + (p + 1);
 				int last = BitConverter.ToUInt16(c, 14) - 1;
 				DataGridView g = Get<DataGridView>("dataGridView_CmdList" + n);
-				Assert.Equal(BitConverter.ToUInt32(c, 0).ToString(), Text("comboBox_Baud" + n));
+				Assert.Equal(BitConverter.ToUInt32(c, 0).ToString(), Ui.Text(form, "comboBox_Baud" + n));
 				Assert.Equal(c[5], Ui.Run(() => Get<ComboBox>("comboBox_ParityBit" + n).SelectedIndex));
 				Assert.Equal(c[7], Ui.Run(() => Get<ComboBox>("comboBox_Mode" + n).SelectedIndex));
-				Assert.Equal(c[8].ToString(), Text("textBox_SlvID" + n));
-				Assert.Equal(BitConverter.ToUInt16(c, 12).ToString(), Text("textBox_TimoMs" + n));
+				Assert.Equal(c[8].ToString(), Ui.Text(form, "textBox_SlvID" + n));
+				Assert.Equal(BitConverter.ToUInt16(c, 12).ToString(), Ui.Text(form, "textBox_TimoMs" + n));
 				Assert.Equal(last + 1, Ui.Run(() => g.RowCount));
 				Assert.Equal(c[17 + 8 * last].ToString("D2"), Ui.Run(() => g.Rows[last].Cells[2].Value));
 				Assert.Equal(BitConverter.ToUInt16(c, 18 + 8 * last).ToString(), Ui.Run(() => g.Rows[last].Cells[3].Value));
@@ -85,8 +80,8 @@ namespace IxsaNor.Tests
 				g.Rows[0].Cells[3].Value = "0";
 			});
 			Assert.Equal("获取参数成功", Ui.Message(form, "Button_Get_NetClick"));
-			Assert.Equal("57600", Text("comboBox_Baud_2"));
-			Assert.Equal("345", Text("textBox_TimoMs_2"));
+			Assert.Equal("57600", Ui.Text(form, "comboBox_Baud_2"));
+			Assert.Equal("345", Ui.Text(form, "textBox_TimoMs_2"));
 			Assert.Equal("777", Ui.Run(() => g.Rows[0].Cells[3].Value));
 		}
 

@@ -166,6 +166,18 @@ namespace IxsaNor.Tests
 			return (T)Field(f, name);
 		}
 
+		/// <summary>The text of the form's control name, read on the UI thread.</summary>
+		public static string Text(Form f, string name)
+		{
+			return Run(() => Get<Control>(f, name).Text);
+		}
+
+		/// <summary>Types text into the form's control name on the UI thread.</summary>
+		public static void Type(Form f, string name, string text)
+		{
+			Run(() => Get<Control>(f, name).Text = text);
+		}
+
 		/// <summary>Ends the form's socket and threads without closing it (its FormClosing exits).</summary>
 		public static void Release(Form f)
 		{
