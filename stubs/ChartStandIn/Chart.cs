@@ -60,15 +60,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
 				AxisScaleView v = ChartAreas[a].AxisX.ScaleView;
 				double x0 = v.ViewMinimum, x1 = v.ViewMaximum;
 				List<Series> list = In(ChartAreas[a]).ToList();
-				var shown = list.SelectMany(s => s.Points.Where(p => p.X >= x0 && p.X <= x1)).ToList();
-				if (shown.Count == 0 || x1 <= x0)
+				List<DataPoint>[] shown = list.Select(s => s.Points.Where(p => p.X >= x0 && p.X <= x1).ToList()).ToArray();
+				List<DataPoint> all = shown.SelectMany(p => p).ToList();
+				if (all.Count == 0 || x1 <= x0)
 					continue;
-				double y0 = Math.Min(0, shown.Min(p => p.Y)), y1 = Math.Max(0, shown.Max(p => p.Y));
+				double y0 = Math.Min(0, all.Min(p => p.Y)), y1 = Math.Max(0, all.Max(p => p.Y));
 				if (y1 <= y0)
 					y1 = y0 + 1;
 				for (int i = 0; i < list.Count; i++)
 				{
-					PointF[] pts = list[i].Points.Where(p => p.X >= x0 && p.X <= x1)
+					PointF[] pts = shown[i]
 						.Select(p => new PointF((float)(r.Left + (p.X - x0) / (x1 - x0) * r.Width), (float)(r.Bottom - (p.Y - y0) / (y1 - y0) * r.Height))).ToArray();
 					Color c = Colors[Series.IndexOf(list[i]) % Colors.Length];
 					using (Pen pen = new Pen(c))
