@@ -298,29 +298,36 @@ namespace IxsaNor
             // resources.
             xml.XmlResolver = null;
             string encoding = "UTF-8";//ESI默认UTF-8
-            // Only the first node is inspected. If it is not an XML declaration, or has no
-            // encoding attribute, the result is "UTF-8".
-            if (xml.Read())
+            try
             {
-                switch (xml.NodeType)
+                // Only the first node is inspected. If it is not an XML declaration, or has no
+                // encoding attribute, the result is "UTF-8".
+                if (xml.Read())
                 {
-                    case XmlNodeType.XmlDeclaration:
-                        string encodingType = xml.GetAttribute("encoding");
-                        if (encodingType == null)
-                        {
-                            encoding = "UTF-8";
-                        }
-                        else
-                        {
-                            encoding = encodingType;
-                        }
-                        break;
-                    default:
-                        break;
+                    switch (xml.NodeType)
+                    {
+                        case XmlNodeType.XmlDeclaration:
+                            string encodingType = xml.GetAttribute("encoding");
+                            if (encodingType == null)
+                            {
+                                encoding = "UTF-8";
+                            }
+                            else
+                            {
+                                encoding = encodingType;
+                            }
+                            break;
+                        default:
+                            break;
+                    }
                 }
             }
-            // The reader is closed before the file is opened again for loading.
-            xml.Close();
+            finally
+            {
+                // The reader is closed before the file is opened again for loading, and also when
+                // Read throws on a malformed file.
+                xml.Close();
+            }
             return encoding;
         }
 
@@ -363,9 +370,9 @@ namespace IxsaNor
                     if ((encoding != "UTF-8") && (encoding != "utf-8"))
                     {
                         System.Diagnostics.Debug.WriteLine(file.Name + " Encoding = " + encoding);
-                        //此处先转换给单字节格式
+                        //此处先按声明的编码读取，再转换为UTF8字节
                         string sourceStr = System.IO.File.ReadAllText(@"XML/" + file.Name, System.Text.Encoding.GetEncoding(encoding));
-                        byte[] preBytearray = System.Text.Encoding.GetEncoding(encoding).GetBytes(sourceStr);
+                        byte[] preBytearray = System.Text.Encoding.UTF8.GetBytes(sourceStr);
 
                         //根据读到的编码转换为UTF8编码
                         string EncodingData = System.Text.Encoding.UTF8.GetString(preBytearray);
@@ -910,7 +917,7 @@ namespace IxsaNor
                                     {
                                         if (subItem.subIndex == sdo.subIndex)
                                         {
-                                            sdo.bitLen = Convert.ToByte(obj.bitLen & 0xFF);
+                                            sdo.bitLen = Convert.ToByte(subItem.bitLen & 0xFF);
                                             break;
                                         }
                                     }
@@ -1389,7 +1396,7 @@ namespace IxsaNor
                                             {
                                                 if (subItem.subIndex == sdo.subIndex)
                                                 {
-                                                    sdo.bitLen = Convert.ToByte(obj.bitLen & 0xFF);
+                                                    sdo.bitLen = Convert.ToByte(subItem.bitLen & 0xFF);
 
                                                     break;
                                                 }

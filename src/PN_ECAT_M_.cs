@@ -43,16 +43,16 @@ namespace IxsaNor
         /// before setting sendFlag to 1. It reads receiveBuffer only after setting receiveFlag back
         /// to 0.
         /// </summary>
-        private int sendFlag = 0;
+        private volatile int sendFlag = 0;
         /// <summary>
         /// Request layout: bytes 0-14 hold the fixed prefix, 15 the command and 16-21 the target
         /// MAC. Byte 22 holds the phase or slave number, and the payload runs from byte 24.
         /// </summary>
         private byte[] sendBuffer = new byte[65536];
         private int sendCount = 0;
-        private int receiveFlag = 0;
+        private volatile int receiveFlag = 0;
         private byte[] receiveBuffer = new byte[65536];
-        private int receiveCount = 0;
+        private volatile int receiveCount = 0;
 
         /* 构造器 */
         public PN_ECAT_M_()
@@ -144,7 +144,8 @@ namespace IxsaNor
             comboBox_DC_Mode.Items.Clear();
             comboBox_DC_Mode.ForeColor = Color.Blue;
             foreach (string str in slv.dcDescList) { comboBox_DC_Mode.Items.Add(str); }
-            comboBox_DC_Mode.SelectedIndex = slv.dcSelectIdx;
+            // A device without Dc/OpMode has no DC mode to show.
+            comboBox_DC_Mode.SelectedIndex = slv.dcDescList.Count > 0 ? slv.dcSelectIdx : -1;
             comboBox_DC_Mode.SelectedIndexChanged += ComboBox_DC_ModeSelectedIndexChanged;
 
             panel_SM.Controls.Clear();
@@ -308,7 +309,7 @@ namespace IxsaNor
         private void ToolStripMenuItem_AddSlaveClick(Object sender, EventArgs e)
         {
             // Only level-2 nodes of the ESI tree are devices.
-            if (treeView_ESI.SelectedNode.Level == 2)
+            if (treeView_ESI.SelectedNode != null && treeView_ESI.SelectedNode.Level == 2)
             {
                 if (treeView_Slave.Nodes.Count >= 20)
                 {
@@ -366,6 +367,7 @@ namespace IxsaNor
 
         private void ToolStripMenuItem_DeleteSlaveClick(Object sender, EventArgs e)
         {
+            if (treeView_Slave.SelectedNode == null) { return; }
             treeView_Slave.Nodes.Remove(treeView_Slave.SelectedNode);
             treeViewSlaveNodeNameRefresh();
             // When the last slave goes, every detail view is emptied. Otherwise the deleted
@@ -444,7 +446,7 @@ namespace IxsaNor
             else if (e.Button == System.Windows.Forms.MouseButtons.Right) //如果点击鼠标右键
             {
                 treeView_Slave.SelectedNode = treeView_Slave.GetNodeAt(e.X, e.Y);
-                if (treeView_ESI.SelectedNode != null) { treeView_Slave.ContextMenuStrip = contextMenuStrip_DeleteSlave; }
+                if (treeView_Slave.SelectedNode != null) { treeView_Slave.ContextMenuStrip = contextMenuStrip_DeleteSlave; }
             }
         }
 
@@ -747,7 +749,8 @@ namespace IxsaNor
             // The item text is "IP(adapter name)" as built in the constructor, so the part before
             // '(' is the IPv4 address.
             string[] s = comboBox_NetCard.Text.Trim().Split(new Char[] { '(' });//在括号处断开  截取
-            IPAddress address = IPAddress.Parse(s[0]);
+            IPAddress address;
+            if (!IPAddress.TryParse(s[0], out address)) { return; }
             udpSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);//创建socket对象
             // Binding to the chosen adapter's address makes replies arrive through that adapter.
             // The Broadcast option is required before SendTo may target IPAddress.Broadcast.
@@ -801,8 +804,9 @@ namespace IxsaNor
                     receiveCount = 0;
                     for (int i = 0; i < rcvLen; i++)
                     {
-                        receiveBuffer[receiveCount++] = rcvBuffer[i];
+                        receiveBuffer[i] = rcvBuffer[i];
                     }
+                    receiveCount = rcvLen;
                 }
                 else if (receiveFlag == 2)
                 {
@@ -1247,14 +1251,21 @@ namespace IxsaNor
             if (treeView_Slave.SelectedNode == null) { return; }
             DataGridViewCellEventArgs tempDataGridView = (DataGridViewCellEventArgs)e;
             string dataStr = (string)dataGridView_StartList.Rows[tempDataGridView.RowIndex].Cells[tempDataGridView.ColumnIndex].Value;
-            // Cells hold "16#" plus hex digits; the prefix is cut off and the rest parsed as hex.
-            // Example: "16#12345678" gives 0x12345678. Other text throws FormatException.
-            string lastStr = dataStr.Substring(3, dataStr.Length - 3);
-            UInt32 data32Bit = Convert.ToUInt32(lastStr, 16);
             ECAT_ESI_Device device = (ECAT_ESI_Device)treeView_Slave.SelectedNode.Tag;
             // The grid lists mapping commands first, so row r maps to esiStartList[r −
             // mapStartList.Count]. With 3 mapping rows, row 5 is esiStartList[2].
-            device.esiStartList[tempDataGridView.RowIndex - device.mapStartList.Count].data = data32Bit;
+            ECAT_ESI_START_SDO sdo = device.esiStartList[tempDataGridView.RowIndex - device.mapStartList.Count];
+            // Cells hold "16#" plus hex digits; the prefix is cut off and the rest parsed as hex.
+            // Example: "16#12345678" gives 0x12345678. Other text, or an empty cell, is refused and
+            // the cell shows the command's data again.
+            UInt32 data32Bit;
+            if (dataStr == null || !dataStr.StartsWith("16#") || !UInt32.TryParse(dataStr.Substring(3), System.Globalization.NumberStyles.HexNumber, null, out data32Bit))
+            {
+                MessageBox.Show("数据格式错误", "ERROR");
+                dataGridView_StartList.Rows[tempDataGridView.RowIndex].Cells[tempDataGridView.ColumnIndex].Value = "16#" + sdo.data.ToString("X8");
+                return;
+            }
+            sdo.data = data32Bit;
         }
 
         // ==================== MDP 模块功能 ====================
@@ -1268,10 +1279,10 @@ namespace IxsaNor
 
         /// <summary>
         /// Fills every instance of each slot group that names a default module, up to maxInstances,
-        /// not minInstances. Slot numbers run on across groups, and the key is number ×
-        /// slotIndexIncrement. Example: two groups with defaults, 2 and 3 instances, increment
-        /// 0x10: numbers 0-1 get keys 0x00 and 0x10, numbers 2-4 get 0x20, 0x30 and 0x40. Keys
-        /// already present keep their module.
+        /// not minInstances. Slot numbers run on across all groups, those without a default too,
+        /// and the key is number × slotIndexIncrement. Example: two groups with defaults, 2 and 3
+        /// instances, increment 0x10: numbers 0-1 get keys 0x00 and 0x10, numbers 2-4 get 0x20,
+        /// 0x30 and 0x40. Keys already present keep their module.
         /// </summary>
         private void AutoConfigureDefaultModules(ECAT_ESI_Device device)
         {
@@ -1283,7 +1294,7 @@ namespace IxsaNor
             uint globalSlotIdx = 0;
             foreach (ECAT_ESI_Slot slot in device.slots.slotList)
             {
-                if (slot.defaultModuleIdent == 0) continue;
+                if (slot.defaultModuleIdent == 0) { globalSlotIdx += slot.maxInstances; continue; }
 
                 ECAT_ESI_Module defaultModule = null;
                 foreach (ECAT_ESI_Module mod in device.moduleList)
@@ -1295,7 +1306,7 @@ namespace IxsaNor
                     }
                 }
 
-                if (defaultModule == null) continue;
+                if (defaultModule == null) { globalSlotIdx += slot.maxInstances; continue; }
 
                 uint defaultInstances = slot.maxInstances;
                 for (uint i = 0; i < defaultInstances; i++)
@@ -1830,6 +1841,7 @@ namespace IxsaNor
                 
                 if (device.slotModuleMapping.ContainsKey(slotIdx))
                 {
+                    RemoveModulePdosFromDevice(device, slotIdx);
                     device.slotModuleMapping[slotIdx] = clonedModule;
                 }
                 else
@@ -1842,6 +1854,7 @@ namespace IxsaNor
                 RefreshMdpModuleDisplay(device);
                 commonInfo_PdoList_ObjList_Refresh(device);
             }
+            selectForm.Dispose();
             
             // The start list is redrawn even when the dialog is cancelled.
             dataGridView_StartList.CellValueChanged -= DataGridView_StartListCellValueChanged;

@@ -88,6 +88,52 @@ namespace IxsaNor.Tests
 			Assert.Equal(new[] { "DigitalIO/" + Dio, "Coupler/" + Coupler }, Ui.Run(() => vendor.Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>().Select(d => g.Text + "/" + d.Text)).ToArray()));
 		}
 
+		const string Record = "<DataTypes><DataType><Name>USINT</Name><BitSize>8</BitSize></DataType><DataType><Name>UINT</Name><BitSize>16</BitSize></DataType>"
+			+ "<DataType><Name>DT8000</Name><BitSize>24</BitSize><SubItem><SubIdx>0</SubIdx><Name>N</Name><Type>USINT</Type><BitSize>8</BitSize><BitOffs>0</BitOffs></SubItem>"
+			+ "<SubItem><SubIdx>1</SubIdx><Name>Gr\u00f6\u00dfe</Name><Type>UINT</Type><BitSize>16</BitSize><BitOffs>8</BitOffs></SubItem></DataType></DataTypes>"
+			+ "<Objects><Object><Index>#x8000</Index><Name>Filter</Name><Type>DT8000</Type><BitSize>24</BitSize><Info><SubItem><Name>N</Name></SubItem><SubItem><Name>Gr\u00f6\u00dfe</Name></SubItem></Info></Object></Objects>";
+		const string InitCmd = "<Mailbox><CoE><InitCmd><Transition>PS</Transition><Index>#x8000</Index><SubIndex>1</SubIndex><Data>0005</Data></InitCmd></CoE></Mailbox>";
+
+		[Fact]
+		public void LegacyEncodedEsiWithSlotsAndSubindexCommands()
+		{
+			// An ISO-8859-1 file: a slot group without a default ahead of one with a default, and
+			// start commands on subindex 1 (16 bits) of a 24-bit record.
+			string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+			Directory.CreateDirectory(Path.Combine(dir, "XML"));
+			File.WriteAllText(Path.Combine(dir, "XML", "legacy.xml"), "<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?><EtherCATInfo><Vendor><Id>#xE51</Id><Name>Quillmark Controls</Name></Vendor><Descriptions><Devices>"
+				+ "<Device><Type ProductCode=\"#x30010\">QM-K2</Type><Name>QM-K2 Koppler f\u00fcr Module</Name><GroupType>Koppler</GroupType><Profile><Dictionary>" + Record + "</Dictionary></Profile>" + InitCmd
+				+ "<Slots SlotIndexIncrement=\"#x10\" SlotPdoIncrement=\"1\"><Slot MinInstances=\"0\" MaxInstances=\"2\"><Name>Frei</Name><ModuleIdent>#x201</ModuleIdent></Slot>"
+				+ "<Slot MinInstances=\"1\" MaxInstances=\"1\"><Name>Fest</Name><ModuleIdent Default=\"1\">#x201</ModuleIdent></Slot></Slots></Device></Devices>"
+				+ "<Modules><Module><Type ModuleIdent=\"#x201\">QM-AO1</Type><Name>AO1</Name><Profile><Dictionary>" + Record + "</Dictionary></Profile>" + InitCmd + "</Module></Modules></Descriptions></EtherCATInfo>",
+				System.Text.Encoding.GetEncoding("ISO-8859-1"));
+			try
+			{
+				Environment.CurrentDirectory = dir;
+				Ui.Run(() => ECAT_ESI_Tool.parseXML_ToTreeView(Ui.Get<TreeView>(form, "treeView_ESI")));
+			}
+			finally
+			{
+				Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+			}
+			ECAT_ESI_Device k2 = AddSlave("QM-K2 Koppler f\u00fcr Module");
+			Assert.Equal("Gr\u00f6\u00dfe", k2.esiObjList[0].subList[1].name);
+			Assert.Equal(16, k2.esiStartList[0].bitLen);
+			Assert.Equal(16, k2.moduleList[0].initCmdList[0].bitLen);
+			Assert.Equal(new uint[] { 0x20 }, k2.slotModuleMapping.Keys);
+		}
+
+		[Fact]
+		public void MenusOnAnEmptyTreeAreaDoNothing()
+		{
+			Ui.Run(() => Ui.Get<TreeView>(form, "treeView_ESI").SelectedNode = null);
+			Ui.Call(form, "ToolStripMenuItem_AddSlaveClick");
+			AddSlave(Dio);
+			Invoke("TreeView_SlaveMouseUp", slaves, new MouseEventArgs(MouseButtons.Right, 1, 5, Ui.Run(() => slaves.Height) - 5, 0));
+			Ui.Call(form, "ToolStripMenuItem_DeleteSlaveClick");
+			Assert.Equal(1, Ui.Run(() => slaves.Nodes.Count));
+		}
+
 		[Fact]
 		public void AddAndDeleteSlaves()
 		{
@@ -145,8 +191,13 @@ namespace IxsaNor.Tests
 		public void EditEsiStartCommandData()
 		{
 			ECAT_ESI_Device dio = AddSlave(Dio);
-			Ui.Run(() => { DataGridView list = Ui.Get<DataGridView>(form, "dataGridView_StartList"); list.Rows[list.Rows.Count - 1].Cells[3].Value = "16#00000005"; });
+			DataGridViewCell cell = Ui.Run(() => { DataGridView list = Ui.Get<DataGridView>(form, "dataGridView_StartList"); return list.Rows[list.Rows.Count - 1].Cells[3]; });
+			Ui.Run(() => cell.Value = "16#00000005");
 			Assert.Equal(5u, dio.esiStartList[0].data);
+			Ui.Run(() => cell.Value = "16#xyz");
+			Assert.Equal("数据格式错误", Ui.Messages.Last()[1]);
+			Assert.Equal(5u, dio.esiStartList[0].data);
+			Assert.Equal("16#00000005", Ui.Run(() => cell.Value));
 		}
 
 		[Fact]
@@ -156,24 +207,31 @@ namespace IxsaNor.Tests
 			Assert.Equal("QM-DI8", mc.slotModuleMapping[0].type);
 			TreeView slots = Ui.Get<TreeView>(form, "treeView_Slots");
 			Func<TreeNode> slotB1 = () => Ui.Run(() => slots.Nodes[0].Nodes[1].Nodes[0]);
-			Ui.Run(() =>
+			Action<TreeNode, string> choose = (slot, module) =>
 			{
-				Timer t = new Timer { Interval = 50 };
-				t.Tick += (s, e) =>
+				Ui.Run(() =>
 				{
-					Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Text == "选择模块");
-					if (f == null)
-						return;
-					t.Stop();
-					ListView list = f.Controls.OfType<ListView>().First();
-					list.Items.Cast<ListViewItem>().First(i => i.Text == "QM-DO8").Selected = true;
-					f.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<Button>()).First(b => b.Text == "确定").PerformClick();
-				};
-				t.Start();
-			});
-			Invoke("ShowModuleSelectionDialog", slots, slotB1());
+					Timer t = new Timer { Interval = 50 };
+					t.Tick += (s, e) =>
+					{
+						Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Text == "选择模块");
+						if (f == null)
+							return;
+						t.Stop();
+						ListView list = f.Controls.OfType<ListView>().First();
+						list.Items.Cast<ListViewItem>().First(i => i.Text == module).Selected = true;
+						f.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<Button>()).First(b => b.Text == "确定").PerformClick();
+					};
+					t.Start();
+				});
+				Invoke("ShowModuleSelectionDialog", slots, slot);
+			};
+			choose(slotB1(), "QM-DO8");
 			Assert.Equal("QM-DO8", mc.slotModuleMapping[0x10].type);
 			Assert.Contains(mc.pdoList, p => p.name == "DO8 Outputs[Module_1_DO8]" && p.index == 0x1601);
+			// a module chosen for a filled slot replaces the old module's PDOs
+			choose(slotB1(), "QM-DI8");
+			Assert.Equal(new[] { "DI8 Inputs[Module_1_DI8]" }, mc.pdoList.Where(p => p.name.Contains("[Module_1_")).Select(p => p.name));
 			Invoke("labelPdoListClick", Pdo<Label>("label_Pdo_", mc.pdoList.Last()), EventArgs.Empty);
 			Invoke("RemoveModuleFromSlot", slots, slotB1());
 			Assert.False(mc.slotModuleMapping.ContainsKey(0x10));
