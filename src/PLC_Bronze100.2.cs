@@ -692,7 +692,7 @@ namespace IxsaNor
             string FileName = openFileDialog_App.FileName;
             // The file is read whole into if_buf before any block is sent. After that, sending no
             // longer depends on the file.
-            BinaryReader BinaryReader = new BinaryReader(new FileStream(FileName, FileMode.Open));
+            BinaryReader BinaryReader = new BinaryReader(new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
 
             //计算数据区长度
             Int64 if_len = 0x10 + BinaryReader.BaseStream.Length;

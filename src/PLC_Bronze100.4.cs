@@ -26,52 +26,61 @@ namespace IxsaNor
             MyTool.getMacFromString(sendBuffer, 15, listBox_PLC.SelectedItem.ToString().Substring(0, 17));
             sendBuffer[21] = 0;
             int i = 22;
-            // A combo with nothing selected has SelectedIndex -1, and Convert.ToByte(-1) throws
-            // OverflowException.
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC0_BasicMode.SelectedIndex);
-            // These skips are padding. Bytes left out are not written here, so they keep whatever
-            // sendBuffer already held. Each double lands on a multiple of 8 from byte 22: the
-            // double after the pulse count is at 38 (16 from 22), the five mode doubles start at
-            // 54 (32), and the homing doubles at 102 (80). The int32s sit at 34 and 98 (12 and
-            // 76). Adding or removing a byte shifts every later field.
-            i += 7;
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC0_UnitUnit.SelectedIndex);
-            i += 3;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToInt32(textBox_MC0_UnitPluse.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC0_UnitPosition.Text)))
-                sendBuffer[i++] = item;
+            try
+            {
+                // A combo with nothing selected has SelectedIndex -1, and Convert.ToByte(-1) throws
+                // OverflowException; like an empty or non-numeric text box, it ends the handler
+                // with the format message below and nothing is sent.
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC0_BasicMode.SelectedIndex);
+                // These skips are padding. Bytes left out are not written here, so they keep whatever
+                // sendBuffer already held. Each double lands on a multiple of 8 from byte 22: the
+                // double after the pulse count is at 38 (16 from 22), the five mode doubles start at
+                // 54 (32), and the homing doubles at 102 (80). The int32s sit at 34 and 98 (12 and
+                // 76). Adding or removing a byte shifts every later field.
+                i += 7;
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC0_UnitUnit.SelectedIndex);
+                i += 3;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToInt32(textBox_MC0_UnitPluse.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC0_UnitPosition.Text)))
+                    sendBuffer[i++] = item;
 
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC0_ModeMode.SelectedIndex);
-            sendBuffer[i++] = (byte)(checkBox_MC0_ModeEnSoftLimitP.Checked ? 1 : 0);
-            sendBuffer[i++] = (byte)(checkBox_MC0_ModeEnSoftLimitN.Checked ? 1 : 0);
-            sendBuffer[i++] = (byte)(checkBox_MC0_ModeNotError.Checked ? 1 : 0);
-            i += 4;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC0_ModeSoftLimitP.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC0_ModeSoftLimitN.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC0_ModeCirclePeriod.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC0_ModeSoftLimitDece.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC0_ModeErrorDece.Text)))
-                sendBuffer[i++] = item;
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC0_ModeMode.SelectedIndex);
+                sendBuffer[i++] = (byte)(checkBox_MC0_ModeEnSoftLimitP.Checked ? 1 : 0);
+                sendBuffer[i++] = (byte)(checkBox_MC0_ModeEnSoftLimitN.Checked ? 1 : 0);
+                sendBuffer[i++] = (byte)(checkBox_MC0_ModeNotError.Checked ? 1 : 0);
+                i += 4;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC0_ModeSoftLimitP.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC0_ModeSoftLimitN.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC0_ModeCirclePeriod.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC0_ModeSoftLimitDece.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC0_ModeErrorDece.Text)))
+                    sendBuffer[i++] = item;
 
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC0_HomePin.SelectedIndex);
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC0_HomeLimitP_Pin.SelectedIndex);
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC0_HomeLimitN_Pin.SelectedIndex);
-            // Unlike the other combos, home mode sends the parsed item text, not its index. The
-            // text must be a number from 0 to 255.
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC0_HomeMode.Text);
-            foreach (byte item in BitConverter.GetBytes(Convert.ToInt32(textBox_MC0_HomeTimoMs.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC0_HomeVelo.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC0_HomeVeloNear.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC0_HomeAcce.Text)))
-                sendBuffer[i++] = item;
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC0_HomePin.SelectedIndex);
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC0_HomeLimitP_Pin.SelectedIndex);
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC0_HomeLimitN_Pin.SelectedIndex);
+                // Unlike the other combos, home mode sends the parsed item text, not its index. The
+                // text must be a number from 0 to 255.
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC0_HomeMode.Text);
+                foreach (byte item in BitConverter.GetBytes(Convert.ToInt32(textBox_MC0_HomeTimoMs.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC0_HomeVelo.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC0_HomeVeloNear.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC0_HomeAcce.Text)))
+                    sendBuffer[i++] = item;
+            }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+            {
+                MessageBox.Show("设置脉冲轴0失败，参数格式错误", "ERROR");
+                return;
+            }
 
             // Four attempts (j = 0 to 3). A failure message is shown only after the last one.
             for (int j = 0; j <= 3; j++)
@@ -107,43 +116,51 @@ namespace IxsaNor
             MyTool.getMacFromString(sendBuffer, 15, listBox_PLC.SelectedItem.ToString().Substring(0, 17));
             sendBuffer[21] = 1;
             int i = 22;
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC1_BasicMode.SelectedIndex);
-            i += 7;
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC1_UnitUnit.SelectedIndex);
-            i += 3;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToInt32(textBox_MC1_UnitPluse.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC1_UnitPosition.Text)))
-                sendBuffer[i++] = item;
+            try
+            {
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC1_BasicMode.SelectedIndex);
+                i += 7;
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC1_UnitUnit.SelectedIndex);
+                i += 3;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToInt32(textBox_MC1_UnitPluse.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC1_UnitPosition.Text)))
+                    sendBuffer[i++] = item;
 
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC1_ModeMode.SelectedIndex);
-            sendBuffer[i++] = (byte)(checkBox_MC1_ModeEnSoftLimitP.Checked ? 1 : 0);
-            sendBuffer[i++] = (byte)(checkBox_MC1_ModeEnSoftLimitN.Checked ? 1 : 0);
-            sendBuffer[i++] = (byte)(checkBox_MC1_ModeNotError.Checked ? 1 : 0);
-            i += 4;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC1_ModeSoftLimitP.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC1_ModeSoftLimitN.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC1_ModeCirclePeriod.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC1_ModeSoftLimitDece.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC1_ModeErrorDece.Text)))
-                sendBuffer[i++] = item;
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC1_ModeMode.SelectedIndex);
+                sendBuffer[i++] = (byte)(checkBox_MC1_ModeEnSoftLimitP.Checked ? 1 : 0);
+                sendBuffer[i++] = (byte)(checkBox_MC1_ModeEnSoftLimitN.Checked ? 1 : 0);
+                sendBuffer[i++] = (byte)(checkBox_MC1_ModeNotError.Checked ? 1 : 0);
+                i += 4;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC1_ModeSoftLimitP.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC1_ModeSoftLimitN.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC1_ModeCirclePeriod.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC1_ModeSoftLimitDece.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC1_ModeErrorDece.Text)))
+                    sendBuffer[i++] = item;
 
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC1_HomePin.SelectedIndex);
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC1_HomeLimitP_Pin.SelectedIndex);
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC1_HomeLimitN_Pin.SelectedIndex);
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC1_HomeMode.Text);
-            foreach (byte item in BitConverter.GetBytes(Convert.ToInt32(textBox_MC1_HomeTimoMs.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC1_HomeVelo.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC1_HomeVeloNear.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC1_HomeAcce.Text)))
-                sendBuffer[i++] = item;
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC1_HomePin.SelectedIndex);
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC1_HomeLimitP_Pin.SelectedIndex);
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC1_HomeLimitN_Pin.SelectedIndex);
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC1_HomeMode.Text);
+                foreach (byte item in BitConverter.GetBytes(Convert.ToInt32(textBox_MC1_HomeTimoMs.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC1_HomeVelo.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC1_HomeVeloNear.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC1_HomeAcce.Text)))
+                    sendBuffer[i++] = item;
+            }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+            {
+                MessageBox.Show("设置脉冲轴1失败，参数格式错误", "ERROR");
+                return;
+            }
 
             for (int j = 0; j <= 3; j++)
             {
@@ -170,43 +187,51 @@ namespace IxsaNor
             MyTool.getMacFromString(sendBuffer, 15, listBox_PLC.SelectedItem.ToString().Substring(0, 17));
             sendBuffer[21] = 2;
             int i = 22;
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC2_BasicMode.SelectedIndex);
-            i += 7;
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC2_UnitUnit.SelectedIndex);
-            i += 3;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToInt32(textBox_MC2_UnitPluse.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC2_UnitPosition.Text)))
-                sendBuffer[i++] = item;
+            try
+            {
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC2_BasicMode.SelectedIndex);
+                i += 7;
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC2_UnitUnit.SelectedIndex);
+                i += 3;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToInt32(textBox_MC2_UnitPluse.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC2_UnitPosition.Text)))
+                    sendBuffer[i++] = item;
 
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC2_ModeMode.SelectedIndex);
-            sendBuffer[i++] = (byte)(checkBox_MC2_ModeEnSoftLimitP.Checked ? 1 : 0);
-            sendBuffer[i++] = (byte)(checkBox_MC2_ModeEnSoftLimitN.Checked ? 1 : 0);
-            sendBuffer[i++] = (byte)(checkBox_MC2_ModeNotError.Checked ? 1 : 0);
-            i += 4;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC2_ModeSoftLimitP.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC2_ModeSoftLimitN.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC2_ModeCirclePeriod.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC2_ModeSoftLimitDece.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC2_ModeErrorDece.Text)))
-                sendBuffer[i++] = item;
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC2_ModeMode.SelectedIndex);
+                sendBuffer[i++] = (byte)(checkBox_MC2_ModeEnSoftLimitP.Checked ? 1 : 0);
+                sendBuffer[i++] = (byte)(checkBox_MC2_ModeEnSoftLimitN.Checked ? 1 : 0);
+                sendBuffer[i++] = (byte)(checkBox_MC2_ModeNotError.Checked ? 1 : 0);
+                i += 4;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC2_ModeSoftLimitP.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC2_ModeSoftLimitN.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC2_ModeCirclePeriod.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC2_ModeSoftLimitDece.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC2_ModeErrorDece.Text)))
+                    sendBuffer[i++] = item;
 
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC2_HomePin.SelectedIndex);
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC2_HomeLimitP_Pin.SelectedIndex);
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC2_HomeLimitN_Pin.SelectedIndex);
-            sendBuffer[i++] = Convert.ToByte(comboBox_MC2_HomeMode.Text);
-            foreach (byte item in BitConverter.GetBytes(Convert.ToInt32(textBox_MC2_HomeTimoMs.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC2_HomeVelo.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC2_HomeVeloNear.Text)))
-                sendBuffer[i++] = item;
-            foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC2_HomeAcce.Text)))
-                sendBuffer[i++] = item;
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC2_HomePin.SelectedIndex);
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC2_HomeLimitP_Pin.SelectedIndex);
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC2_HomeLimitN_Pin.SelectedIndex);
+                sendBuffer[i++] = Convert.ToByte(comboBox_MC2_HomeMode.Text);
+                foreach (byte item in BitConverter.GetBytes(Convert.ToInt32(textBox_MC2_HomeTimoMs.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC2_HomeVelo.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC2_HomeVeloNear.Text)))
+                    sendBuffer[i++] = item;
+                foreach (byte item in BitConverter.GetBytes(Convert.ToDouble(textBox_MC2_HomeAcce.Text)))
+                    sendBuffer[i++] = item;
+            }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+            {
+                MessageBox.Show("设置脉冲轴2失败，参数格式错误", "ERROR");
+                return;
+            }
 
             for (int j = 0; j <= 3; j++)
             {

@@ -179,7 +179,8 @@ namespace IxsaNor
                                 // axis starts a section at yymax, the latest end time of the
                                 // previous section over all axes, so the axes stay time-aligned.
                                 // For example, speed 1000 and dir 3 put pulses at t, t+0.001 and
-                                // t+0.002, and the section ends at t+0.003.
+                                // t+0.002, and the section ends at t+0.003. sp is already scaled
+                                // by the ratio, so the pulse interval divides the ratio back out.
                                 for (c0 = 0; c0 < idx + receiveBuffer[10]; c0++)
                                 {
                                     double yymax2 = 0;
@@ -197,7 +198,7 @@ namespace IxsaNor
                                                 // Position is the running pulse total times the axis
                                                 // scale factor.
                                                 chart_MgCirCurve.Series[c3 + 3].Points.AddXY(t[c3], pp_sum[c3] * my_single[c3]);
-                                                t[c3] += 1.0 / sp[c3, c0];
+                                                t[c3] += my_single[c3] / sp[c3, c0];
                                             }
                                         }
                                         else if (dir[c3, c0] < 0)
@@ -207,7 +208,7 @@ namespace IxsaNor
                                                 chart_MgCirCurve.Series[c3].Points.AddXY(t[c3], -sp[c3, c0]);
                                                 pp_sum[c3]--;
                                                 chart_MgCirCurve.Series[c3 + 3].Points.AddXY(t[c3], pp_sum[c3] * my_single[c3]);
-                                                t[c3] += 1.0 / sp[c3, c0];
+                                                t[c3] += my_single[c3] / sp[c3, c0];
                                             }
                                         }
                                         // An axis with dir 0 leaves t at yymax, so it never pushes
@@ -262,7 +263,7 @@ namespace IxsaNor
         {
             int value = e.Delta;
             // Wheel up divides the visible range by 1.1 around its centre, so 10 becomes about
-            // 9.09. Wheel down reapplies the current range unchanged.
+            // 9.09. Wheel down multiplies it by 1.1, so 10 becomes 11.
             double scale = 1.1;
             Axis _x;
             double min;
@@ -282,7 +283,7 @@ namespace IxsaNor
             }
             else
             {
-                _x.ScaleView.Zoom(center - range / 2, center + range / 2);
+                _x.ScaleView.Zoom(center - range * scale / 2, center + range * scale / 2);
             }
             _x = chart_MgCirCurve.ChartAreas[1].AxisX;
             min = _x.ScaleView.ViewMinimum;
@@ -296,7 +297,7 @@ namespace IxsaNor
             }
             else
             {
-                _x.ScaleView.Zoom(center - range / 2, center + range / 2);
+                _x.ScaleView.Zoom(center - range * scale / 2, center + range * scale / 2);
             }
         }
 

@@ -150,8 +150,8 @@ namespace IxsaNor
                             for (int axis = 0; axis < 3; axis++)
                             {
                                 mgElliCurveDub[axis, frame + tmpCnt] = BitConverter.ToDouble(receiveBuffer, 11 + (sizeof(double) + sizeof(int)) * (tmpCnt * 3 + axis));
-                                // Speeds are stored already scaled by the ratio, so the 1/value
-                                // spacing below also uses the scaled value.
+                                // Speeds are stored already scaled by the ratio, so the spacing
+                                // below divides the ratio back out.
                                 mgElliCurveDub[axis, frame + tmpCnt] *= ratio[axis];
                                 mgElliCurveI32[axis, frame + tmpCnt] = BitConverter.ToInt32(receiveBuffer, 11 + sizeof(double) + (sizeof(double) + sizeof(int)) * (tmpCnt * 3 + axis));
                             }
@@ -199,14 +199,14 @@ namespace IxsaNor
                                             // the axis ratio. Step keeps its total across all
                                             // sections and is shown as s[0] to s[2].
                                             Step[axis]++; chart_MgElliCurve.Series[3 + axis].Points.AddXY(xStartTemp[axis], Step[axis] * ratio[axis]);
-                                            xStartTemp[axis] += 1 / mgElliCurveDub[axis, stateIdx];
+                                            xStartTemp[axis] += ratio[axis] / mgElliCurveDub[axis, stateIdx];
                                         }
                                     else if (mgElliCurveI32[axis, stateIdx] < 0)
                                         for (int pointIdx = 0; pointIdx < -mgElliCurveI32[axis, stateIdx]; pointIdx++)
                                         {
                                             chart_MgElliCurve.Series[axis].Points.AddXY(xStartTemp[axis], -mgElliCurveDub[axis, stateIdx]);
                                             Step[axis]--; chart_MgElliCurve.Series[3 + axis].Points.AddXY(xStartTemp[axis], Step[axis] * ratio[axis]);
-                                            xStartTemp[axis] += 1 / mgElliCurveDub[axis, stateIdx];
+                                            xStartTemp[axis] += ratio[axis] / mgElliCurveDub[axis, stateIdx];
                                         }
                                     if (xStartTemp[axis] > xEnd_Temp) xEnd_Temp = xStartTemp[axis];
                                 }

@@ -245,7 +245,7 @@ namespace IxsaNor
             }
             else
             {
-                axisX.ScaleView.Zoom(center - range / 2.0, center + range / 2.0);
+                axisX.ScaleView.Zoom(center - range * zoomFactor / 2.0, center + range * zoomFactor / 2.0);
             }
         }
 
@@ -409,8 +409,8 @@ namespace IxsaNor
                                     // Records are interleaved by axis within a section: section j,
                                     // axis a is record j * 3 + a.
                                     lp[axis, totalSection + j] = BitConverter.ToDouble(receiveBuffer, _LEN_RECEIVE_BUFFER_MAIN + 1 + 12 * (j * 3 + axis));
-                                    // Velocity is stored already scaled by the axis ratio, and the
-                                    // later time steps use this scaled value.
+                                    // Velocity is stored already scaled by the axis ratio, so the
+                                    // later time steps divide the ratio back out.
                                     lp[axis, totalSection + j] *= ratioArray[axis];
                                     // The count is signed. Its sign gives the direction of travel
                                     // for that axis in this section.
@@ -466,20 +466,20 @@ namespace IxsaNor
                                                 chart_MgLineCurve.Series[axis].Points.AddXY(xTemp, lp[axis, j]);
                                                 s[axis]++;
                                                 chart_MgLineCurve.Series[3 + axis].Points.AddXY(xTemp, s[axis] * ratioArray[axis]);
-                                                xTemp += 1 / lp[axis, j];
+                                                xTemp += ratioArray[axis] / lp[axis, j];
                                             }
                                         }
                                         else if (np[axis, j] < 0)
                                         {
                                             // For negative counts the velocity is plotted negated
                                             // and position steps down, while time still advances
-                                            // by the stored velocity.
+                                            // by one pulse interval.
                                             for (int k = 0; k < 0 - np[axis, j]; k++)
                                             {
                                                 chart_MgLineCurve.Series[axis].Points.AddXY(xTemp, -lp[axis, j]);
                                                 s[axis]--;
                                                 chart_MgLineCurve.Series[3 + axis].Points.AddXY(xTemp, s[axis] * ratioArray[axis]);
-                                                xTemp += 1 / lp[axis, j];
+                                                xTemp += ratioArray[axis] / lp[axis, j];
                                             }
                                         }
                                         if (xTemp > xMax)

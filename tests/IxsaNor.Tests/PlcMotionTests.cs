@@ -30,6 +30,17 @@ namespace IxsaNor.Tests
 			return Ui.Run(() => Ui.Get<Chart>(form, chart).Series[series].Points.Select(p => p.Y).ToArray());
 		}
 
+		/// <summary>
+		/// Within a section (two pulses at one speed), axis X's plotted speed is the slope of its
+		/// plotted position, whatever the ratio.
+		/// </summary>
+		void SpeedIsPositionSlope(string chart)
+		{
+			DataPoint[] v = Ui.Run(() => Ui.Get<Chart>(form, chart).Series[0].Points.ToArray()), s = Ui.Run(() => Ui.Get<Chart>(form, chart).Series[3].Points.ToArray());
+			int i = Enumerable.Range(0, v.Length - 1).First(k => v[k].Y == v[k + 1].Y);
+			Assert.InRange((s[i + 1].Y - s[i].Y) / (s[i + 1].X - s[i].X) / v[i].Y, 0.999, 1.001);
+		}
+
 		[Fact]
 		public void AxisParametersAreWrittenReadAndReset()
 		{
@@ -38,6 +49,7 @@ namespace IxsaNor.Tests
 				Ui.Type(form, "textBox_MC" + n + "_UnitPluse", "123" + n);
 				Assert.Equal("设置脉冲轴" + n + "成功", Ui.Message(form, "Button_SetMC" + n + "Click"));
 				Ui.Type(form, "textBox_MC" + n + "_UnitPluse", "");
+				Assert.Equal("设置脉冲轴" + n + "失败，参数格式错误", Ui.Message(form, "Button_SetMC" + n + "Click"));
 				Assert.Equal("获取脉冲轴" + n + "配置成功", Ui.Message(form, "Button_GetMC" + n + "Click"));
 				Assert.Equal("123" + n, Ui.Text(form, "textBox_MC" + n + "_UnitPluse"));
 				Assert.Equal("恢复脉冲轴" + n + "出厂设置成功", Ui.Message(form, "Button_ResetMC" + n + "Click"));
@@ -120,6 +132,7 @@ namespace IxsaNor.Tests
 			Ui.Type(form, "textBox_MgLineCurve_SZ", "-10");
 			Assert.Equal("获取曲线成功", Ui.Message(form, "Button_MgLineCurveClick"));
 			Assert.Equal(new[] { 30.0, 20, -10 }, new[] { 3, 4, 5 }.Select(i => Math.Round(Ys("chart_MgLineCurve", i).Last(), 6)));
+			SpeedIsPositionSlope("chart_MgLineCurve");
 
 			// Arc round the centre A = (10, 0) from S = (0, 0) to E = (20, 0), rising sF = 5.
 			Ui.Type(form, "textBox_MgCirCurve_AX", "10");
@@ -129,6 +142,7 @@ namespace IxsaNor.Tests
 			Assert.Equal(20, Ys("chart_MgCirCurve", 3).Last(), 6);
 			Assert.InRange(Ys("chart_MgCirCurve", 4).Max(v => Math.Abs(v)), 9.9, 10);
 			Assert.Equal(5, Ys("chart_MgCirCurve", 5).Last(), 6);
+			SpeedIsPositionSlope("chart_MgCirCurve");
 
 			// One turn of the ellipse with semi-axes 10 and 5 round C = (10, 0), starting at S = (0, 0).
 			Ui.Type(form, "textBox_MgElliCurve_CX", "10");
@@ -142,6 +156,7 @@ namespace IxsaNor.Tests
 			Assert.InRange(x.Max() - x.Min(), 19.8, 20);
 			Assert.InRange(y.Max() - y.Min(), 9.8, 10);
 			Assert.Empty(Ys("chart_MgElliCurve", 5));
+			SpeedIsPositionSlope("chart_MgElliCurve");
 		}
 
 		[Fact]
