@@ -410,11 +410,15 @@ namespace IxsaNor
             switch (chan)
             {
                 case 1:
-                    // Convert.ToInt32 throws on empty or non-numeric text, so the handler fails
-                    // when the box holds no number.
-                    i = Convert.ToInt32(this.textBox_CmdNum_1.Text.ToString().Trim());
-                    // Values above 64 are clamped and written back to the box; a negative value is
-                    // not clamped and leads to removing every row.
+                    // Empty or non-numeric text keeps the current row count and writes it back to
+                    // the box.
+                    if (!int.TryParse(this.textBox_CmdNum_1.Text.ToString().Trim(), out i))
+                    {
+                        i = this.dataGridView_CmdList_1.RowCount;
+                        this.textBox_CmdNum_1.Text = i.ToString();
+                    }
+                    // Values above 64 are clamped and written back to the box; a negative value
+                    // counts as 0 and removes every row.
                     if (i > 64)
                     {
                         this.textBox_CmdNum_1.Text = "64";
@@ -423,7 +427,11 @@ namespace IxsaNor
                     n = this.dataGridView_CmdList_1.RowCount;
                     break;
                 case 2:
-                    i = Convert.ToInt32(this.textBox_CmdNum_2.Text.ToString().Trim());
+                    if (!int.TryParse(this.textBox_CmdNum_2.Text.ToString().Trim(), out i))
+                    {
+                        i = this.dataGridView_CmdList_2.RowCount;
+                        this.textBox_CmdNum_2.Text = i.ToString();
+                    }
                     if (i > 64)
                     {
                         this.textBox_CmdNum_2.Text = "64";
@@ -432,7 +440,11 @@ namespace IxsaNor
                     n = this.dataGridView_CmdList_2.RowCount;
                     break;
                 case 3:
-                    i = Convert.ToInt32(this.textBox_CmdNum_3.Text.ToString().Trim());
+                    if (!int.TryParse(this.textBox_CmdNum_3.Text.ToString().Trim(), out i))
+                    {
+                        i = this.dataGridView_CmdList_3.RowCount;
+                        this.textBox_CmdNum_3.Text = i.ToString();
+                    }
                     if (i > 64)
                     {
                         this.textBox_CmdNum_3.Text = "64";
@@ -441,7 +453,11 @@ namespace IxsaNor
                     n = this.dataGridView_CmdList_3.RowCount;
                     break;
                 case 4:
-                    i = Convert.ToInt32(this.textBox_CmdNum_4.Text.ToString().Trim());
+                    if (!int.TryParse(this.textBox_CmdNum_4.Text.ToString().Trim(), out i))
+                    {
+                        i = this.dataGridView_CmdList_4.RowCount;
+                        this.textBox_CmdNum_4.Text = i.ToString();
+                    }
                     if (i > 64)
                     {
                         this.textBox_CmdNum_4.Text = "64";
@@ -452,6 +468,7 @@ namespace IxsaNor
                 default:
                     break;
             }
+            if (i < 0) { i = 0; }
             
             if (i > n)
             {

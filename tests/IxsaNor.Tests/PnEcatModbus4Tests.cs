@@ -98,6 +98,10 @@ namespace IxsaNor.Tests
 			Ui.Run(() => Get<TextBox>("textBox_CmdNum_3").Text = "2");
 			Ui.Call(form, "TextBox_CmdNum_3Leave");
 			Assert.Equal(2, Ui.Run(() => Get<DataGridView>("dataGridView_CmdList_3").RowCount));
+			Ui.Run(() => Get<TextBox>("textBox_CmdNum_3").Text = "");
+			Ui.Call(form, "TextBox_CmdNum_3Leave");
+			Assert.Equal(2, Ui.Run(() => Get<DataGridView>("dataGridView_CmdList_3").RowCount));
+			Assert.Equal("2", Ui.Text(form, "textBox_CmdNum_3"));
 		}
 
 		[Fact]
