@@ -100,12 +100,12 @@ namespace IxsaNor
 
         private Thread t1 = null;
         private Thread t2 = null;
-        public int sendFlag = 0;
+        public volatile int sendFlag = 0;
 		public byte[] sendBuffer = new byte[64*1024];
 		public int sendCount = 0;
-		public int receiveFlag = 0;
+		public volatile int receiveFlag = 0;
 		public byte[] receiveBuffer = new byte[64*1024];
-		public int receiveCount = 0;
+		public volatile int receiveCount = 0;
 		private System.Windows.Forms.Button button_Search_Net;
 		private System.Windows.Forms.Button button_Update_Net;
 		private System.Windows.Forms.OpenFileDialog openFileDialog_NewBin;
@@ -220,7 +220,16 @@ namespace IxsaNor
 			}
 			udpSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
 			IPEndPoint iep1 = new IPEndPoint(IpAdd, RECEIVE_PORT);
-			udpSocket.Bind(iep1);
+			try
+			{
+				udpSocket.Bind(iep1);
+			}
+			catch (SocketException)
+			{
+				udpSocket.Close();
+				MessageBox.Show("打开网卡端口失败，请关闭其他占用此端口的程序！", "Error");
+				return;
+			}
 			udpSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
 			createSendReceiveThread();
 
@@ -649,7 +658,7 @@ namespace IxsaNor
 			if (openFileDialog_NewBin.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
 				String fileName = openFileDialog_NewBin.FileName;
-				BinaryReader rd = new BinaryReader(new FileStream(fileName, FileMode.Open));
+				BinaryReader rd = new BinaryReader(new FileStream(fileName, FileMode.Open, FileAccess.Read));
 				Int64 totalLength = rd.BaseStream.Length;
 
 				if (totalLength % 256 != 0)
@@ -695,9 +704,9 @@ namespace IxsaNor
 					for (sendCnt = 0; sendCnt <= 10; sendCnt++)
 					{
 						sendCount = 282;
-						sendFlag = 1;
 						receiveCount = 0;
 						receiveFlag = 1;
+						sendFlag = 1;
 
 						uint waitReceiveTimeCnt = 0;
 						while (receiveCount < 11)
@@ -759,6 +768,10 @@ namespace IxsaNor
 					}
 				}
 			}
+			else
+			{
+				return;
+			}
 			MessageBox.Show("固件异常", "ERROR");
 		}
 #endregion
@@ -815,6 +828,12 @@ namespace IxsaNor
 				MessageBox.Show("请打开串口！", "Error");
 				return;
 			}
+			byte slvID;
+			if (!byte.TryParse(textBox_SlvID_Com.Text.Trim(), out slvID))
+			{
+				MessageBox.Show("从站ID错误，请填写0-255！", "Error");
+				return;
+			}
 
 			openFileDialog_NewBin.InitialDirectory = Application.StartupPath;
 			openFileDialog_NewBin.Filter = "*SG固件|*.SgEle";
@@ -823,7 +842,7 @@ namespace IxsaNor
 			if (DialogResult.OK == openFileDialog_NewBin.ShowDialog())
 			{
 				String fileName = openFileDialog_NewBin.FileName;
-				BinaryReader rd = new BinaryReader(new FileStream(fileName, FileMode.Open));
+				BinaryReader rd = new BinaryReader(new FileStream(fileName, FileMode.Open, FileAccess.Read));
 				Int64 totalLength = rd.BaseStream.Length;
 
 				if (totalLength % 256 != 0)
@@ -853,7 +872,7 @@ namespace IxsaNor
 					progressBar_Update.PerformStep();
 					int index = 0;
 					//编辑帧
-					sendBuffer[index++] = Convert.ToByte(textBox_SlvID_Com.Text.Trim());
+					sendBuffer[index++] = slvID;
 					sendBuffer[index++] = (byte)'A';
 					if (comboBox_Dev.Text == "CAN Bridge"
 						|| comboBox_Dev.Text == "CAN-WIFI(HF-A11)"
@@ -885,17 +904,15 @@ namespace IxsaNor
 					sendBuffer[index++] = (byte)(uCheck & 0xff);
 
 					int sendCnt = 0;
-					double tStart = DateTime.Now.TimeOfDay.TotalSeconds;
+					DateTime tStart = DateTime.Now;
 					uint waitReceiveTimeCnt;
 					for (sendCnt = 0; sendCnt <= 3; sendCnt++)
 					{
 						sendCount = index;
-						sendFlag = 1;
 						serialPort_Cfg.Write(sendBuffer, 0, sendCount);
 						serialPort_Cfg.DiscardInBuffer();
 
 						receiveCount = 0;
-						receiveFlag = 1;
 						waitReceiveTimeCnt = 0;
 						while (receiveCount < 6)
 						{
@@ -931,7 +948,7 @@ namespace IxsaNor
 						}
 						if (comboBox_Dev.Text == "伺服驱动器")
 						{
-							if (System.DateTime.Now.TimeOfDay.TotalSeconds - tStart > 30)
+							if ((System.DateTime.Now - tStart).TotalSeconds > 30)
 							{
 								sendCnt = 4;
 							}
@@ -1056,9 +1073,9 @@ namespace IxsaNor
 					for (sendCnt = 0; sendCnt <= 3; sendCnt++)
 					{
 						sendCount = 15 + 6;
-						sendFlag = 1;
 						receiveCount = 0;
 						receiveFlag = 1;
+						sendFlag = 1;
 						
 						uint waitReceiveTimeCnt = 0;
 						while (receiveCount < 7 + 6)
@@ -1131,9 +1148,9 @@ namespace IxsaNor
 					for (sendCnt = 0; sendCnt <= 3; sendCnt++)
 					{
 						sendCount = 15 + 6 + 6;
-						sendFlag = 1;
 						receiveCount = 0;
 						receiveFlag = 1;
+						sendFlag = 1;
 						
 						uint waitReceiveTimeCnt = 0;
 						while (receiveCount < 7)
@@ -1200,9 +1217,9 @@ namespace IxsaNor
 					for (sendCnt = 0; sendCnt <= 3; sendCnt++)
 					{
 						sendCount = 15 + 6 + 1;
-						sendFlag = 1;
 						receiveCount = 0;
 						receiveFlag = 1;
+						sendFlag = 1;
 
 						uint waitReceiveTimeCnt = 0;
 						while (receiveCount < 8)
@@ -1273,9 +1290,9 @@ namespace IxsaNor
 					for (sendCnt = 0; sendCnt <= 3; sendCnt++)
 					{
 						sendCount = 15 + 6 + 1;
-						sendFlag = 1;
 						receiveCount = 0;
 						receiveFlag = 1;
+						sendFlag = 1;
 
 						uint waitReceiveTimeCnt = 0;
 						while (receiveCount < 8)
@@ -1345,9 +1362,9 @@ namespace IxsaNor
 					for (sendCnt = 0; sendCnt <= 3; sendCnt++)
 					{
 						sendCount = 15 + 6 + 1;
-						sendFlag = 1;
 						receiveCount = 0;
 						receiveFlag = 1;
+						sendFlag = 1;
 
 						uint waitReceiveTimeCnt = 0;
 						while (receiveCount < 8)
@@ -1417,9 +1434,9 @@ namespace IxsaNor
 					for (sendCnt = 0; sendCnt <= 3; sendCnt++)
 					{
 						sendCount = 15 + 6 + 1;
-						sendFlag = 1;
 						receiveCount = 0;
 						receiveFlag = 1;
+						sendFlag = 1;
 
 						uint waitReceiveTimeCnt = 0;
 						while (receiveCount < 8)
