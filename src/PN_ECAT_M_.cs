@@ -495,7 +495,7 @@ namespace IxsaNor
             // Only level-1 nodes (sub-items) carry a tag; object nodes at level 0 are ignored. The
             // entry is appended only when the current PDO is both selected and not fixed.
             if (treeView_Slave.SelectedNode == null) { MessageBox.Show("左侧从站列表未选中从站!"); return; }
-            if (treeView_EsiObj.SelectedNode.Level == 1)
+            if (treeView_EsiObj.SelectedNode != null && treeView_EsiObj.SelectedNode.Level == 1)
             {
                 ECAT_ESI_Device device = (ECAT_ESI_Device)treeView_Slave.SelectedNode.Tag;
                 if (device.pdoList[device.pdoClickIdx].selected == false) { return; }  //如果当前PDO不是选择状态,则忽略添加或删除

@@ -132,6 +132,8 @@ namespace IxsaNor.Tests
 			Invoke("TreeView_SlaveMouseUp", slaves, new MouseEventArgs(MouseButtons.Right, 1, 5, Ui.Run(() => slaves.Height) - 5, 0));
 			Ui.Call(form, "ToolStripMenuItem_DeleteSlaveClick");
 			Assert.Equal(1, Ui.Run(() => slaves.Nodes.Count));
+			Ui.Run(() => { slaves.SelectedNode = slaves.Nodes[0]; Ui.Get<TreeView>(form, "treeView_EsiObj").SelectedNode = null; });
+			Ui.Call(form, "ToolStripMenuItem_AddEsiObjClick");
 		}
 
 		[Fact]
