@@ -660,8 +660,8 @@ namespace IxsaNor
                     {
                         // The slot number is the digits between "[Module_" (8 characters) and the
                         // next underscore: "Inputs[Module_3_AI4]" gives "3_AI4]" and then 3. That
-                        // number is used as the mapping key. If no key matches, only the device
-                        // dictionary is shown.
+                        // number times slotIndexIncrement is the mapping key. If no key matches,
+                        // only the device dictionary is shown.
                         int modIdx = pdo.name.IndexOf("[Module_");
                         if (modIdx >= 0)
                         {
@@ -674,6 +674,7 @@ namespace IxsaNor
                                 if (uint.TryParse(slotStr, out slotIdx))
                                 {
                                     ECAT_ESI_Module targetModule = null;
+                                    slotIdx *= device.slots.slotIndexIncrement;
                                     if (device.slotModuleMapping != null && device.slotModuleMapping.ContainsKey(slotIdx))
                                     {
                                         targetModule = device.slotModuleMapping[slotIdx];
@@ -701,12 +702,13 @@ namespace IxsaNor
                 ECAT_ESI_Device device = (ECAT_ESI_Device)treeView_Slave.SelectedNode.Tag;
                 if (device.pdoList[device.pdoClickIdx].fix == true) { return; }
                 // The index cell reads "16#XXXX", and characters 3-6 are the hex index, e.g.
-                // "16#6000" gives 0x6000. The first entry with that index is removed, whatever its
-                // subindex.
+                // "16#6000" gives 0x6000; the subindex cell reads "16#XX". The first entry with
+                // that index and subindex is removed.
                 UInt16 idx = Convert.ToUInt16(dataGridView_PdoMap.SelectedRows[0].Cells[1].Value.ToString().Substring(3, 4), 16);
+                byte subIdx = Convert.ToByte(dataGridView_PdoMap.SelectedRows[0].Cells[2].Value.ToString().Substring(3, 2), 16);
                 for (int i = 0; i < device.pdoList[device.pdoClickIdx].mapList.Count; i++)
                 {
-                    if (device.pdoList[device.pdoClickIdx].mapList[i].index == idx)
+                    if (device.pdoList[device.pdoClickIdx].mapList[i].index == idx && device.pdoList[device.pdoClickIdx].mapList[i].subIndex == subIdx)
                     {
                         device.pdoList[device.pdoClickIdx].mapList.Remove(
                         device.pdoList[device.pdoClickIdx].mapList[i]);
@@ -1252,9 +1254,10 @@ namespace IxsaNor
             DataGridViewCellEventArgs tempDataGridView = (DataGridViewCellEventArgs)e;
             string dataStr = (string)dataGridView_StartList.Rows[tempDataGridView.RowIndex].Cells[tempDataGridView.ColumnIndex].Value;
             ECAT_ESI_Device device = (ECAT_ESI_Device)treeView_Slave.SelectedNode.Tag;
-            // The grid lists mapping commands first, so row r maps to esiStartList[r −
-            // mapStartList.Count]. With 3 mapping rows, row 5 is esiStartList[2].
-            ECAT_ESI_START_SDO sdo = device.esiStartList[tempDataGridView.RowIndex - device.mapStartList.Count];
+            // The grid lists mapping commands first, so the row numbered n in column 0 maps to
+            // esiStartList[n − 1 − mapStartList.Count], also after the user sorts the grid. With 3
+            // mapping rows, row 6 is esiStartList[2].
+            ECAT_ESI_START_SDO sdo = device.esiStartList[Convert.ToInt32(dataGridView_StartList.Rows[tempDataGridView.RowIndex].Cells[0].Value) - 1 - device.mapStartList.Count];
             // Cells hold "16#" plus hex digits; the prefix is cut off and the rest parsed as hex.
             // Example: "16#12345678" gives 0x12345678. Other text, or an empty cell, is refused and
             // the cell shows the command's data again.

@@ -105,7 +105,7 @@ namespace IxsaNor.Tests
 				+ "<Device><Type ProductCode=\"#x30010\">QM-K2</Type><Name>QM-K2 Koppler f\u00fcr Module</Name><GroupType>Koppler</GroupType><Profile><Dictionary>" + Record + "</Dictionary></Profile>" + InitCmd
 				+ "<Slots SlotIndexIncrement=\"#x10\" SlotPdoIncrement=\"1\"><Slot MinInstances=\"0\" MaxInstances=\"2\"><Name>Frei</Name><ModuleIdent>#x201</ModuleIdent></Slot>"
 				+ "<Slot MinInstances=\"1\" MaxInstances=\"1\"><Name>Fest</Name><ModuleIdent Default=\"1\">#x201</ModuleIdent></Slot></Slots></Device></Devices>"
-				+ "<Modules><Module><Type ModuleIdent=\"#x201\">QM-AO1</Type><Name>AO1</Name><Profile><Dictionary>" + Record + "</Dictionary></Profile>" + InitCmd + "</Module></Modules></Descriptions></EtherCATInfo>",
+				+ "<Modules><Module><Type ModuleIdent=\"#x201\">QM-AO1</Type><Name>AO1</Name><RxPdo Sm=\"2\"><Index>#x1600</Index><Name>AO</Name><Entry><Index>#x8000</Index><SubIndex>1</SubIndex><BitLen>16</BitLen></Entry></RxPdo><Profile><Dictionary>" + Record + "</Dictionary></Profile>" + InitCmd + "</Module></Modules></Descriptions></EtherCATInfo>",
 				System.Text.Encoding.GetEncoding("ISO-8859-1"));
 			try
 			{
@@ -121,6 +121,9 @@ namespace IxsaNor.Tests
 			Assert.Equal(16, k2.esiStartList[0].bitLen);
 			Assert.Equal(16, k2.moduleList[0].initCmdList[0].bitLen);
 			Assert.Equal(new uint[] { 0x20 }, k2.slotModuleMapping.Keys);
+			// a module PDO shows the device's objects and its module's
+			Invoke("labelPdoListClick", Pdo<Label>("label_Pdo_", k2.pdoList.Last()), EventArgs.Empty);
+			Assert.Equal(2, Ui.Run(() => Ui.Get<TreeView>(form, "treeView_EsiObj").Nodes.Count));
 		}
 
 		[Fact]
@@ -187,13 +190,20 @@ namespace IxsaNor.Tests
 			Ui.Call(form, "pdoMapDeleteToolStripMenuItem_Click");
 			Assert.Equal(new ushort[] { 0x7000 }, dio.pdoList[0].mapList.Select(m => m.index));
 			Assert.Equal(new[] { "16#7000" }, Column("dataGridView_PdoMap", 1));
+			// of two entries of one object the selected one goes
+			Ui.Run(() => { TreeView obj = Ui.Get<TreeView>(form, "treeView_EsiObj"); obj.SelectedNode = obj.Nodes[2].Nodes[0]; });
+			Ui.Call(form, "ToolStripMenuItem_AddEsiObjClick");
+			Ui.Run(() => { DataGridView map = Ui.Get<DataGridView>(form, "dataGridView_PdoMap"); map.ClearSelection(); map.Rows[1].Selected = true; });
+			Ui.Call(form, "pdoMapDeleteToolStripMenuItem_Click");
+			Assert.Equal(new[] { "16#01" }, Column("dataGridView_PdoMap", 2));
 		}
 
 		[Fact]
 		public void EditEsiStartCommandData()
 		{
 			ECAT_ESI_Device dio = AddSlave(Dio);
-			DataGridViewCell cell = Ui.Run(() => { DataGridView list = Ui.Get<DataGridView>(form, "dataGridView_StartList"); return list.Rows[list.Rows.Count - 1].Cells[3]; });
+			// sorted by description, the ESI command comes first
+			DataGridViewCell cell = Ui.Run(() => { DataGridView list = Ui.Get<DataGridView>(form, "dataGridView_StartList"); list.Sort(list.Columns[5], System.ComponentModel.ListSortDirection.Descending); return list.Rows[0].Cells[3]; });
 			Ui.Run(() => cell.Value = "16#00000005");
 			Assert.Equal(5u, dio.esiStartList[0].data);
 			Ui.Run(() => cell.Value = "16#xyz");
