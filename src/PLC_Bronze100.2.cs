@@ -30,17 +30,17 @@ namespace IxsaNor
 
             field_cnt = 21;
             // Exactly ten grid rows are read, and each row takes 8 bytes, so sendCount ends at 21
-            // + 80 = 101. A grid with fewer rows, or an empty cell, throws.
+            // + 80 = 101. A grid with fewer rows throws; a row left empty is sent as zeros.
             for (i=0; i<10; i++)
             {
                 //站地址
-                get_data = Convert.ToUInt16(dataGridView_ModbusSlvMap.Rows[i].Cells[0].Value.ToString());
+                get_data = Convert.ToUInt16(dataGridView_ModbusSlvMap.Rows[i].Cells[0].Value);
                 // 16-bit values are written low byte first.
                 sendBuffer[field_cnt++] = Convert.ToByte((get_data) & 0xFF);
                 sendBuffer[field_cnt++] = Convert.ToByte((get_data>>8) & 0xFF);
 
                 //功能码
-                switch (dataGridView_ModbusSlvMap.Rows[i].Cells[1].Value.ToString())
+                switch (Convert.ToString(dataGridView_ModbusSlvMap.Rows[i].Cells[1].Value))
                 {
                     case "离散输入":
                         sendBuffer[field_cnt++] = 2;
@@ -69,12 +69,12 @@ namespace IxsaNor
                 // there. It pads each row's two-byte fields to even offsets.
                 field_cnt++;
                 //从站地址
-                get_data = Convert.ToUInt16(dataGridView_ModbusSlvMap.Rows[i].Cells[2].Value.ToString());
+                get_data = Convert.ToUInt16(dataGridView_ModbusSlvMap.Rows[i].Cells[2].Value);
                 sendBuffer[field_cnt++] = Convert.ToByte((get_data) & 0xFF);
                 sendBuffer[field_cnt++] = Convert.ToByte((get_data >> 8) & 0xFF);
 
                 //主站寄存器类型
-                switch (dataGridView_ModbusSlvMap.Rows[i].Cells[3].Value.ToString())
+                switch (Convert.ToString(dataGridView_ModbusSlvMap.Rows[i].Cells[3].Value))
                 {
                     case "I":
                         sendBuffer[field_cnt++] = 0x81;
@@ -96,7 +96,7 @@ namespace IxsaNor
 
                 field_cnt++;
                 //主站寄存器地址
-                get_data = Convert.ToUInt16(dataGridView_ModbusSlvMap.Rows[i].Cells[4].Value.ToString());
+                get_data = Convert.ToUInt16(dataGridView_ModbusSlvMap.Rows[i].Cells[4].Value);
                 sendBuffer[field_cnt++] = Convert.ToByte((get_data) & 0xFF);
                 sendBuffer[field_cnt++] = Convert.ToByte((get_data >> 8) & 0xFF);
             }

@@ -82,6 +82,9 @@ namespace IxsaNor.Tests
 			Search();
 			DataGridView grid = Ui.Get<DataGridView>(form, "dataGridView_ModbusSlvMap");
 			Func<string[]> cells = () => Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>().Select(c => "" + c.Value)).ToArray());
+			// the rows of a new window are empty and go as zeros
+			Assert.Equal("设置Modbus从站映射表成功", Ui.Message(form, "Button_SetModbusClick"));
+			Ui.Message(form, "Button_ResetModbusClick");
 			Assert.Equal("获取Modbus从站映射表成功", Ui.Message(form, "Button_GetModbusClick"));
 			string[] factory = cells();
 			Assert.Equal(new[] { "1", "保持寄存器", "9", "M", "18" }, factory.Skip(45));
