@@ -370,15 +370,11 @@ namespace IxsaNor
                     if ((encoding != "UTF-8") && (encoding != "utf-8"))
                     {
                         System.Diagnostics.Debug.WriteLine(file.Name + " Encoding = " + encoding);
-                        //此处先按声明的编码读取，再转换为UTF8字节
+                        //按声明的编码读取
                         string sourceStr = System.IO.File.ReadAllText(@"XML/" + file.Name, System.Text.Encoding.GetEncoding(encoding));
-                        byte[] preBytearray = System.Text.Encoding.UTF8.GetBytes(sourceStr);
-
-                        //根据读到的编码转换为UTF8编码
-                        string EncodingData = System.Text.Encoding.UTF8.GetString(preBytearray);
                         // LoadXml parses from a string, so the encoding named in the declaration
-                        // is not used to decode any bytes here.
-                        myDocument.LoadXml(EncodingData);
+                        // is not used to decode any bytes again.
+                        myDocument.LoadXml(sourceStr);
 
                     }
                     else
