@@ -115,6 +115,7 @@ namespace IxsaNor.Tests
 			finally
 			{
 				Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+				Directory.Delete(dir, true);
 			}
 			ECAT_ESI_Device k2 = AddSlave("QM-K2 Koppler f\u00fcr Module");
 			Assert.Equal("Gr\u00f6\u00dfe", k2.esiObjList[0].subList[1].name);
