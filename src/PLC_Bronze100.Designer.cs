@@ -1,1115 +1,1021 @@
 using System;
-using System.Windows.Forms;
+using System.Collections.Generic;
 using System.Drawing;
+using System.IO.Ports;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
+using System.Timers;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using System.Windows.Forms.DataVisualization.Charting;
+
 namespace IxsaNor
 {
-	partial class PLC_Bronze100
+	public partial class PLC_Bronze100 : Form
 	{
-		private void InitializeComponentPart2()
+		/// <summary>
+		/// Suspends layout, builds the first tabs, then continues setup in InitializeComponentPart2
+		/// through Part5.
+		/// </summary>
+		private void InitializeComponent()
 		{
-			//
-			// tabControl2
-			//
-			this.tabControl2.Size           = new Size(729, 276);
-			this.tabControl2.TabIndex       = 0;
-			this.tabPage9.BackColor         = SystemColors.Control;
-			this.tabPage9.Controls.Add(this.label_MC0_OutMode);
-			this.tabPage9.Controls.Add(this.label23);
-			this.tabPage9.Controls.Add(this.comboBox_MC0_BasicMode);
-			this.tabPage9.Location    = new Point(4, 26);
-			this.tabPage9.Name        = "tabPage9";
-			this.tabPage9.Padding     = new Padding(3);
-			this.tabPage9.Size        = new Size(721, 246);
-			this.tabPage9.TabIndex    = 0;
-			this.tabPage9.Text        = "基本设置";
-			this.label_MC0_OutMode.AutoSize = true;
-			this.label_MC0_OutMode.Location = new Point(227, 9);
-			this.label_MC0_OutMode.Name     = "label_MC0_OutMode";
-			this.label_MC0_OutMode.Size     = new Size(56, 16);
-			this.label_MC0_OutMode.TabIndex = 111;
-			this.label_MC0_OutMode.Text     = "不使能";
-			this.label23.AutoSize         = true;
-			this.label23.Location         = new Point(6, 9);
-			this.label23.Name             = "label23";
-			this.label23.Size             = new Size(88, 16);
-			this.label23.TabIndex         = 110;
-			this.label23.Text             = "轴输出方式";
-			this.comboBox_MC0_BasicMode.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.comboBox_MC0_BasicMode.FormattingEnabled = true;
-			this.comboBox_MC0_BasicMode.Items.AddRange(new object[] {
-			                                                           	"不使能",
-			                                                           	"PWM",
-			                                                           	"PTO(脉冲)",
-			                                                           	"PTO(脉冲+方向)",
-			                                                           	"PTO(CW/CCW)",
-			                                                           	"PTO(AB相)",
-			                                                           	"脉冲",
-			                                                           	"脉冲+方向",
-			                                                           	"CW/CCW",
-			                                                           	"AB相"
-			                                                           });
-			this.comboBox_MC0_BasicMode.Location = new Point(100, 6);
-			this.comboBox_MC0_BasicMode.Name     = "comboBox_MC0_BasicMode";
-			this.comboBox_MC0_BasicMode.Size     = new Size(121, 24);
-			this.comboBox_MC0_BasicMode.TabIndex = 0;
-			this.comboBox_MC0_BasicMode.SelectedIndexChanged += new EventHandler(this.ComboBox_MC0_OutModeSelectedIndexChanged);
-			this.tabPage10.BackColor    = SystemColors.Control;
-			this.tabPage10.Controls.Add(this.label_MC0_UserUnit1);
-			this.tabPage10.Controls.Add(this.textBox_MC0_UnitPosition);
-			this.tabPage10.Controls.Add(this.label27);
-			this.tabPage10.Controls.Add(this.textBox_MC0_UnitPluse);
-			this.tabPage10.Controls.Add(this.label25);
-			this.tabPage10.Controls.Add(this.label26);
-			this.tabPage10.Controls.Add(this.comboBox_MC0_UnitUnit);
-			this.tabPage10.Location     = new Point(4, 26);
-			this.tabPage10.Name         = "tabPage10";
-			this.tabPage10.Padding      = new Padding(3);
-			this.tabPage10.Size         = new Size(721, 246);
-			this.tabPage10.TabIndex     = 1;
-			this.tabPage10.Text         = "单位换算";
-			this.label_MC0_UserUnit1.AutoSize = true;
-			this.label_MC0_UserUnit1.Location = new Point(323, 71);
-			this.label_MC0_UserUnit1.Name     = "label_MC0_UserUnit1";
-			this.label_MC0_UserUnit1.Size     = new Size(40, 16);
-			this.label_MC0_UserUnit1.TabIndex = 118;
-			this.label_MC0_UserUnit1.Text     = "脉冲";
-			this.textBox_MC0_UnitPosition.Location  = new Point(196, 68);
-			this.textBox_MC0_UnitPosition.MaxLength = 10;
-			this.textBox_MC0_UnitPosition.Name      = "textBox_MC0_UnitPosition";
-			this.textBox_MC0_UnitPosition.Size      = new Size(121, 26);
-			this.textBox_MC0_UnitPosition.TabIndex  = 117;
-			this.textBox_MC0_UnitPosition.Text      = "1.00";
-			this.label27.AutoSize         = true;
-			this.label27.Location         = new Point(6, 71);
-			this.label27.Name             = "label27";
-			this.label27.Size             = new Size(152, 16);
-			this.label27.TabIndex         = 116;
-			this.label27.Text             = "电机旋转一圈移动量";
-			this.textBox_MC0_UnitPluse.Location = new Point(196, 36);
-			this.textBox_MC0_UnitPluse.MaxLength = 6;
-			this.textBox_MC0_UnitPluse.Name     = "textBox_MC0_UnitPluse";
-			this.textBox_MC0_UnitPluse.Size     = new Size(121, 26);
-			this.textBox_MC0_UnitPluse.TabIndex = 115;
-			this.textBox_MC0_UnitPluse.Text     = "10000";
-			this.label25.AutoSize         = true;
-			this.label25.Location         = new Point(6, 39);
-			this.label25.Name             = "label25";
-			this.label25.Size             = new Size(184, 16);
-			this.label25.TabIndex         = 114;
-			this.label25.Text             = "电机旋转一圈所需脉冲数";
-			this.label26.AutoSize         = true;
-			this.label26.Location         = new Point(6, 9);
-			this.label26.Name             = "label26";
-			this.label26.Size             = new Size(72, 16);
-			this.label26.TabIndex         = 113;
-			this.label26.Text             = "用户单位";
-			this.comboBox_MC0_UnitUnit.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.comboBox_MC0_UnitUnit.FormattingEnabled = true;
-			this.comboBox_MC0_UnitUnit.Items.AddRange(new object[] {
-			                                                         	"脉冲",
-			                                                         	"厘米",
-			                                                         	"毫米",
-			                                                         	"微米",
-			                                                         	"纳米",
-			                                                         	"度",
-			                                                         	"英寸"
-			                                                         });
-			this.comboBox_MC0_UnitUnit.Location = new Point(196, 6);
-			this.comboBox_MC0_UnitUnit.Name     = "comboBox_MC0_UnitUnit";
-			this.comboBox_MC0_UnitUnit.Size     = new Size(121, 24);
-			this.comboBox_MC0_UnitUnit.TabIndex = 112;
-			this.comboBox_MC0_UnitUnit.SelectedIndexChanged += new EventHandler(this.ComboBox_MC0_UserUnitSelectedIndexChanged);
-			this.tabPage11.BackColor = SystemColors.Control;
-			this.tabPage11.Controls.Add(this.checkBox_MC0_ModeNotError);
-			this.tabPage11.Controls.Add(this.label39);
-			this.tabPage11.Controls.Add(this.label_MC0_UserUnit4);
-			this.tabPage11.Controls.Add(this.textBox_MC0_ModeCirclePeriod);
-			this.tabPage11.Controls.Add(this.label_MC0_UserUnitAcce2);
-			this.tabPage11.Controls.Add(this.label_MC0_UserUnitAcce1);
-			this.tabPage11.Controls.Add(this.label28);
-			this.tabPage11.Controls.Add(this.textBox_MC0_ModeErrorDece);
-			this.tabPage11.Controls.Add(this.label24);
-			this.tabPage11.Controls.Add(this.textBox_MC0_ModeSoftLimitDece);
-			this.tabPage11.Controls.Add(this.label_MC0_UserUnit2);
-			this.tabPage11.Controls.Add(this.label_MC0_UserUnit3);
-			this.tabPage11.Controls.Add(this.textBox_MC0_ModeSoftLimitN);
-			this.tabPage11.Controls.Add(this.checkBox_MC0_ModeEnSoftLimitN);
-			this.tabPage11.Controls.Add(this.checkBox_MC0_ModeEnSoftLimitP);
-			this.tabPage11.Controls.Add(this.textBox_MC0_ModeSoftLimitP);
-			this.tabPage11.Controls.Add(this.label29);
-			this.tabPage11.Controls.Add(this.comboBox_MC0_ModeMode);
-			this.tabPage11.Location = new Point(4, 26);
-			this.tabPage11.Name     = "tabPage11";
-			this.tabPage11.Size     = new Size(721, 246);
-			this.tabPage11.TabIndex = 2;
-			this.tabPage11.Text     = "模式/参数";
-			this.checkBox_MC0_ModeNotError.AutoSize = true;
-			this.checkBox_MC0_ModeNotError.Location = new Point(6, 164);
-			this.checkBox_MC0_ModeNotError.Name     = "checkBox_MC0_ModeNotError";
-			this.checkBox_MC0_ModeNotError.Size     = new Size(179, 20);
-			this.checkBox_MC0_ModeNotError.TabIndex = 361;
-			this.checkBox_MC0_ModeNotError.Text     = "限位后不进ErrorStop";
-			this.checkBox_MC0_ModeNotError.UseVisualStyleBackColor = true;
-			this.label39.AutoSize         = true;
-			this.label39.Location         = new Point(394, 39);
-			this.label39.Name             = "label39";
-			this.label39.Size             = new Size(72, 16);
-			this.label39.TabIndex         = 132;
-			this.label39.Text             = "旋转周期";
-			this.label_MC0_UserUnit4.AutoSize = true;
-			this.label_MC0_UserUnit4.Location = new Point(599, 39);
-			this.label_MC0_UserUnit4.Name     = "label_MC0_UserUnit4";
-			this.label_MC0_UserUnit4.Size     = new Size(40, 16);
-			this.label_MC0_UserUnit4.TabIndex = 131;
-			this.label_MC0_UserUnit4.Text     = "脉冲";
-			this.textBox_MC0_ModeCirclePeriod.Enabled = false;
-			this.textBox_MC0_ModeCirclePeriod.Location = new Point(472, 36);
-			this.textBox_MC0_ModeCirclePeriod.MaxLength = 6;
-			this.textBox_MC0_ModeCirclePeriod.Name     = "textBox_MC0_ModeCirclePeriod";
-			this.textBox_MC0_ModeCirclePeriod.Size     = new Size(121, 26);
-			this.textBox_MC0_ModeCirclePeriod.TabIndex = 360;
-			this.textBox_MC0_ModeCirclePeriod.Text     = "360.00";
-			this.label_MC0_UserUnitAcce2.AutoSize = true;
-			this.label_MC0_UserUnitAcce2.Location = new Point(246, 135);
-			this.label_MC0_UserUnitAcce2.Name     = "label_MC0_UserUnitAcce2";
-			this.label_MC0_UserUnitAcce2.Size     = new Size(72, 16);
-			this.label_MC0_UserUnitAcce2.TabIndex = 128;
-			this.label_MC0_UserUnitAcce2.Text     = "脉冲/s^2";
-			this.label_MC0_UserUnitAcce1.AutoSize = true;
-			this.label_MC0_UserUnitAcce1.Location = new Point(246, 103);
-			this.label_MC0_UserUnitAcce1.Name     = "label_MC0_UserUnitAcce1";
-			this.label_MC0_UserUnitAcce1.Size     = new Size(72, 16);
-			this.label_MC0_UserUnitAcce1.TabIndex = 127;
-			this.label_MC0_UserUnitAcce1.Text     = "脉冲/s^2";
-			this.label28.AutoSize         = true;
-			this.label28.Location         = new Point(6, 135);
-			this.label28.Name             = "label28";
-			this.label28.Size             = new Size(88, 16);
-			this.label28.TabIndex         = 126;
-			this.label28.Text             = "故障减速度";
-			this.textBox_MC0_ModeErrorDece.Location  = new Point(119, 132);
-			this.textBox_MC0_ModeErrorDece.MaxLength = 6;
-			this.textBox_MC0_ModeErrorDece.Name      = "textBox_MC0_ModeErrorDece";
-			this.textBox_MC0_ModeErrorDece.Size      = new Size(121, 26);
-			this.textBox_MC0_ModeErrorDece.TabIndex  = 125;
-			this.textBox_MC0_ModeErrorDece.Text      = "10000.00";
-			this.label24.AutoSize         = true;
-			this.label24.Location         = new Point(6, 103);
-			this.label24.Name             = "label24";
-			this.label24.Size             = new Size(88, 16);
-			this.label24.TabIndex         = 124;
-			this.label24.Text             = "限位减速度";
-			this.textBox_MC0_ModeSoftLimitDece.Location  = new Point(119, 100);
-			this.textBox_MC0_ModeSoftLimitDece.MaxLength = 6;
-			this.textBox_MC0_ModeSoftLimitDece.Name      = "textBox_MC0_ModeSoftLimitDece";
-			this.textBox_MC0_ModeSoftLimitDece.Size      = new Size(121, 26);
-			this.textBox_MC0_ModeSoftLimitDece.TabIndex  = 123;
-			this.textBox_MC0_ModeSoftLimitDece.Text      = "1000.00";
-			this.label_MC0_UserUnit2.AutoSize = true;
-			this.label_MC0_UserUnit2.Location = new Point(246, 39);
-			this.label_MC0_UserUnit2.Name     = "label_MC0_UserUnit2";
-			this.label_MC0_UserUnit2.Size     = new Size(40, 16);
-			this.label_MC0_UserUnit2.TabIndex = 122;
-			this.label_MC0_UserUnit2.Text     = "脉冲";
-			this.label_MC0_UserUnit3.AutoSize = true;
-			this.label_MC0_UserUnit3.Location = new Point(246, 71);
-			this.label_MC0_UserUnit3.Name     = "label_MC0_UserUnit3";
-			this.label_MC0_UserUnit3.Size     = new Size(40, 16);
-			this.label_MC0_UserUnit3.TabIndex = 121;
-			this.label_MC0_UserUnit3.Text     = "脉冲";
-			this.textBox_MC0_ModeSoftLimitN.Enabled = false;
-			this.textBox_MC0_ModeSoftLimitN.Location = new Point(119, 68);
-			this.textBox_MC0_ModeSoftLimitN.MaxLength = 6;
-			this.textBox_MC0_ModeSoftLimitN.Name     = "textBox_MC0_ModeSoftLimitN";
-			this.textBox_MC0_ModeSoftLimitN.Size     = new Size(121, 26);
-			this.textBox_MC0_ModeSoftLimitN.TabIndex = 120;
-			this.textBox_MC0_ModeSoftLimitN.Text     = "0.00";
-			this.checkBox_MC0_ModeEnSoftLimitN.AutoSize = true;
-			this.checkBox_MC0_ModeEnSoftLimitN.Location = new Point(6, 70);
-			this.checkBox_MC0_ModeEnSoftLimitN.Name     = "checkBox_MC0_ModeEnSoftLimitN";
-			this.checkBox_MC0_ModeEnSoftLimitN.Size     = new Size(107, 20);
-			this.checkBox_MC0_ModeEnSoftLimitN.TabIndex = 119;
-			this.checkBox_MC0_ModeEnSoftLimitN.Text     = "软件负限位";
-			this.checkBox_MC0_ModeEnSoftLimitN.UseVisualStyleBackColor = true;
-			this.checkBox_MC0_ModeEnSoftLimitN.CheckedChanged += new EventHandler(this.CheckBox_MC0_SoftLimitNegativeCheckedChanged);
-			this.checkBox_MC0_ModeEnSoftLimitP.AutoSize = true;
-			this.checkBox_MC0_ModeEnSoftLimitP.Location = new Point(6, 38);
-			this.checkBox_MC0_ModeEnSoftLimitP.Name     = "checkBox_MC0_ModeEnSoftLimitP";
-			this.checkBox_MC0_ModeEnSoftLimitP.Size     = new Size(107, 20);
-			this.checkBox_MC0_ModeEnSoftLimitP.TabIndex = 118;
-			this.checkBox_MC0_ModeEnSoftLimitP.Text     = "软件正限位";
-			this.checkBox_MC0_ModeEnSoftLimitP.UseVisualStyleBackColor = true;
-			this.checkBox_MC0_ModeEnSoftLimitP.CheckedChanged += new EventHandler(this.CheckBox_MC0_SoftLimitPositiveCheckedChanged);
-			this.textBox_MC0_ModeSoftLimitP.Enabled = false;
-			this.textBox_MC0_ModeSoftLimitP.Location = new Point(119, 36);
-			this.textBox_MC0_ModeSoftLimitP.MaxLength = 6;
-			this.textBox_MC0_ModeSoftLimitP.Name     = "textBox_MC0_ModeSoftLimitP";
-			this.textBox_MC0_ModeSoftLimitP.Size     = new Size(121, 26);
-			this.textBox_MC0_ModeSoftLimitP.TabIndex = 117;
-			this.textBox_MC0_ModeSoftLimitP.Text     = "1000.00";
-			this.label29.AutoSize         = true;
-			this.label29.Location         = new Point(6, 9);
-			this.label29.Name             = "label29";
-			this.label29.Size             = new Size(72, 16);
-			this.label29.TabIndex         = 115;
-			this.label29.Text             = "运动模式";
-			this.comboBox_MC0_ModeMode.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.comboBox_MC0_ModeMode.FormattingEnabled = true;
-			this.comboBox_MC0_ModeMode.Items.AddRange(new object[] {
-			                                                          	"线性模式",
-			                                                          	"旋转模式"
-			                                                          });
-			this.comboBox_MC0_ModeMode.Location = new Point(119, 6);
-			this.comboBox_MC0_ModeMode.Name     = "comboBox_MC0_ModeMode";
-			this.comboBox_MC0_ModeMode.Size     = new Size(121, 24);
-			this.comboBox_MC0_ModeMode.TabIndex = 114;
-			this.comboBox_MC0_ModeMode.SelectedIndexChanged += new EventHandler(this.ComboBox_MC0_MoveModeSelectedIndexChanged);
-			this.tabPage12.BackColor      = SystemColors.Control;
-			this.tabPage12.Controls.Add(this.label49);
-			this.tabPage12.Controls.Add(this.label50);
-			this.tabPage12.Controls.Add(this.textBox_MC0_HomeTimoMs);
-			this.tabPage12.Controls.Add(this.label_MC0_UserUnitAcce3);
-			this.tabPage12.Controls.Add(this.label48);
-			this.tabPage12.Controls.Add(this.textBox_MC0_HomeAcce);
-			this.tabPage12.Controls.Add(this.label_MC0_UserUnitVelo2);
-			this.tabPage12.Controls.Add(this.label46);
-			this.tabPage12.Controls.Add(this.textBox_MC0_HomeVeloNear);
-			this.tabPage12.Controls.Add(this.label_MC0_UserUnitVelo1);
-			this.tabPage12.Controls.Add(this.label44);
-			this.tabPage12.Controls.Add(this.textBox_MC0_HomeVelo);
-			this.tabPage12.Controls.Add(this.label42);
-			this.tabPage12.Controls.Add(this.comboBox_MC0_HomeMode);
-			this.tabPage12.Controls.Add(this.label41);
-			this.tabPage12.Controls.Add(this.comboBox_MC0_HomeLimitP_Pin);
-			this.tabPage12.Controls.Add(this.label40);
-			this.tabPage12.Controls.Add(this.comboBox_MC0_HomeLimitN_Pin);
-			this.tabPage12.Controls.Add(this.label38);
-			this.tabPage12.Controls.Add(this.comboBox_MC0_HomePin);
-			this.tabPage12.Location = new Point(4, 26);
-			this.tabPage12.Name     = "tabPage12";
-			this.tabPage12.Size     = new Size(721, 246);
-			this.tabPage12.TabIndex = 3;
-			this.tabPage12.Text     = "原点返回";
-			this.label49.AutoSize         = true;
-			this.label49.Location         = new Point(512, 99);
-			this.label49.Name             = "label49";
-			this.label49.Size             = new Size(24, 16);
-			this.label49.TabIndex         = 139;
-			this.label49.Text             = "ms";
-			this.label50.AutoSize         = true;
-			this.label50.Location         = new Point(275, 99);
-			this.label50.Name             = "label50";
-			this.label50.Size             = new Size(104, 16);
-			this.label50.TabIndex         = 138;
-			this.label50.Text             = "返回超时时间";
-			this.textBox_MC0_HomeTimoMs.Location = new Point(385, 96);
-			this.textBox_MC0_HomeTimoMs.MaxLength = 6;
-			this.textBox_MC0_HomeTimoMs.Name     = "textBox_MC0_HomeTimoMs";
-			this.textBox_MC0_HomeTimoMs.Size     = new Size(121, 26);
-			this.textBox_MC0_HomeTimoMs.TabIndex = 137;
-			this.textBox_MC0_HomeTimoMs.Text     = "50000";
-			this.label_MC0_UserUnitAcce3.AutoSize = true;
-			this.label_MC0_UserUnitAcce3.Location = new Point(512, 69);
-			this.label_MC0_UserUnitAcce3.Name     = "label_MC0_UserUnitAcce3";
-			this.label_MC0_UserUnitAcce3.Size     = new Size(72, 16);
-			this.label_MC0_UserUnitAcce3.TabIndex = 136;
-			this.label_MC0_UserUnitAcce3.Text     = "脉冲/s^2";
-			this.label48.AutoSize         = true;
-			this.label48.Location         = new Point(275, 69);
-			this.label48.Name             = "label48";
-			this.label48.Size             = new Size(88, 16);
-			this.label48.TabIndex         = 135;
-			this.label48.Text             = "返回加速度";
-			this.textBox_MC0_HomeAcce.Location  = new Point(385, 66);
-			this.textBox_MC0_HomeAcce.MaxLength = 6;
-			this.textBox_MC0_HomeAcce.Name      = "textBox_MC0_HomeAcce";
-			this.textBox_MC0_HomeAcce.Size      = new Size(121, 26);
-			this.textBox_MC0_HomeAcce.TabIndex  = 134;
-			this.textBox_MC0_HomeAcce.Text      = "100.00";
-			this.label_MC0_UserUnitVelo2.AutoSize = true;
-			this.label_MC0_UserUnitVelo2.Location = new Point(512, 39);
-			this.label_MC0_UserUnitVelo2.Name     = "label_MC0_UserUnitVelo2";
-			this.label_MC0_UserUnitVelo2.Size     = new Size(56, 16);
-			this.label_MC0_UserUnitVelo2.TabIndex = 133;
-			this.label_MC0_UserUnitVelo2.Text     = "脉冲/s";
-			this.label46.AutoSize         = true;
-			this.label46.Location         = new Point(275, 39);
-			this.label46.Name             = "label46";
-			this.label46.Size             = new Size(104, 16);
-			this.label46.TabIndex         = 132;
-			this.label46.Text             = "返回接近速度";
-			this.textBox_MC0_HomeVeloNear.Location  = new Point(385, 36);
-			this.textBox_MC0_HomeVeloNear.MaxLength = 6;
-			this.textBox_MC0_HomeVeloNear.Name      = "textBox_MC0_HomeVeloNear";
-			this.textBox_MC0_HomeVeloNear.Size      = new Size(121, 26);
-			this.textBox_MC0_HomeVeloNear.TabIndex  = 131;
-			this.textBox_MC0_HomeVeloNear.Text      = "2.00";
-			this.label_MC0_UserUnitVelo1.AutoSize = true;
-			this.label_MC0_UserUnitVelo1.Location = new Point(512, 9);
-			this.label_MC0_UserUnitVelo1.Name     = "label_MC0_UserUnitVelo1";
-			this.label_MC0_UserUnitVelo1.Size     = new Size(56, 16);
-			this.label_MC0_UserUnitVelo1.TabIndex = 130;
-			this.label_MC0_UserUnitVelo1.Text     = "脉冲/s";
-			this.label44.AutoSize         = true;
-			this.label44.Location         = new Point(275, 9);
-			this.label44.Name             = "label44";
-			this.label44.Size             = new Size(72, 16);
-			this.label44.TabIndex         = 129;
-			this.label44.Text             = "返回速度";
-			this.textBox_MC0_HomeVelo.Location  = new Point(385, 6);
-			this.textBox_MC0_HomeVelo.MaxLength = 6;
-			this.textBox_MC0_HomeVelo.Name      = "textBox_MC0_HomeVelo";
-			this.textBox_MC0_HomeVelo.Size      = new Size(121, 26);
-			this.textBox_MC0_HomeVelo.TabIndex  = 128;
-			this.textBox_MC0_HomeVelo.Text      = "10.00";
-			this.label42.AutoSize         = true;
-			this.label42.Location         = new Point(6, 99);
-			this.label42.Name             = "label42";
-			this.label42.Size             = new Size(72, 16);
-			this.label42.TabIndex         = 123;
-			this.label42.Text             = "回零模式";
-			this.comboBox_MC0_HomeMode.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.comboBox_MC0_HomeMode.FormattingEnabled = true;
-			this.comboBox_MC0_HomeMode.Items.AddRange(new object[] {
-			                                                         	"19",
-			                                                         	"21",
-			                                                         	"24",
-			                                                         	"28"
-			                                                         });
-			this.comboBox_MC0_HomeMode.Location = new Point(100, 96);
-			this.comboBox_MC0_HomeMode.Name     = "comboBox_MC0_HomeMode";
-			this.comboBox_MC0_HomeMode.Size     = new Size(121, 24);
-			this.comboBox_MC0_HomeMode.TabIndex = 122;
-			this.label41.AutoSize         = true;
-			this.label41.Location         = new Point(6, 39);
-			this.label41.Name             = "label41";
-			this.label41.Size             = new Size(88, 16);
-			this.label41.TabIndex         = 121;
-			this.label41.Text             = "正限位   I";
-			this.comboBox_MC0_HomeLimitP_Pin.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.comboBox_MC0_HomeLimitP_Pin.FormattingEnabled = true;
-			this.comboBox_MC0_HomeLimitP_Pin.Items.AddRange(new object[] {
-			                                                               	"0",
-			                                                               	"1",
-			                                                               	"2",
-			                                                               	"3",
-			                                                               	"4",
-			                                                               	"5",
-			                                                               	"6",
-			                                                               	"7",
-			                                                               	"8",
-			                                                               	"9",
-			                                                               	"10",
-			                                                               	"11",
-			                                                               	"12",
-			                                                               	"13",
-			                                                               	"14",
-			                                                               	"15",
-			                                                               	"16",
-			                                                               	"17",
-			                                                               	"18",
-			                                                               	"19",
-			                                                               	"20",
-			                                                               	"21",
-			                                                               	"22",
-			                                                               	"23",
-			                                                               	"不使能"
-			                                                               });
-			this.comboBox_MC0_HomeLimitP_Pin.Location = new Point(100, 36);
-			this.comboBox_MC0_HomeLimitP_Pin.Name     = "comboBox_MC0_HomeLimitP_Pin";
-			this.comboBox_MC0_HomeLimitP_Pin.Size     = new Size(121, 24);
-			this.comboBox_MC0_HomeLimitP_Pin.TabIndex = 120;
-			this.label40.AutoSize         = true;
-			this.label40.Location         = new Point(6, 69);
-			this.label40.Name             = "label40";
-			this.label40.Size             = new Size(88, 16);
-			this.label40.TabIndex         = 119;
-			this.label40.Text             = "负限位   I";
-			this.comboBox_MC0_HomeLimitN_Pin.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.comboBox_MC0_HomeLimitN_Pin.FormattingEnabled = true;
-			this.comboBox_MC0_HomeLimitN_Pin.Items.AddRange(new object[] {
-			                                                               	"0",
-			                                                               	"1",
-			                                                               	"2",
-			                                                               	"3",
-			                                                               	"4",
-			                                                               	"5",
-			                                                               	"6",
-			                                                               	"7",
-			                                                               	"8",
-			                                                               	"9",
-			                                                               	"10",
-			                                                               	"11",
-			                                                               	"12",
-			                                                               	"13",
-			                                                               	"14",
-			                                                               	"15",
-			                                                               	"16",
-			                                                               	"17",
-			                                                               	"18",
-			                                                               	"19",
-			                                                               	"20",
-			                                                               	"21",
-			                                                               	"22",
-			                                                               	"23",
-			                                                               	"不使能"
-			                                                               });
-			this.comboBox_MC0_HomeLimitN_Pin.Location = new Point(100, 66);
-			this.comboBox_MC0_HomeLimitN_Pin.Name     = "comboBox_MC0_HomeLimitN_Pin";
-			this.comboBox_MC0_HomeLimitN_Pin.Size     = new Size(121, 24);
-			this.comboBox_MC0_HomeLimitN_Pin.TabIndex = 118;
-			this.label38.AutoSize         = true;
-			this.label38.Location         = new Point(6, 9);
-			this.label38.Name             = "label38";
-			this.label38.Size             = new Size(88, 16);
-			this.label38.TabIndex         = 117;
-			this.label38.Text             = "原点信号 I";
-			this.comboBox_MC0_HomePin.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.comboBox_MC0_HomePin.FormattingEnabled = true;
-			this.comboBox_MC0_HomePin.Items.AddRange(new object[] {
-			                                                        	"0",
-			                                                        	"1",
-			                                                        	"2",
-			                                                        	"3",
-			                                                        	"4",
-			                                                        	"5",
-			                                                        	"6",
-			                                                        	"7",
-			                                                        	"8",
-			                                                        	"9",
-			                                                        	"10",
-			                                                        	"11",
-			                                                        	"12",
-			                                                        	"13",
-			                                                        	"14",
-			                                                        	"15",
-			                                                        	"16",
-			                                                        	"17",
-			                                                        	"18",
-			                                                        	"19",
-			                                                        	"20",
-			                                                        	"21",
-			                                                        	"22",
-			                                                        	"23",
-			                                                        	"不使能"
-			                                                        });
-			this.comboBox_MC0_HomePin.Location = new Point(100, 6);
-			this.comboBox_MC0_HomePin.Name     = "comboBox_MC0_HomePin";
-			this.comboBox_MC0_HomePin.Size     = new Size(121, 24);
-			this.comboBox_MC0_HomePin.TabIndex = 116;
-			//
-			// tabPage13
-			//
-			this.tabPage13.BackColor    = SystemColors.Control;
-			this.tabPage13.Controls.Add(this.button_ResetMC1);
-			this.tabPage13.Controls.Add(this.button_SetMC1);
-			this.tabPage13.Controls.Add(this.button_GetMC1);
-			this.tabPage13.Controls.Add(this.tabControl3);
-			this.tabPage13.Location     = new Point(4, 26);
-			this.tabPage13.Name         = "tabPage13";
-			this.tabPage13.Size         = new Size(1275, 525);
-			this.tabPage13.TabIndex     = 8;
-			this.tabPage13.Text         = "脉冲轴1";
-			this.button_ResetMC1.AutoSize = true;
-			this.button_ResetMC1.Font     = new Font("宋体", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-			this.button_ResetMC1.Location = new Point(412, 284);
-			this.button_ResetMC1.Margin   = new Padding(2, 3, 2, 3);
-			this.button_ResetMC1.Name     = "button_ResetMC1";
-			this.button_ResetMC1.Size     = new Size(250, 26);
-			this.button_ResetMC1.TabIndex = 112;
-			this.button_ResetMC1.Text     = "恢复脉冲轴1出厂设置";
-			this.button_ResetMC1.UseVisualStyleBackColor = true;
-			this.button_ResetMC1.Click += new EventHandler(this.Button_ResetMC1Click);
-			this.button_SetMC1.AutoSize = true;
-			this.button_SetMC1.Font     = new Font("宋体", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-			this.button_SetMC1.Location = new Point(208, 284);
-			this.button_SetMC1.Margin   = new Padding(2, 3, 2, 3);
-			this.button_SetMC1.Name     = "button_SetMC1";
-			this.button_SetMC1.Size     = new Size(200, 26);
-			this.button_SetMC1.TabIndex = 111;
-			this.button_SetMC1.Text     = "设置脉冲轴1";
-			this.button_SetMC1.UseVisualStyleBackColor = true;
-			this.button_SetMC1.Click += new EventHandler(this.Button_SetMC1Click);
-			this.button_GetMC1.AutoSize = true;
-			this.button_GetMC1.Font     = new Font("宋体", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-			this.button_GetMC1.Location = new Point(4, 284);
-			this.button_GetMC1.Margin   = new Padding(2, 3, 2, 3);
-			this.button_GetMC1.Name     = "button_GetMC1";
-			this.button_GetMC1.Size     = new Size(200, 26);
-			this.button_GetMC1.TabIndex = 110;
-			this.button_GetMC1.Text     = "获取脉冲轴1配置";
-			this.button_GetMC1.UseVisualStyleBackColor = true;
-			this.button_GetMC1.Click += new EventHandler(this.Button_GetMC1Click);
-			this.tabControl3.Controls.Add(this.tabPage15);
-			this.tabControl3.Controls.Add(this.tabPage16);
-			this.tabControl3.Controls.Add(this.tabPage17);
-			this.tabControl3.Controls.Add(this.tabPage18);
-			this.tabControl3.Location = new Point(2, 3);
-			this.tabControl3.Name     = "tabControl3";
-			this.tabControl3.SelectedIndex = 0;
-			this.tabControl3.Size     = new Size(729, 276);
-			this.tabControl3.TabIndex = 1;
-			this.tabPage15.BackColor  = SystemColors.Control;
-			this.tabPage15.Controls.Add(this.label_MC1_OutMode);
-			this.tabPage15.Controls.Add(this.label45);
-			this.tabPage15.Controls.Add(this.comboBox_MC1_BasicMode);
-			this.tabPage15.Location = new Point(4, 26);
-			this.tabPage15.Name     = "tabPage15";
-			this.tabPage15.Padding  = new Padding(3);
-			this.tabPage15.Size     = new Size(721, 246);
-			this.tabPage15.TabIndex = 0;
-			this.tabPage15.Text     = "基本设置";
-			this.label_MC1_OutMode.AutoSize = true;
-			this.label_MC1_OutMode.Location = new Point(227, 9);
-			this.label_MC1_OutMode.Name     = "label_MC1_OutMode";
-			this.label_MC1_OutMode.Size     = new Size(56, 16);
-			this.label_MC1_OutMode.TabIndex = 111;
-			this.label_MC1_OutMode.Text     = "不使能";
-			this.label45.AutoSize         = true;
-			this.label45.Location         = new Point(6, 9);
-			this.label45.Name             = "label45";
-			this.label45.Size             = new Size(88, 16);
-			this.label45.TabIndex         = 110;
-			this.label45.Text             = "轴输出方式";
-			this.comboBox_MC1_BasicMode.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.comboBox_MC1_BasicMode.FormattingEnabled = true;
-			this.comboBox_MC1_BasicMode.Items.AddRange(new object[] {
-			                                                           	"不使能",
-			                                                           	"PWM",
-			                                                           	"PTO(脉冲)",
-			                                                           	"PTO(脉冲+方向)",
-			                                                           	"PTO(CW/CCW)",
-			                                                           	"PTO(AB相)",
-			                                                           	"脉冲",
-			                                                           	"脉冲+方向",
-			                                                           	"CW/CCW",
-			                                                           	"AB相"
-			                                                           });
-			this.comboBox_MC1_BasicMode.Location = new Point(100, 6);
-			this.comboBox_MC1_BasicMode.Name     = "comboBox_MC1_BasicMode";
-			this.comboBox_MC1_BasicMode.Size     = new Size(121, 24);
-			this.comboBox_MC1_BasicMode.TabIndex = 0;
-			this.comboBox_MC1_BasicMode.SelectedIndexChanged += new EventHandler(this.ComboBox_MC1_BasicModeSelectedIndexChanged);
-			this.tabPage16.BackColor    = SystemColors.Control;
-			this.tabPage16.Controls.Add(this.label_MC1_UserUnit1);
-			this.tabPage16.Controls.Add(this.textBox_MC1_UnitPosition);
-			this.tabPage16.Controls.Add(this.label51);
-			this.tabPage16.Controls.Add(this.textBox_MC1_UnitPluse);
-			this.tabPage16.Controls.Add(this.label52);
-			this.tabPage16.Controls.Add(this.label53);
-			this.tabPage16.Controls.Add(this.comboBox_MC1_UnitUnit);
-			this.tabPage16.Location     = new Point(4, 26);
-			this.tabPage16.Name         = "tabPage16";
-			this.tabPage16.Padding      = new Padding(3);
-			this.tabPage16.Size         = new Size(721, 246);
-			this.tabPage16.TabIndex     = 1;
-			this.tabPage16.Text         = "单位换算";
-			this.label_MC1_UserUnit1.AutoSize = true;
-			this.label_MC1_UserUnit1.Location = new Point(323, 71);
-			this.label_MC1_UserUnit1.Name     = "label_MC1_UserUnit1";
-			this.label_MC1_UserUnit1.Size     = new Size(40, 16);
-			this.label_MC1_UserUnit1.TabIndex = 118;
-			this.label_MC1_UserUnit1.Text     = "脉冲";
-			this.textBox_MC1_UnitPosition.Location  = new Point(196, 68);
-			this.textBox_MC1_UnitPosition.MaxLength = 10;
-			this.textBox_MC1_UnitPosition.Name      = "textBox_MC1_UnitPosition";
-			this.textBox_MC1_UnitPosition.Size      = new Size(121, 26);
-			this.textBox_MC1_UnitPosition.TabIndex  = 117;
-			this.textBox_MC1_UnitPosition.Text      = "1.00";
-			this.label51.AutoSize         = true;
-			this.label51.Location         = new Point(6, 71);
-			this.label51.Name             = "label51";
-			this.label51.Size             = new Size(152, 16);
-			this.label51.TabIndex         = 116;
-			this.label51.Text             = "电机旋转一圈移动量";
-			this.textBox_MC1_UnitPluse.Location = new Point(196, 36);
-			this.textBox_MC1_UnitPluse.MaxLength = 6;
-			this.textBox_MC1_UnitPluse.Name     = "textBox_MC1_UnitPluse";
-			this.textBox_MC1_UnitPluse.Size     = new Size(121, 26);
-			this.textBox_MC1_UnitPluse.TabIndex = 115;
-			this.textBox_MC1_UnitPluse.Text     = "10000";
-			this.label52.AutoSize         = true;
-			this.label52.Location         = new Point(6, 39);
-			this.label52.Name             = "label52";
-			this.label52.Size             = new Size(184, 16);
-			this.label52.TabIndex         = 114;
-			this.label52.Text             = "电机旋转一圈所需脉冲数";
-			this.label53.AutoSize         = true;
-			this.label53.Location         = new Point(6, 9);
-			this.label53.Name             = "label53";
-			this.label53.Size             = new Size(72, 16);
-			this.label53.TabIndex         = 113;
-			this.label53.Text             = "用户单位";
-			this.comboBox_MC1_UnitUnit.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.comboBox_MC1_UnitUnit.FormattingEnabled = true;
-			this.comboBox_MC1_UnitUnit.Items.AddRange(new object[] {
-			                                                         	"脉冲",
-			                                                         	"厘米",
-			                                                         	"毫米",
-			                                                         	"微米",
-			                                                         	"纳米",
-			                                                         	"度",
-			                                                         	"英寸"
-			                                                         });
-			this.comboBox_MC1_UnitUnit.Location = new Point(196, 6);
-			this.comboBox_MC1_UnitUnit.Name     = "comboBox_MC1_UnitUnit";
-			this.comboBox_MC1_UnitUnit.Size     = new Size(121, 24);
-			this.comboBox_MC1_UnitUnit.TabIndex = 112;
-			this.comboBox_MC1_UnitUnit.SelectedIndexChanged += new EventHandler(this.ComboBox_MC1_UnitUnitSelectedIndexChanged);
-			this.tabPage17.BackColor = SystemColors.Control;
-			this.tabPage17.Controls.Add(this.checkBox_MC1_ModeNotError);
-			this.tabPage17.Controls.Add(this.label54);
-			this.tabPage17.Controls.Add(this.label_MC1_UserUnit4);
-			this.tabPage17.Controls.Add(this.textBox_MC1_ModeCirclePeriod);
-			this.tabPage17.Controls.Add(this.label_MC1_UserUnitAcce2);
-			this.tabPage17.Controls.Add(this.label_MC1_UserUnitAcce1);
-			this.tabPage17.Controls.Add(this.label61);
-			this.tabPage17.Controls.Add(this.textBox_MC1_ModeErrorDece);
-			this.tabPage17.Controls.Add(this.label62);
-			this.tabPage17.Controls.Add(this.textBox_MC1_ModeSoftLimitDece);
-			this.tabPage17.Controls.Add(this.label_MC1_UserUnit2);
-			this.tabPage17.Controls.Add(this.label_MC1_UserUnit3);
-			this.tabPage17.Controls.Add(this.textBox_MC1_ModeSoftLimitN);
-			this.tabPage17.Controls.Add(this.checkBox_MC1_ModeEnSoftLimitN);
-			this.tabPage17.Controls.Add(this.checkBox_MC1_ModeEnSoftLimitP);
-			this.tabPage17.Controls.Add(this.textBox_MC1_ModeSoftLimitP);
-			this.tabPage17.Controls.Add(this.label65);
-			this.tabPage17.Controls.Add(this.comboBox_MC1_ModeMode);
-			this.tabPage17.Location = new Point(4, 26);
-			this.tabPage17.Name     = "tabPage17";
-			this.tabPage17.Size     = new Size(721, 246);
-			this.tabPage17.TabIndex = 2;
-			this.tabPage17.Text     = "模式/参数";
-			this.checkBox_MC1_ModeNotError.AutoSize = true;
-			this.checkBox_MC1_ModeNotError.Location = new Point(6, 164);
-			this.checkBox_MC1_ModeNotError.Name     = "checkBox_MC1_ModeNotError";
-			this.checkBox_MC1_ModeNotError.Size     = new Size(179, 20);
-			this.checkBox_MC1_ModeNotError.TabIndex = 361;
-			this.checkBox_MC1_ModeNotError.Text     = "限位后不进ErrorStop";
-			this.checkBox_MC1_ModeNotError.UseVisualStyleBackColor = true;
-			this.label54.AutoSize         = true;
-			this.label54.Location         = new Point(394, 39);
-			this.label54.Name             = "label54";
-			this.label54.Size             = new Size(72, 16);
-			this.label54.TabIndex         = 132;
-			this.label54.Text             = "旋转周期";
-			this.label_MC1_UserUnit4.AutoSize = true;
-			this.label_MC1_UserUnit4.Location = new Point(599, 39);
-			this.label_MC1_UserUnit4.Name     = "label_MC1_UserUnit4";
-			this.label_MC1_UserUnit4.Size     = new Size(40, 16);
-			this.label_MC1_UserUnit4.TabIndex = 131;
-			this.label_MC1_UserUnit4.Text     = "脉冲";
-			this.textBox_MC1_ModeCirclePeriod.Enabled = false;
-			this.textBox_MC1_ModeCirclePeriod.Location = new Point(472, 36);
-			this.textBox_MC1_ModeCirclePeriod.MaxLength = 6;
-			this.textBox_MC1_ModeCirclePeriod.Name     = "textBox_MC1_ModeCirclePeriod";
-			this.textBox_MC1_ModeCirclePeriod.Size     = new Size(121, 26);
-			this.textBox_MC1_ModeCirclePeriod.TabIndex = 360;
-			this.textBox_MC1_ModeCirclePeriod.Text     = "360.00";
-			this.label_MC1_UserUnitAcce2.AutoSize = true;
-			this.label_MC1_UserUnitAcce2.Location = new Point(246, 135);
-			this.label_MC1_UserUnitAcce2.Name     = "label_MC1_UserUnitAcce2";
-			this.label_MC1_UserUnitAcce2.Size     = new Size(72, 16);
-			this.label_MC1_UserUnitAcce2.TabIndex = 128;
-			this.label_MC1_UserUnitAcce2.Text     = "脉冲/s^2";
-			this.label_MC1_UserUnitAcce1.AutoSize = true;
-			this.label_MC1_UserUnitAcce1.Location = new Point(246, 103);
-			this.label_MC1_UserUnitAcce1.Name     = "label_MC1_UserUnitAcce1";
-			this.label_MC1_UserUnitAcce1.Size     = new Size(72, 16);
-			this.label_MC1_UserUnitAcce1.TabIndex = 127;
-			this.label_MC1_UserUnitAcce1.Text     = "脉冲/s^2";
-			this.label61.AutoSize         = true;
-			this.label61.Location         = new Point(6, 135);
-			this.label61.Name             = "label61";
-			this.label61.Size             = new Size(88, 16);
-			this.label61.TabIndex         = 126;
-			this.label61.Text             = "故障减速度";
-			this.textBox_MC1_ModeErrorDece.Location  = new Point(119, 132);
-			this.textBox_MC1_ModeErrorDece.MaxLength = 6;
-			this.textBox_MC1_ModeErrorDece.Name      = "textBox_MC1_ModeErrorDece";
-			this.textBox_MC1_ModeErrorDece.Size      = new Size(121, 26);
-			this.textBox_MC1_ModeErrorDece.TabIndex  = 125;
-			this.textBox_MC1_ModeErrorDece.Text      = "10000.00";
-			this.label62.AutoSize         = true;
-			this.label62.Location         = new Point(6, 103);
-			this.label62.Name             = "label62";
-			this.label62.Size             = new Size(88, 16);
-			this.label62.TabIndex         = 124;
-			this.label62.Text             = "限位减速度";
-			this.textBox_MC1_ModeSoftLimitDece.Location  = new Point(119, 100);
-			this.textBox_MC1_ModeSoftLimitDece.MaxLength = 6;
-			this.textBox_MC1_ModeSoftLimitDece.Name      = "textBox_MC1_ModeSoftLimitDece";
-			this.textBox_MC1_ModeSoftLimitDece.Size      = new Size(121, 26);
-			this.textBox_MC1_ModeSoftLimitDece.TabIndex  = 123;
-			this.textBox_MC1_ModeSoftLimitDece.Text      = "1000.00";
-			this.label_MC1_UserUnit2.AutoSize = true;
-			this.label_MC1_UserUnit2.Location = new Point(246, 39);
-			this.label_MC1_UserUnit2.Name     = "label_MC1_UserUnit2";
-			this.label_MC1_UserUnit2.Size     = new Size(40, 16);
-			this.label_MC1_UserUnit2.TabIndex = 122;
-			this.label_MC1_UserUnit2.Text     = "脉冲";
-			this.label_MC1_UserUnit3.AutoSize = true;
-			this.label_MC1_UserUnit3.Location = new Point(246, 71);
-			this.label_MC1_UserUnit3.Name     = "label_MC1_UserUnit3";
-			this.label_MC1_UserUnit3.Size     = new Size(40, 16);
-			this.label_MC1_UserUnit3.TabIndex = 121;
-			this.label_MC1_UserUnit3.Text     = "脉冲";
-			this.textBox_MC1_ModeSoftLimitN.Enabled = false;
-			this.textBox_MC1_ModeSoftLimitN.Location = new Point(119, 68);
-			this.textBox_MC1_ModeSoftLimitN.MaxLength = 6;
-			this.textBox_MC1_ModeSoftLimitN.Name     = "textBox_MC1_ModeSoftLimitN";
-			this.textBox_MC1_ModeSoftLimitN.Size     = new Size(121, 26);
-			this.textBox_MC1_ModeSoftLimitN.TabIndex = 120;
-			this.textBox_MC1_ModeSoftLimitN.Text     = "0.00";
-			this.checkBox_MC1_ModeEnSoftLimitN.AutoSize = true;
-			this.checkBox_MC1_ModeEnSoftLimitN.Location = new Point(6, 70);
-			this.checkBox_MC1_ModeEnSoftLimitN.Name     = "checkBox_MC1_ModeEnSoftLimitN";
-			this.checkBox_MC1_ModeEnSoftLimitN.Size     = new Size(107, 20);
-			this.checkBox_MC1_ModeEnSoftLimitN.TabIndex = 119;
-			this.checkBox_MC1_ModeEnSoftLimitN.Text     = "软件负限位";
-			this.checkBox_MC1_ModeEnSoftLimitN.UseVisualStyleBackColor = true;
-			this.checkBox_MC1_ModeEnSoftLimitN.CheckedChanged += new EventHandler(this.CheckBox_MC1_ModeEnSoftLimitNCheckedChanged);
-			this.checkBox_MC1_ModeEnSoftLimitP.AutoSize = true;
-			this.checkBox_MC1_ModeEnSoftLimitP.Location = new Point(6, 38);
-			this.checkBox_MC1_ModeEnSoftLimitP.Name     = "checkBox_MC1_ModeEnSoftLimitP";
-			this.checkBox_MC1_ModeEnSoftLimitP.Size     = new Size(107, 20);
-			this.checkBox_MC1_ModeEnSoftLimitP.TabIndex = 118;
-			this.checkBox_MC1_ModeEnSoftLimitP.Text     = "软件正限位";
-			this.checkBox_MC1_ModeEnSoftLimitP.UseVisualStyleBackColor = true;
-			this.checkBox_MC1_ModeEnSoftLimitP.CheckedChanged += new EventHandler(this.CheckBox_MC1_ModeEnSoftLimitPCheckedChanged);
-			this.textBox_MC1_ModeSoftLimitP.Enabled = false;
-			this.textBox_MC1_ModeSoftLimitP.Location = new Point(119, 36);
-			this.textBox_MC1_ModeSoftLimitP.MaxLength = 6;
-			this.textBox_MC1_ModeSoftLimitP.Name     = "textBox_MC1_ModeSoftLimitP";
-			this.textBox_MC1_ModeSoftLimitP.Size     = new Size(121, 26);
-			this.textBox_MC1_ModeSoftLimitP.TabIndex = 117;
-			this.textBox_MC1_ModeSoftLimitP.Text     = "1000.00";
-			this.label65.AutoSize         = true;
-			this.label65.Location         = new Point(6, 9);
-			this.label65.Name             = "label65";
-			this.label65.Size             = new Size(72, 16);
-			this.label65.TabIndex         = 115;
-			this.label65.Text             = "运动模式";
-			this.comboBox_MC1_ModeMode.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.comboBox_MC1_ModeMode.FormattingEnabled = true;
-			this.comboBox_MC1_ModeMode.Items.AddRange(new object[] {
-			                                                          	"线性模式",
-			                                                          	"旋转模式"
-			                                                          });
-			this.comboBox_MC1_ModeMode.Location = new Point(119, 6);
-			this.comboBox_MC1_ModeMode.Name     = "comboBox_MC1_ModeMode";
-			this.comboBox_MC1_ModeMode.Size     = new Size(121, 24);
-			this.comboBox_MC1_ModeMode.TabIndex = 114;
-			this.comboBox_MC1_ModeMode.SelectedIndexChanged += new EventHandler(this.ComboBox_MC1_ModeModeSelectedIndexChanged);
-			this.tabPage18.BackColor     = SystemColors.Control;
-			this.tabPage18.Controls.Add(this.label66);
-			this.tabPage18.Controls.Add(this.label67);
-			this.tabPage18.Controls.Add(this.textBox_MC1_HomeTimoMs);
-			this.tabPage18.Controls.Add(this.label_MC1_UserUnitAcce3);
-			this.tabPage18.Controls.Add(this.label69);
-			this.tabPage18.Controls.Add(this.textBox_MC1_HomeAcce);
-			this.tabPage18.Controls.Add(this.label_MC1_UserUnitVelo2);
-			this.tabPage18.Controls.Add(this.label71);
-			this.tabPage18.Controls.Add(this.textBox_MC1_HomeVeloNear);
-			this.tabPage18.Controls.Add(this.label_MC1_UserUnitVelo1);
-			this.tabPage18.Controls.Add(this.label73);
-			this.tabPage18.Controls.Add(this.textBox_MC1_HomeVelo);
-			this.tabPage18.Controls.Add(this.label74);
-			this.tabPage18.Controls.Add(this.comboBox_MC1_HomeMode);
-			this.tabPage18.Controls.Add(this.label75);
-			this.tabPage18.Controls.Add(this.comboBox_MC1_HomeLimitP_Pin);
-			this.tabPage18.Controls.Add(this.label76);
-			this.tabPage18.Controls.Add(this.comboBox_MC1_HomeLimitN_Pin);
-			this.tabPage18.Controls.Add(this.label77);
-			this.tabPage18.Controls.Add(this.comboBox_MC1_HomePin);
-			this.tabPage18.Location = new Point(4, 26);
-			this.tabPage18.Name     = "tabPage18";
-			this.tabPage18.Size     = new Size(721, 246);
-			this.tabPage18.TabIndex = 3;
-			this.tabPage18.Text     = "原点返回";
-			this.label66.AutoSize         = true;
-			this.label66.Location         = new Point(512, 99);
-			this.label66.Name             = "label66";
-			this.label66.Size             = new Size(24, 16);
-			this.label66.TabIndex         = 139;
-			this.label66.Text             = "ms";
-			this.label67.AutoSize         = true;
-			this.label67.Location         = new Point(275, 99);
-			this.label67.Name             = "label67";
-			this.label67.Size             = new Size(104, 16);
-			this.label67.TabIndex         = 138;
-			this.label67.Text             = "返回超时时间";
-			this.textBox_MC1_HomeTimoMs.Location = new Point(385, 96);
-			this.textBox_MC1_HomeTimoMs.MaxLength = 6;
-			this.textBox_MC1_HomeTimoMs.Name     = "textBox_MC1_HomeTimoMs";
-			this.textBox_MC1_HomeTimoMs.Size     = new Size(121, 26);
-			this.textBox_MC1_HomeTimoMs.TabIndex = 137;
-			this.textBox_MC1_HomeTimoMs.Text     = "50000";
-			this.label_MC1_UserUnitAcce3.AutoSize = true;
-			this.label_MC1_UserUnitAcce3.Location = new Point(512, 69);
-			this.label_MC1_UserUnitAcce3.Name     = "label_MC1_UserUnitAcce3";
-			this.label_MC1_UserUnitAcce3.Size     = new Size(72, 16);
-			this.label_MC1_UserUnitAcce3.TabIndex = 136;
-			this.label_MC1_UserUnitAcce3.Text     = "脉冲/s^2";
-			this.label69.AutoSize         = true;
-			this.label69.Location         = new Point(275, 69);
-			this.label69.Name             = "label69";
-			this.label69.Size             = new Size(88, 16);
-			this.label69.TabIndex         = 135;
-			this.label69.Text             = "返回加速度";
-			this.textBox_MC1_HomeAcce.Location  = new Point(385, 66);
-			this.textBox_MC1_HomeAcce.MaxLength = 6;
-			this.textBox_MC1_HomeAcce.Name      = "textBox_MC1_HomeAcce";
-			this.textBox_MC1_HomeAcce.Size      = new Size(121, 26);
-			this.textBox_MC1_HomeAcce.TabIndex  = 134;
-			this.textBox_MC1_HomeAcce.Text      = "100.00";
-			this.label_MC1_UserUnitVelo2.AutoSize = true;
-			this.label_MC1_UserUnitVelo2.Location = new Point(512, 39);
-			this.label_MC1_UserUnitVelo2.Name     = "label_MC1_UserUnitVelo2";
-			this.label_MC1_UserUnitVelo2.Size     = new Size(56, 16);
-			this.label_MC1_UserUnitVelo2.TabIndex = 133;
-			this.label_MC1_UserUnitVelo2.Text     = "脉冲/s";
-			this.label71.AutoSize         = true;
-			this.label71.Location         = new Point(275, 39);
-			this.label71.Name             = "label71";
-			this.label71.Size             = new Size(104, 16);
-			this.label71.TabIndex         = 132;
-			this.label71.Text             = "返回接近速度";
-			this.textBox_MC1_HomeVeloNear.Location  = new Point(385, 36);
-			this.textBox_MC1_HomeVeloNear.MaxLength = 6;
-			this.textBox_MC1_HomeVeloNear.Name      = "textBox_MC1_HomeVeloNear";
-			this.textBox_MC1_HomeVeloNear.Size      = new Size(121, 26);
-			this.textBox_MC1_HomeVeloNear.TabIndex  = 131;
-			this.textBox_MC1_HomeVeloNear.Text      = "2.00";
-			this.label_MC1_UserUnitVelo1.AutoSize = true;
-			this.label_MC1_UserUnitVelo1.Location = new Point(512, 9);
-			this.label_MC1_UserUnitVelo1.Name     = "label_MC1_UserUnitVelo1";
-			this.label_MC1_UserUnitVelo1.Size     = new Size(56, 16);
-			this.label_MC1_UserUnitVelo1.TabIndex = 130;
-			this.label_MC1_UserUnitVelo1.Text     = "脉冲/s";
-			this.label73.AutoSize         = true;
-			this.label73.Location         = new Point(275, 9);
-			this.label73.Name             = "label73";
-			this.label73.Size             = new Size(72, 16);
-			this.label73.TabIndex         = 129;
-			this.label73.Text             = "返回速度";
-			this.textBox_MC1_HomeVelo.Location  = new Point(385, 6);
-			this.textBox_MC1_HomeVelo.MaxLength = 6;
-			this.textBox_MC1_HomeVelo.Name      = "textBox_MC1_HomeVelo";
-			this.textBox_MC1_HomeVelo.Size      = new Size(121, 26);
-			this.textBox_MC1_HomeVelo.TabIndex  = 128;
-			this.textBox_MC1_HomeVelo.Text      = "10.00";
-			this.label74.AutoSize         = true;
-			this.label74.Location         = new Point(6, 99);
-			this.label74.Name             = "label74";
-			this.label74.Size             = new Size(72, 16);
-			this.label74.TabIndex         = 123;
-			this.label74.Text             = "回零模式";
-			this.comboBox_MC1_HomeMode.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.comboBox_MC1_HomeMode.FormattingEnabled = true;
-			this.comboBox_MC1_HomeMode.Items.AddRange(new object[] {
-			                                                         	"19",
-			                                                         	"21",
-			                                                         	"24",
-			                                                         	"28"
-			                                                         });
-			this.comboBox_MC1_HomeMode.Location = new Point(100, 96);
-			this.comboBox_MC1_HomeMode.Name     = "comboBox_MC1_HomeMode";
-			this.comboBox_MC1_HomeMode.Size     = new Size(121, 24);
-			this.comboBox_MC1_HomeMode.TabIndex = 122;
-			this.label75.AutoSize         = true;
-			this.label75.Location         = new Point(6, 39);
-			this.label75.Name             = "label75";
-			this.label75.Size             = new Size(88, 16);
-			this.label75.TabIndex         = 121;
-			this.label75.Text             = "正限位   I";
-			this.comboBox_MC1_HomeLimitP_Pin.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.comboBox_MC1_HomeLimitP_Pin.FormattingEnabled = true;
-			this.comboBox_MC1_HomeLimitP_Pin.Items.AddRange(new object[] {
-			                                                               	"0",
-			                                                               	"1",
-			                                                               	"2",
-			                                                               	"3",
-			                                                               	"4",
-			                                                               	"5",
-			                                                               	"6",
-			                                                               	"7",
-			                                                               	"8",
-			                                                               	"9",
-			                                                               	"10",
-			                                                               	"11",
-			                                                               	"12",
-			                                                               	"13",
-			                                                               	"14",
-			                                                               	"15",
-			                                                               	"16",
-			                                                               	"17",
-			                                                               	"18",
-			                                                               	"19",
-			                                                               	"20",
-			                                                               	"21",
-			                                                               	"22",
-			                                                               	"23",
-			                                                               	"不使能"
-			                                                               });
-			this.comboBox_MC1_HomeLimitP_Pin.Location = new Point(100, 36);
-			this.comboBox_MC1_HomeLimitP_Pin.Name     = "comboBox_MC1_HomeLimitP_Pin";
-			this.comboBox_MC1_HomeLimitP_Pin.Size     = new Size(121, 24);
-			this.comboBox_MC1_HomeLimitP_Pin.TabIndex = 120;
-			this.label76.AutoSize         = true;
-			this.label76.Location         = new Point(6, 69);
-			this.label76.Name             = "label76";
-			this.label76.Size             = new Size(88, 16);
-			this.label76.TabIndex         = 119;
-			this.label76.Text             = "负限位   I";
-			this.comboBox_MC1_HomeLimitN_Pin.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.comboBox_MC1_HomeLimitN_Pin.FormattingEnabled = true;
-			this.comboBox_MC1_HomeLimitN_Pin.Items.AddRange(new object[] {
-			                                                               	"0",
-			                                                               	"1",
-			                                                               	"2",
-			                                                               	"3",
-			                                                               	"4",
-			                                                               	"5",
-			                                                               	"6",
-			                                                               	"7",
-			                                                               	"8",
-			                                                               	"9",
-			                                                               	"10",
-			                                                               	"11",
-			                                                               	"12",
-			                                                               	"13",
-			                                                               	"14",
-			                                                               	"15",
-			                                                               	"16",
-			                                                               	"17",
-			                                                               	"18",
-			                                                               	"19",
-			                                                               	"20",
-			                                                               	"21",
-			                                                               	"22",
-			                                                               	"23",
-			                                                               	"不使能"
-			                                                               });
-			this.comboBox_MC1_HomeLimitN_Pin.Location = new Point(100, 66);
-			this.comboBox_MC1_HomeLimitN_Pin.Name     = "comboBox_MC1_HomeLimitN_Pin";
-			this.comboBox_MC1_HomeLimitN_Pin.Size     = new Size(121, 24);
-			this.comboBox_MC1_HomeLimitN_Pin.TabIndex = 118;
-			this.label77.AutoSize         = true;
-			this.label77.Location         = new Point(6, 9);
-			this.label77.Name             = "label77";
-			this.label77.Size             = new Size(88, 16);
-			this.label77.TabIndex         = 117;
-			this.label77.Text             = "原点信号 I";
-			this.comboBox_MC1_HomePin.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.comboBox_MC1_HomePin.FormattingEnabled = true;
-			this.comboBox_MC1_HomePin.Items.AddRange(new object[] {
-			                                                        	"0",
-			                                                        	"1",
-			                                                        	"2",
-			                                                        	"3",
-			                                                        	"4",
-			                                                        	"5",
-			                                                        	"6",
-			                                                        	"7",
-			                                                        	"8",
-			                                                        	"9",
-			                                                        	"10",
-			                                                        	"11",
-			                                                        	"12",
-			                                                        	"13",
-			                                                        	"14",
-			                                                        	"15",
-			                                                        	"16",
-			                                                        	"17",
-			                                                        	"18",
-			                                                        	"19",
-			                                                        	"20",
-			                                                        	"21",
-			                                                        	"22",
-			                                                        	"23",
-			                                                        	"不使能"
-			                                                        });
-			this.comboBox_MC1_HomePin.Location = new Point(100, 6);
-			this.comboBox_MC1_HomePin.Name     = "comboBox_MC1_HomePin";
-			this.comboBox_MC1_HomePin.Size     = new Size(121, 24);
-			this.comboBox_MC1_HomePin.TabIndex = 116;
-			//
-			// tabPage14
-			//
-			this.tabPage14.BackColor  = SystemColors.Control;
-			this.tabPage14.Controls.Add(this.button_ResetMC2);
-			this.tabPage14.Controls.Add(this.button_SetMC2);
-			this.tabPage14.Controls.Add(this.button_GetMC2);
-			this.tabPage14.Controls.Add(this.tabControl4);
-			this.tabPage14.Location = new Point(4, 26);
-			this.tabPage14.Name     = "tabPage14";
-			this.tabPage14.Size     = new Size(1275, 525);
-			this.tabPage14.TabIndex = 9;
-			this.tabPage14.Text     = "脉冲轴2";
-			this.button_ResetMC2.AutoSize = true;
-			this.button_ResetMC2.Font     = new Font("宋体", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-			this.button_ResetMC2.Location = new Point(412, 284);
-			this.button_ResetMC2.Margin   = new Padding(2, 3, 2, 3);
-			this.button_ResetMC2.Name     = "button_ResetMC2";
-			this.button_ResetMC2.Size     = new Size(250, 26);
-			this.button_ResetMC2.TabIndex = 112;
-			this.button_ResetMC2.Text     = "恢复脉冲轴2出厂设置";
-			this.button_ResetMC2.UseVisualStyleBackColor = true;
-			this.button_ResetMC2.Click += new EventHandler(this.Button_ResetMC2Click);
-			this.button_SetMC2.AutoSize = true;
-			this.button_SetMC2.Font     = new Font("宋体", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-			this.button_SetMC2.Location = new Point(208, 284);
-			this.button_SetMC2.Margin   = new Padding(2, 3, 2, 3);
-			this.button_SetMC2.Name     = "button_SetMC2";
-			this.button_SetMC2.Size     = new Size(200, 26);
-			this.button_SetMC2.TabIndex = 111;
-			this.button_SetMC2.Text     = "设置脉冲轴2";
-			this.button_SetMC2.UseVisualStyleBackColor = true;
-			this.button_SetMC2.Click += new EventHandler(this.Button_SetMC2Click);
-			this.button_GetMC2.AutoSize = true;
-			this.button_GetMC2.Font     = new Font("宋体", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-			this.button_GetMC2.Location = new Point(4, 284);
-			this.button_GetMC2.Margin   = new Padding(2, 3, 2, 3);
-			this.button_GetMC2.Name     = "button_GetMC2";
-			this.button_GetMC2.Size     = new Size(200, 26);
-			this.button_GetMC2.TabIndex = 110;
-			this.button_GetMC2.Text     = "获取脉冲轴2配置";
-			this.button_GetMC2.UseVisualStyleBackColor = true;
-			this.button_GetMC2.Click += new EventHandler(this.Button_GetMC2Click);
-			this.tabControl4.Controls.Add(this.tabPage19);
-			this.tabControl4.Controls.Add(this.tabPage20);
-			this.tabControl4.Controls.Add(this.tabPage21);
-			this.tabControl4.Controls.Add(this.tabPage22);
-			this.tabControl4.Location = new Point(2, 3);
-			this.tabControl4.Name     = "tabControl4";
-			this.tabControl4.SelectedIndex = 0;
-			this.tabControl4.Size     = new Size(729, 276);
-			this.tabControl4.TabIndex = 1;
-			this.tabPage19.BackColor  = SystemColors.Control;
-			this.tabPage19.Controls.Add(this.label_MC2_OutMode);
-			this.tabPage19.Controls.Add(this.label79);
-			this.tabPage19.Controls.Add(this.comboBox_MC2_BasicMode);
-			this.tabPage19.Location = new Point(4, 26);
-			this.tabPage19.Name     = "tabPage19";
-			this.tabPage19.Padding  = new Padding(3);
-			this.tabPage19.Size     = new Size(721, 246);
-			this.tabPage19.TabIndex = 0;
-			this.tabPage19.Text     = "基本设置";
-			this.label_MC2_OutMode.AutoSize = true;
-			this.label_MC2_OutMode.Location = new Point(227, 9);
-			this.label_MC2_OutMode.Name     = "label_MC2_OutMode";
-			this.label_MC2_OutMode.Size     = new Size(56, 16);
-			this.label_MC2_OutMode.TabIndex = 111;
-			this.label_MC2_OutMode.Text     = "不使能";
-			this.label79.AutoSize         = true;
-			this.label79.Location         = new Point(6, 9);
-			this.label79.Name             = "label79";
-			this.label79.Size             = new Size(88, 16);
-			this.label79.TabIndex         = 110;
-			this.label79.Text             = "轴输出方式";
-			this.comboBox_MC2_BasicMode.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.comboBox_MC2_BasicMode.FormattingEnabled = true;
-		}
-	}
+			this.tabControl1 = new System.Windows.Forms.TabControl();
+			this.tabPage26 = new System.Windows.Forms.TabPage();
+			this.groupBox5 = new System.Windows.Forms.GroupBox();
+			this.label9 = new System.Windows.Forms.Label();
+			this.comboBox_NetCard = new System.Windows.Forms.ComboBox();
+			this.button_Search = new System.Windows.Forms.Button();
+			this.label56 = new System.Windows.Forms.Label();
+			this.listBox_PLC = new System.Windows.Forms.ListBox();
+			this.label58 = new System.Windows.Forms.Label();
+			this.button_CANET410Get = new System.Windows.Forms.Button();
+			this.label59 = new System.Windows.Forms.Label();
+			this.button_CANET410Recover = new System.Windows.Forms.Button();
+			this.button_CANET410Search = new System.Windows.Forms.Button();
+			this.button_CANET410Reset = new System.Windows.Forms.Button();
+			this.button_CANET410Cfg = new System.Windows.Forms.Button();
+			this.tabPage2 = new System.Windows.Forms.TabPage();
+			this.button_ResetNameIP = new System.Windows.Forms.Button();
+			this.button_SetNameIP = new System.Windows.Forms.Button();
+			this.button_GetNameIP = new System.Windows.Forms.Button();
+			this.label11 = new System.Windows.Forms.Label();
+			this.label10 = new System.Windows.Forms.Label();
+			this.label7 = new System.Windows.Forms.Label();
+			this.textBox_Ip4 = new System.Windows.Forms.TextBox();
+			this.textBox_Msk = new System.Windows.Forms.TextBox();
+			this.textBox_Gw = new System.Windows.Forms.TextBox();
+			this.label8 = new System.Windows.Forms.Label();
+			this.textBox_Name = new System.Windows.Forms.TextBox();
+			this.tabPage3 = new System.Windows.Forms.TabPage();
+			this.button_SetPcTime = new System.Windows.Forms.Button();
+			this.button_SetTime = new System.Windows.Forms.Button();
+			this.button_GetTime = new System.Windows.Forms.Button();
+			this.textBox_Minute = new System.Windows.Forms.TextBox();
+			this.label18 = new System.Windows.Forms.Label();
+			this.textBox_Hour = new System.Windows.Forms.TextBox();
+			this.label17 = new System.Windows.Forms.Label();
+			this.textBox_Second = new System.Windows.Forms.TextBox();
+			this.label16 = new System.Windows.Forms.Label();
+			this.textBox_Week = new System.Windows.Forms.TextBox();
+			this.label15 = new System.Windows.Forms.Label();
+			this.textBox_Month = new System.Windows.Forms.TextBox();
+			this.label14 = new System.Windows.Forms.Label();
+			this.textBox_Date = new System.Windows.Forms.TextBox();
+			this.label13 = new System.Windows.Forms.Label();
+			this.textBox_Year = new System.Windows.Forms.TextBox();
+			this.label12 = new System.Windows.Forms.Label();
+			this.tabPage4 = new System.Windows.Forms.TabPage();
+			this.button_ResetModbus = new System.Windows.Forms.Button();
+			this.button_SetModbus = new System.Windows.Forms.Button();
+			this.dataGridView_ModbusSlvMap = new System.Windows.Forms.DataGridView();
+			this.Column6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.Column1 = new System.Windows.Forms.DataGridViewComboBoxColumn();
+			this.Column3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.Column8 = new System.Windows.Forms.DataGridViewComboBoxColumn();
+			this.Column4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.button_GetModbus = new System.Windows.Forms.Button();
+			this.tabPage8 = new System.Windows.Forms.TabPage();
+			this.button_ResetMC0 = new System.Windows.Forms.Button();
+			this.button_SetMC0 = new System.Windows.Forms.Button();
+			this.button_GetMC0 = new System.Windows.Forms.Button();
+			this.tabControl2 = new System.Windows.Forms.TabControl();
+			this.tabPage9 = new System.Windows.Forms.TabPage();
+			this.label_MC0_OutMode = new System.Windows.Forms.Label();
+			this.label23 = new System.Windows.Forms.Label();
+			this.comboBox_MC0_BasicMode = new System.Windows.Forms.ComboBox();
+			this.tabPage10 = new System.Windows.Forms.TabPage();
+			this.label_MC0_UserUnit1 = new System.Windows.Forms.Label();
+			this.textBox_MC0_UnitPosition = new System.Windows.Forms.TextBox();
+			this.label27 = new System.Windows.Forms.Label();
+			this.textBox_MC0_UnitPluse = new System.Windows.Forms.TextBox();
+			this.label25 = new System.Windows.Forms.Label();
+			this.label26 = new System.Windows.Forms.Label();
+			this.comboBox_MC0_UnitUnit = new System.Windows.Forms.ComboBox();
+			this.tabPage11 = new System.Windows.Forms.TabPage();
+			this.checkBox_MC0_ModeNotError = new System.Windows.Forms.CheckBox();
+			this.label39 = new System.Windows.Forms.Label();
+			this.label_MC0_UserUnit4 = new System.Windows.Forms.Label();
+			this.textBox_MC0_ModeCirclePeriod = new System.Windows.Forms.TextBox();
+			this.label_MC0_UserUnitAcce2 = new System.Windows.Forms.Label();
+			this.label_MC0_UserUnitAcce1 = new System.Windows.Forms.Label();
+			this.label28 = new System.Windows.Forms.Label();
+			this.textBox_MC0_ModeErrorDece = new System.Windows.Forms.TextBox();
+			this.label24 = new System.Windows.Forms.Label();
+			this.textBox_MC0_ModeSoftLimitDece = new System.Windows.Forms.TextBox();
+			this.label_MC0_UserUnit2 = new System.Windows.Forms.Label();
+			this.label_MC0_UserUnit3 = new System.Windows.Forms.Label();
+			this.textBox_MC0_ModeSoftLimitN = new System.Windows.Forms.TextBox();
+			this.checkBox_MC0_ModeEnSoftLimitN = new System.Windows.Forms.CheckBox();
+			this.checkBox_MC0_ModeEnSoftLimitP = new System.Windows.Forms.CheckBox();
+			this.textBox_MC0_ModeSoftLimitP = new System.Windows.Forms.TextBox();
+			this.label29 = new System.Windows.Forms.Label();
+			this.comboBox_MC0_ModeMode = new System.Windows.Forms.ComboBox();
+			this.tabPage12 = new System.Windows.Forms.TabPage();
+			this.label49 = new System.Windows.Forms.Label();
+			this.label50 = new System.Windows.Forms.Label();
+			this.textBox_MC0_HomeTimoMs = new System.Windows.Forms.TextBox();
+			this.label_MC0_UserUnitAcce3 = new System.Windows.Forms.Label();
+			this.label48 = new System.Windows.Forms.Label();
+			this.textBox_MC0_HomeAcce = new System.Windows.Forms.TextBox();
+			this.label_MC0_UserUnitVelo2 = new System.Windows.Forms.Label();
+			this.label46 = new System.Windows.Forms.Label();
+			this.textBox_MC0_HomeVeloNear = new System.Windows.Forms.TextBox();
+			this.label_MC0_UserUnitVelo1 = new System.Windows.Forms.Label();
+			this.label44 = new System.Windows.Forms.Label();
+			this.textBox_MC0_HomeVelo = new System.Windows.Forms.TextBox();
+			this.label42 = new System.Windows.Forms.Label();
+			this.comboBox_MC0_HomeMode = new System.Windows.Forms.ComboBox();
+			this.label41 = new System.Windows.Forms.Label();
+			this.comboBox_MC0_HomeLimitP_Pin = new System.Windows.Forms.ComboBox();
+			this.label40 = new System.Windows.Forms.Label();
+			this.comboBox_MC0_HomeLimitN_Pin = new System.Windows.Forms.ComboBox();
+			this.label38 = new System.Windows.Forms.Label();
+			this.comboBox_MC0_HomePin = new System.Windows.Forms.ComboBox();
+			this.tabPage13 = new System.Windows.Forms.TabPage();
+			this.button_ResetMC1 = new System.Windows.Forms.Button();
+			this.button_SetMC1 = new System.Windows.Forms.Button();
+			this.button_GetMC1 = new System.Windows.Forms.Button();
+			this.tabControl3 = new System.Windows.Forms.TabControl();
+			this.tabPage15 = new System.Windows.Forms.TabPage();
+			this.label_MC1_OutMode = new System.Windows.Forms.Label();
+			this.label45 = new System.Windows.Forms.Label();
+			this.comboBox_MC1_BasicMode = new System.Windows.Forms.ComboBox();
+			this.tabPage16 = new System.Windows.Forms.TabPage();
+			this.label_MC1_UserUnit1 = new System.Windows.Forms.Label();
+			this.textBox_MC1_UnitPosition = new System.Windows.Forms.TextBox();
+			this.label51 = new System.Windows.Forms.Label();
+			this.textBox_MC1_UnitPluse = new System.Windows.Forms.TextBox();
+			this.label52 = new System.Windows.Forms.Label();
+			this.label53 = new System.Windows.Forms.Label();
+			this.comboBox_MC1_UnitUnit = new System.Windows.Forms.ComboBox();
+			this.tabPage17 = new System.Windows.Forms.TabPage();
+			this.checkBox_MC1_ModeNotError = new System.Windows.Forms.CheckBox();
+			this.label54 = new System.Windows.Forms.Label();
+			this.label_MC1_UserUnit4 = new System.Windows.Forms.Label();
+			this.textBox_MC1_ModeCirclePeriod = new System.Windows.Forms.TextBox();
+			this.label_MC1_UserUnitAcce2 = new System.Windows.Forms.Label();
+			this.label_MC1_UserUnitAcce1 = new System.Windows.Forms.Label();
+			this.label61 = new System.Windows.Forms.Label();
+			this.textBox_MC1_ModeErrorDece = new System.Windows.Forms.TextBox();
+			this.label62 = new System.Windows.Forms.Label();
+			this.textBox_MC1_ModeSoftLimitDece = new System.Windows.Forms.TextBox();
+			this.label_MC1_UserUnit2 = new System.Windows.Forms.Label();
+			this.label_MC1_UserUnit3 = new System.Windows.Forms.Label();
+			this.textBox_MC1_ModeSoftLimitN = new System.Windows.Forms.TextBox();
+			this.checkBox_MC1_ModeEnSoftLimitN = new System.Windows.Forms.CheckBox();
+			this.checkBox_MC1_ModeEnSoftLimitP = new System.Windows.Forms.CheckBox();
+			this.textBox_MC1_ModeSoftLimitP = new System.Windows.Forms.TextBox();
+			this.label65 = new System.Windows.Forms.Label();
+			this.comboBox_MC1_ModeMode = new System.Windows.Forms.ComboBox();
+			this.tabPage18 = new System.Windows.Forms.TabPage();
+			this.label66 = new System.Windows.Forms.Label();
+			this.label67 = new System.Windows.Forms.Label();
+			this.textBox_MC1_HomeTimoMs = new System.Windows.Forms.TextBox();
+			this.label_MC1_UserUnitAcce3 = new System.Windows.Forms.Label();
+			this.label69 = new System.Windows.Forms.Label();
+			this.textBox_MC1_HomeAcce = new System.Windows.Forms.TextBox();
+			this.label_MC1_UserUnitVelo2 = new System.Windows.Forms.Label();
+			this.label71 = new System.Windows.Forms.Label();
+			this.textBox_MC1_HomeVeloNear = new System.Windows.Forms.TextBox();
+			this.label_MC1_UserUnitVelo1 = new System.Windows.Forms.Label();
+			this.label73 = new System.Windows.Forms.Label();
+			this.textBox_MC1_HomeVelo = new System.Windows.Forms.TextBox();
+			this.label74 = new System.Windows.Forms.Label();
+			this.comboBox_MC1_HomeMode = new System.Windows.Forms.ComboBox();
+			this.label75 = new System.Windows.Forms.Label();
+			this.comboBox_MC1_HomeLimitP_Pin = new System.Windows.Forms.ComboBox();
+			this.label76 = new System.Windows.Forms.Label();
+			this.comboBox_MC1_HomeLimitN_Pin = new System.Windows.Forms.ComboBox();
+			this.label77 = new System.Windows.Forms.Label();
+			this.comboBox_MC1_HomePin = new System.Windows.Forms.ComboBox();
+			this.tabPage14 = new System.Windows.Forms.TabPage();
+			this.button_ResetMC2 = new System.Windows.Forms.Button();
+			this.button_SetMC2 = new System.Windows.Forms.Button();
+			this.button_GetMC2 = new System.Windows.Forms.Button();
+			this.tabControl4 = new System.Windows.Forms.TabControl();
+			this.tabPage19 = new System.Windows.Forms.TabPage();
+			this.label_MC2_OutMode = new System.Windows.Forms.Label();
+			this.label79 = new System.Windows.Forms.Label();
+			this.comboBox_MC2_BasicMode = new System.Windows.Forms.ComboBox();
+			this.tabPage20 = new System.Windows.Forms.TabPage();
+			this.label_MC2_UserUnit1 = new System.Windows.Forms.Label();
+			this.textBox_MC2_UnitPosition = new System.Windows.Forms.TextBox();
+			this.label81 = new System.Windows.Forms.Label();
+			this.textBox_MC2_UnitPluse = new System.Windows.Forms.TextBox();
+			this.label82 = new System.Windows.Forms.Label();
+			this.label83 = new System.Windows.Forms.Label();
+			this.comboBox_MC2_UnitUnit = new System.Windows.Forms.ComboBox();
+			this.tabPage21 = new System.Windows.Forms.TabPage();
+			this.checkBox_MC2_ModeNotError = new System.Windows.Forms.CheckBox();
+			this.label84 = new System.Windows.Forms.Label();
+			this.label_MC2_UserUnit4 = new System.Windows.Forms.Label();
+			this.textBox_MC2_ModeCirclePeriod = new System.Windows.Forms.TextBox();
+			this.label_MC2_UserUnitAcce2 = new System.Windows.Forms.Label();
+			this.label_MC2_UserUnitAcce1 = new System.Windows.Forms.Label();
+			this.label88 = new System.Windows.Forms.Label();
+			this.textBox_MC2_ModeErrorDece = new System.Windows.Forms.TextBox();
+			this.label89 = new System.Windows.Forms.Label();
+			this.textBox_MC2_ModeSoftLimitDece = new System.Windows.Forms.TextBox();
+			this.label_MC2_UserUnit2 = new System.Windows.Forms.Label();
+			this.label_MC2_UserUnit3 = new System.Windows.Forms.Label();
+			this.textBox_MC2_ModeSoftLimitN = new System.Windows.Forms.TextBox();
+			this.checkBox_MC2_ModeEnSoftLimitN = new System.Windows.Forms.CheckBox();
+			this.checkBox_MC2_ModeEnSoftLimitP = new System.Windows.Forms.CheckBox();
+			this.textBox_MC2_ModeSoftLimitP = new System.Windows.Forms.TextBox();
+			this.label92 = new System.Windows.Forms.Label();
+			this.comboBox_MC2_ModeMode = new System.Windows.Forms.ComboBox();
+			this.tabPage22 = new System.Windows.Forms.TabPage();
+			this.label93 = new System.Windows.Forms.Label();
+			this.label94 = new System.Windows.Forms.Label();
+			this.textBox_MC2_HomeTimoMs = new System.Windows.Forms.TextBox();
+			this.label_MC2_UserUnitAcce3 = new System.Windows.Forms.Label();
+			this.label96 = new System.Windows.Forms.Label();
+			this.textBox_MC2_HomeAcce = new System.Windows.Forms.TextBox();
+			this.label_MC2_UserUnitVelo2 = new System.Windows.Forms.Label();
+			this.label98 = new System.Windows.Forms.Label();
+			this.textBox_MC2_HomeVeloNear = new System.Windows.Forms.TextBox();
+			this.label_MC2_UserUnitVelo1 = new System.Windows.Forms.Label();
+			this.label100 = new System.Windows.Forms.Label();
+			this.textBox_MC2_HomeVelo = new System.Windows.Forms.TextBox();
+			this.label101 = new System.Windows.Forms.Label();
+			this.comboBox_MC2_HomeMode = new System.Windows.Forms.ComboBox();
+			this.label102 = new System.Windows.Forms.Label();
+			this.comboBox_MC2_HomeLimitP_Pin = new System.Windows.Forms.ComboBox();
+			this.label103 = new System.Windows.Forms.Label();
+			this.comboBox_MC2_HomeLimitN_Pin = new System.Windows.Forms.ComboBox();
+			this.label104 = new System.Windows.Forms.Label();
+			this.comboBox_MC2_HomePin = new System.Windows.Forms.ComboBox();
+			this.tabPage7 = new System.Windows.Forms.TabPage();
+			this.button_ResetMG = new System.Windows.Forms.Button();
+			this.button_SetMG = new System.Windows.Forms.Button();
+			this.button_GetMG = new System.Windows.Forms.Button();
+			this.comboBox_MG0_Y = new System.Windows.Forms.ComboBox();
+			this.label70 = new System.Windows.Forms.Label();
+			this.comboBox_MG0_Z = new System.Windows.Forms.ComboBox();
+			this.label68 = new System.Windows.Forms.Label();
+			this.comboBox_MG0_X = new System.Windows.Forms.ComboBox();
+			this.checkBox_MG0_EN = new System.Windows.Forms.CheckBox();
+			this.label60 = new System.Windows.Forms.Label();
+			this.tabPage1 = new System.Windows.Forms.TabPage();
+			this.label150 = new System.Windows.Forms.Label();
+			this.button_ResetSenior = new System.Windows.Forms.Button();
+			this.button_SetSenior = new System.Windows.Forms.Button();
+			this.button_GetSenior = new System.Windows.Forms.Button();
+			this.label6 = new System.Windows.Forms.Label();
+			this.label5 = new System.Windows.Forms.Label();
+			this.label4 = new System.Windows.Forms.Label();
+			this.textBox_CycleMaxMs = new System.Windows.Forms.TextBox();
+			this.label3 = new System.Windows.Forms.Label();
+			this.textBox_PowerFilter = new System.Windows.Forms.TextBox();
+			this.label2 = new System.Windows.Forms.Label();
+			this.textBox_SwitchFilter = new System.Windows.Forms.TextBox();
+			this.label1 = new System.Windows.Forms.Label();
+			this.tabPage28 = new System.Windows.Forms.TabPage();
+			this.label149 = new System.Windows.Forms.Label();
+			this.button_ResetMAC = new System.Windows.Forms.Button();
+			this.button_SetMAC = new System.Windows.Forms.Button();
+			this.button_GetMAC = new System.Windows.Forms.Button();
+			this.label148 = new System.Windows.Forms.Label();
+			this.textBox_UserMAC = new System.Windows.Forms.TextBox();
+			this.tabPage5 = new System.Windows.Forms.TabPage();
+			this.button_EnTcpLog = new System.Windows.Forms.Button();
+			this.label21 = new System.Windows.Forms.Label();
+			this.textBox_RunStatus = new System.Windows.Forms.TextBox();
+			this.button_GetRunStatus = new System.Windows.Forms.Button();
+			this.button_Stop = new System.Windows.Forms.Button();
+			this.button_Run = new System.Windows.Forms.Button();
+			this.button_ResetOrigin = new System.Windows.Forms.Button();
+			this.progressBar_Download = new System.Windows.Forms.ProgressBar();
+			this.button_Download = new System.Windows.Forms.Button();
+			this.button_GetFwVer = new System.Windows.Forms.Button();
+			this.textBox_FwVer = new System.Windows.Forms.TextBox();
+			this.label19 = new System.Windows.Forms.Label();
+			this.button_Restart = new System.Windows.Forms.Button();
+			this.tabPage6 = new System.Windows.Forms.TabPage();
+			this.button_GetCycle = new System.Windows.Forms.Button();
+			this.textBox_GetCycle = new System.Windows.Forms.TextBox();
+			this.label22 = new System.Windows.Forms.Label();
+			this.tabPage24 = new System.Windows.Forms.TabPage();
+			this.chart_OneMcCurve = new System.Windows.Forms.DataVisualization.Charting.Chart();
+			this.textBox_OneMcCurve_Len = new System.Windows.Forms.TextBox();
+			this.label33 = new System.Windows.Forms.Label();
+			this.label37 = new System.Windows.Forms.Label();
+			this.textBox_OneMcCurve_Acce = new System.Windows.Forms.TextBox();
+			this.button_McCurve = new System.Windows.Forms.Button();
+			this.textBox_OneMcCurve_VConst = new System.Windows.Forms.TextBox();
+			this.textBox_OneMcCurve_VStart = new System.Windows.Forms.TextBox();
+			this.label32 = new System.Windows.Forms.Label();
+			this.textBox_OneMcCurve_S = new System.Windows.Forms.TextBox();
+			this.label34 = new System.Windows.Forms.Label();
+			this.label36 = new System.Windows.Forms.Label();
+			this.textBox_OneMcCurve_Dece = new System.Windows.Forms.TextBox();
+			this.label30 = new System.Windows.Forms.Label();
+			this.comboBox_OneMcCurve_Type = new System.Windows.Forms.ComboBox();
+			this.textBox_OneMcCurve_VEnd = new System.Windows.Forms.TextBox();
+			this.label31 = new System.Windows.Forms.Label();
+			this.textBox_OneMcCurve_Jerk = new System.Windows.Forms.TextBox();
+			this.label35 = new System.Windows.Forms.Label();
+			this.tabPage23 = new System.Windows.Forms.TabPage();
+			this.label107 = new System.Windows.Forms.Label();
+			this.textBox_MgLineCurve_RatioX = new System.Windows.Forms.TextBox();
+			this.label108 = new System.Windows.Forms.Label();
+			this.textBox_MgLineCurve_RatioY = new System.Windows.Forms.TextBox();
+			this.label128 = new System.Windows.Forms.Label();
+			this.textBox_MgLineCurve_RatioZ = new System.Windows.Forms.TextBox();
+			this.label91 = new System.Windows.Forms.Label();
+			this.textBox_MgLineCurve_VX = new System.Windows.Forms.TextBox();
+			this.textBox_MgLineCurve_SX = new System.Windows.Forms.TextBox();
+			this.label95 = new System.Windows.Forms.Label();
+			this.label87 = new System.Windows.Forms.Label();
+			this.textBox_MgLineCurve_VY = new System.Windows.Forms.TextBox();
+			this.textBox_MgLineCurve_SY = new System.Windows.Forms.TextBox();
+			this.label90 = new System.Windows.Forms.Label();
+			this.label85 = new System.Windows.Forms.Label();
+			this.textBox_MgLineCurve_VZ = new System.Windows.Forms.TextBox();
+			this.textBox_MgLineCurve_SZ = new System.Windows.Forms.TextBox();
+			this.label86 = new System.Windows.Forms.Label();
+			this.chart_MgLineCurve = new System.Windows.Forms.DataVisualization.Charting.Chart();
+			this.textBox_MgLineCurve_Len = new System.Windows.Forms.TextBox();
+			this.label43 = new System.Windows.Forms.Label();
+			this.textBox_MgLineCurve_Acce = new System.Windows.Forms.TextBox();
+			this.button_MgLineCurve = new System.Windows.Forms.Button();
+			this.textBox_MgLineCurve_VConst = new System.Windows.Forms.TextBox();
+			this.label55 = new System.Windows.Forms.Label();
+			this.label57 = new System.Windows.Forms.Label();
+			this.label63 = new System.Windows.Forms.Label();
+			this.textBox_MgLineCurve_Dece = new System.Windows.Forms.TextBox();
+			this.comboBox_MgLineCurve_Type = new System.Windows.Forms.ComboBox();
+			this.textBox_MgLineCurve_VEnd = new System.Windows.Forms.TextBox();
+			this.label78 = new System.Windows.Forms.Label();
+			this.textBox_MgLineCurve_Jerk = new System.Windows.Forms.TextBox();
+			this.label80 = new System.Windows.Forms.Label();
+			this.tabPage25 = new System.Windows.Forms.TabPage();
+			this.label121 = new System.Windows.Forms.Label();
+			this.textBox_MgCirCurve_RatioX = new System.Windows.Forms.TextBox();
+			this.label122 = new System.Windows.Forms.Label();
+			this.textBox_MgCirCurve_RatioY = new System.Windows.Forms.TextBox();
+			this.label133 = new System.Windows.Forms.Label();
+			this.textBox_MgCirCurve_RatioZ = new System.Windows.Forms.TextBox();
+			this.chart_MgCirCurve = new System.Windows.Forms.DataVisualization.Charting.Chart();
+			this.comboBox_MgCirCurve_CW_CCW = new System.Windows.Forms.ComboBox();
+			this.label132 = new System.Windows.Forms.Label();
+			this.label119 = new System.Windows.Forms.Label();
+			this.textBox_MgCirCurve_VX = new System.Windows.Forms.TextBox();
+			this.label114 = new System.Windows.Forms.Label();
+			this.textBox_MgCirCurve_SF = new System.Windows.Forms.TextBox();
+			this.label117 = new System.Windows.Forms.Label();
+			this.textBox_MgCirCurve_VY = new System.Windows.Forms.TextBox();
+			this.label118 = new System.Windows.Forms.Label();
+			this.textBox_MgCirCurve_VF = new System.Windows.Forms.TextBox();
+			this.textBox_MgCirCurve_Radius = new System.Windows.Forms.TextBox();
+			this.label110 = new System.Windows.Forms.Label();
+			this.label64 = new System.Windows.Forms.Label();
+			this.textBox_MgCirCurve_SY = new System.Windows.Forms.TextBox();
+			this.textBox_MgCirCurve_SX = new System.Windows.Forms.TextBox();
+			this.label72 = new System.Windows.Forms.Label();
+			this.label97 = new System.Windows.Forms.Label();
+			this.textBox_MgCirCurve_AY = new System.Windows.Forms.TextBox();
+			this.textBox_MgCirCurve_AX = new System.Windows.Forms.TextBox();
+			this.label99 = new System.Windows.Forms.Label();
+			this.label105 = new System.Windows.Forms.Label();
+			this.textBox_MgCirCurve_EY = new System.Windows.Forms.TextBox();
+			this.textBox_MgCirCurve_EX = new System.Windows.Forms.TextBox();
+			this.label106 = new System.Windows.Forms.Label();
+			this.comboBox_MgCirCurve_Mode = new System.Windows.Forms.ComboBox();
+			this.label47 = new System.Windows.Forms.Label();
+			this.textBox_MgCirCurve_Len = new System.Windows.Forms.TextBox();
+			this.label109 = new System.Windows.Forms.Label();
+			this.textBox_MgCirCurve_Acce = new System.Windows.Forms.TextBox();
+			this.button_MgCirCurve = new System.Windows.Forms.Button();
+			this.textBox_MgCirCurve_VConst = new System.Windows.Forms.TextBox();
+			this.label111 = new System.Windows.Forms.Label();
+			this.label112 = new System.Windows.Forms.Label();
+			this.label113 = new System.Windows.Forms.Label();
+			this.textBox_MgCirCurve_Dece = new System.Windows.Forms.TextBox();
+			this.comboBox_MgCirCurve_Type = new System.Windows.Forms.ComboBox();
+			this.textBox_MgCirCurve_VEnd = new System.Windows.Forms.TextBox();
+			this.label115 = new System.Windows.Forms.Label();
+			this.textBox_MgCirCurve_Jerk = new System.Windows.Forms.TextBox();
+			this.label116 = new System.Windows.Forms.Label();
+			this.tabPage27 = new System.Windows.Forms.TabPage();
+			this.comboBox_MgElliCurve_Mode = new System.Windows.Forms.ComboBox();
+			this.label139 = new System.Windows.Forms.Label();
+			this.label147 = new System.Windows.Forms.Label();
+			this.textBox_MgElliCurve_Minor = new System.Windows.Forms.TextBox();
+			this.label138 = new System.Windows.Forms.Label();
+			this.textBox_MgElliCurve_Major = new System.Windows.Forms.TextBox();
+			this.textBox_MgElliCurve_AddLen = new System.Windows.Forms.TextBox();
+			this.label140 = new System.Windows.Forms.Label();
+			this.label120 = new System.Windows.Forms.Label();
+			this.textBox_MgElliCurve_RatioX = new System.Windows.Forms.TextBox();
+			this.label123 = new System.Windows.Forms.Label();
+			this.textBox_MgElliCurve_RatioY = new System.Windows.Forms.TextBox();
+			this.label124 = new System.Windows.Forms.Label();
+			this.textBox_MgElliCurve_RatioZ = new System.Windows.Forms.TextBox();
+			this.chart_MgElliCurve = new System.Windows.Forms.DataVisualization.Charting.Chart();
+			this.comboBox_MgElliCurve_CW_CCW = new System.Windows.Forms.ComboBox();
+			this.label125 = new System.Windows.Forms.Label();
+			this.label126 = new System.Windows.Forms.Label();
+			this.textBox_MgElliCurve_VX = new System.Windows.Forms.TextBox();
+			this.label127 = new System.Windows.Forms.Label();
+			this.textBox_MgElliCurve_SF = new System.Windows.Forms.TextBox();
+			this.label129 = new System.Windows.Forms.Label();
+			this.textBox_MgElliCurve_VY = new System.Windows.Forms.TextBox();
+			this.label130 = new System.Windows.Forms.Label();
+			this.textBox_MgElliCurve_VF = new System.Windows.Forms.TextBox();
+			this.textBox_MgElliCurve_Turns = new System.Windows.Forms.TextBox();
+			this.label131 = new System.Windows.Forms.Label();
+			this.label134 = new System.Windows.Forms.Label();
+			this.textBox_MgElliCurve_SY = new System.Windows.Forms.TextBox();
+			this.textBox_MgElliCurve_SX = new System.Windows.Forms.TextBox();
+			this.label135 = new System.Windows.Forms.Label();
+			this.label136 = new System.Windows.Forms.Label();
+			this.textBox_MgElliCurve_CY = new System.Windows.Forms.TextBox();
+			this.textBox_MgElliCurve_CX = new System.Windows.Forms.TextBox();
+			this.label137 = new System.Windows.Forms.Label();
+			this.textBox_MgElliCurve_Len = new System.Windows.Forms.TextBox();
+			this.label141 = new System.Windows.Forms.Label();
+			this.textBox_MgElliCurve_Acce = new System.Windows.Forms.TextBox();
+			this.button_MgElliCurve = new System.Windows.Forms.Button();
+			this.textBox_MgElliCurve_VConst = new System.Windows.Forms.TextBox();
+			this.label142 = new System.Windows.Forms.Label();
+			this.label143 = new System.Windows.Forms.Label();
+			this.label144 = new System.Windows.Forms.Label();
+			this.textBox_MgElliCurve_Dece = new System.Windows.Forms.TextBox();
+			this.comboBox_MgElliCurve_Type = new System.Windows.Forms.ComboBox();
+			this.textBox_MgElliCurve_VEnd = new System.Windows.Forms.TextBox();
+			this.label145 = new System.Windows.Forms.Label();
+			this.textBox_MgElliCurve_Jerk = new System.Windows.Forms.TextBox();
+			this.label146 = new System.Windows.Forms.Label();
+			this.openFileDialog_App = new System.Windows.Forms.OpenFileDialog();
+			this.tabControl1.SuspendLayout();
+			this.tabPage26.SuspendLayout();
+			this.groupBox5.SuspendLayout();
+			this.tabPage2.SuspendLayout();
+			this.tabPage3.SuspendLayout();
+			this.tabPage4.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.dataGridView_ModbusSlvMap).BeginInit();
+			this.tabPage8.SuspendLayout();
+			this.tabControl2.SuspendLayout();
+			this.tabPage9.SuspendLayout();
+			this.tabPage10.SuspendLayout();
+			this.tabPage11.SuspendLayout();
+			this.tabPage12.SuspendLayout();
+			this.tabPage13.SuspendLayout();
+			this.tabControl3.SuspendLayout();
+			this.tabPage15.SuspendLayout();
+			this.tabPage16.SuspendLayout();
+			this.tabPage17.SuspendLayout();
+			this.tabPage18.SuspendLayout();
+			this.tabPage14.SuspendLayout();
+			this.tabControl4.SuspendLayout();
+			this.tabPage19.SuspendLayout();
+			this.tabPage20.SuspendLayout();
+			this.tabPage21.SuspendLayout();
+			this.tabPage22.SuspendLayout();
+			this.tabPage7.SuspendLayout();
+			this.tabPage1.SuspendLayout();
+			this.tabPage28.SuspendLayout();
+			this.tabPage5.SuspendLayout();
+			this.tabPage6.SuspendLayout();
+			this.tabPage24.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.chart_OneMcCurve).BeginInit();
+			this.tabPage23.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.chart_MgLineCurve).BeginInit();
+			this.tabPage25.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.chart_MgCirCurve).BeginInit();
+			this.tabPage27.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)this.chart_MgElliCurve).BeginInit();
+			SuspendLayout();
+			this.tabControl1.Controls.Add(tabPage26);
+			this.tabControl1.Controls.Add(tabPage2);
+			this.tabControl1.Controls.Add(tabPage3);
+			this.tabControl1.Controls.Add(tabPage4);
+			this.tabControl1.Controls.Add(tabPage8);
+			this.tabControl1.Controls.Add(tabPage13);
+			this.tabControl1.Controls.Add(tabPage14);
+			this.tabControl1.Controls.Add(tabPage7);
+			this.tabControl1.Controls.Add(tabPage1);
+			this.tabControl1.Controls.Add(tabPage28);
+			this.tabControl1.Controls.Add(tabPage5);
+			this.tabControl1.Controls.Add(tabPage6);
+			this.tabControl1.Controls.Add(tabPage24);
+			this.tabControl1.Controls.Add(tabPage23);
+			this.tabControl1.Controls.Add(tabPage25);
+			this.tabControl1.Controls.Add(tabPage27);
+			this.tabControl1.Location = new System.Drawing.Point(11, 12);
+			this.tabControl1.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.tabControl1.Name = "tabControl1";
+			this.tabControl1.SelectedIndex = 0;
+			this.tabControl1.Size = new System.Drawing.Size(1283, 555);
+			this.tabControl1.TabIndex = 1;
+			this.tabControl1.DoubleClick += new System.EventHandler(this.TabControl1DoubleClick);
+			this.tabPage26.BackColor = System.Drawing.SystemColors.Control;
+			this.tabPage26.Controls.Add(this.groupBox5);
+			this.tabPage26.Location = new System.Drawing.Point(4, 26);
+			this.tabPage26.Name = "tabPage26";
+			this.tabPage26.Size = new System.Drawing.Size(1275, 525);
+			this.tabPage26.TabIndex = 12;
+			this.tabPage26.Text = "PLC列表";
+			this.groupBox5.Controls.Add(this.label9);
+			this.groupBox5.Controls.Add(this.comboBox_NetCard);
+			this.groupBox5.Controls.Add(this.button_Search);
+			this.groupBox5.Controls.Add(this.label56);
+			this.groupBox5.Controls.Add(this.listBox_PLC);
+			this.groupBox5.Controls.Add(this.label58);
+			this.groupBox5.Controls.Add(this.button_CANET410Get);
+			this.groupBox5.Controls.Add(this.label59);
+			this.groupBox5.Controls.Add(this.button_CANET410Recover);
+			this.groupBox5.Controls.Add(this.button_CANET410Search);
+			this.groupBox5.Controls.Add(this.button_CANET410Reset);
+			this.groupBox5.Controls.Add(this.button_CANET410Cfg);
+			this.groupBox5.Location = new System.Drawing.Point(6, 6);
+			this.groupBox5.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.groupBox5.Name = "groupBox5";
+			this.groupBox5.Padding = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.groupBox5.Size = new System.Drawing.Size(744, 311);
+			this.groupBox5.TabIndex = 17;
+			this.groupBox5.TabStop = false;
+			this.groupBox5.Text = "PLC列表";
+			this.label9.AutoSize = true;
+			this.label9.Location = new System.Drawing.Point(276, 280);
+			this.label9.Name = "label9";
+			this.label9.Size = new System.Drawing.Size(192, 16);
+			this.label9.TabIndex = 91;
+			this.label9.Text = "选择电脑和PLC通讯的网卡";
+			this.comboBox_NetCard.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.comboBox_NetCard.FormattingEnabled = true;
+			System.Windows.Forms.ComboBox.ObjectCollection cb = this.comboBox_NetCard.Items;
+			object[] bz = new object[1];
+			bz[0] = "选择电脑和网关通讯的网卡";
+			cb.AddRange(bz);
+			this.comboBox_NetCard.Location = new System.Drawing.Point(482, 277);
+			this.comboBox_NetCard.Name = "comboBox_NetCard";
+			this.comboBox_NetCard.Size = new System.Drawing.Size(257, 24);
+			this.comboBox_NetCard.TabIndex = 92;
+			this.comboBox_NetCard.SelectedIndexChanged += new System.EventHandler(this.ComboBox_NetCardSelectedIndexChanged);
+			this.button_Search.AutoSize = true;
+			this.button_Search.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.button_Search.Location = new System.Drawing.Point(8, 275);
+			this.button_Search.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.button_Search.Name = "button_Search";
+			this.button_Search.Size = new System.Drawing.Size(180, 26);
+			this.button_Search.TabIndex = 13;
+			this.button_Search.Text = "查找网络中PLC";
+			this.button_Search.UseVisualStyleBackColor = true;
+			this.button_Search.Click += new System.EventHandler(this.Button_SearchClick);
+			this.label56.AutoSize = true;
+			this.label56.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.label56.Location = new System.Drawing.Point(440, 22);
+			this.label56.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+			this.label56.Name = "label56";
+			this.label56.Size = new System.Drawing.Size(72, 16);
+			this.label56.TabIndex = 10;
+			this.label56.Text = "设备名称";
+			this.listBox_PLC.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.listBox_PLC.FormattingEnabled = true;
+			this.listBox_PLC.ItemHeight = 16;
+			this.listBox_PLC.Location = new System.Drawing.Point(8, 41);
+			this.listBox_PLC.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.listBox_PLC.Name = "listBox_PLC";
+			this.listBox_PLC.ScrollAlwaysVisible = true;
+			this.listBox_PLC.Size = new System.Drawing.Size(731, 228);
+			this.listBox_PLC.TabIndex = 9;
+			this.label58.AutoSize = true;
+			this.label58.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.label58.Location = new System.Drawing.Point(201, 22);
+			this.label58.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+			this.label58.Name = "label58";
+			this.label58.Size = new System.Drawing.Size(56, 16);
+			this.label58.TabIndex = 7;
+			this.label58.Text = "IP地址";
+			this.button_CANET410Get.AutoSize = true;
+			this.button_CANET410Get.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.button_CANET410Get.Location = new System.Drawing.Point(90, 480);
+			this.button_CANET410Get.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.button_CANET410Get.Name = "button_CANET410Get";
+			this.button_CANET410Get.Size = new System.Drawing.Size(114, 26);
+			this.button_CANET410Get.TabIndex = 11;
+			this.button_CANET410Get.Text = "获取设备参数";
+			this.button_CANET410Get.UseVisualStyleBackColor = true;
+			this.label59.AutoSize = true;
+			this.label59.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.label59.Location = new System.Drawing.Point(53, 22);
+			this.label59.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+			this.label59.Name = "label59";
+			this.label59.Size = new System.Drawing.Size(64, 16);
+			this.label59.TabIndex = 6;
+			this.label59.Text = "MAC地址";
+			this.button_CANET410Recover.AutoSize = true;
+			this.button_CANET410Recover.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.button_CANET410Recover.Location = new System.Drawing.Point(366, 480);
+			this.button_CANET410Recover.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.button_CANET410Recover.Name = "button_CANET410Recover";
+			this.button_CANET410Recover.Size = new System.Drawing.Size(114, 26);
+			this.button_CANET410Recover.TabIndex = 10;
+			this.button_CANET410Recover.Text = "恢复出厂设置";
+			this.button_CANET410Recover.UseVisualStyleBackColor = true;
+			this.button_CANET410Search.AutoSize = true;
+			this.button_CANET410Search.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.button_CANET410Search.Location = new System.Drawing.Point(8, 479);
+			this.button_CANET410Search.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.button_CANET410Search.Name = "button_CANET410Search";
+			this.button_CANET410Search.Size = new System.Drawing.Size(82, 26);
+			this.button_CANET410Search.TabIndex = 7;
+			this.button_CANET410Search.Text = "搜索设备";
+			this.button_CANET410Search.UseVisualStyleBackColor = true;
+			this.button_CANET410Reset.AutoSize = true;
+			this.button_CANET410Reset.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.button_CANET410Reset.Location = new System.Drawing.Point(285, 480);
+			this.button_CANET410Reset.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.button_CANET410Reset.Name = "button_CANET410Reset";
+			this.button_CANET410Reset.Size = new System.Drawing.Size(82, 26);
+			this.button_CANET410Reset.TabIndex = 9;
+			this.button_CANET410Reset.Text = "重启设备";
+			this.button_CANET410Reset.UseVisualStyleBackColor = true;
+			this.button_CANET410Cfg.AutoSize = true;
+			this.button_CANET410Cfg.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.button_CANET410Cfg.Location = new System.Drawing.Point(202, 480);
+			this.button_CANET410Cfg.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.button_CANET410Cfg.Name = "button_CANET410Cfg";
+			this.button_CANET410Cfg.Size = new System.Drawing.Size(82, 26);
+			this.button_CANET410Cfg.TabIndex = 8;
+			this.button_CANET410Cfg.Text = "配置设备";
+			this.button_CANET410Cfg.UseVisualStyleBackColor = true;
+			this.tabPage2.BackColor = System.Drawing.SystemColors.Control;
+			this.tabPage2.Controls.Add(this.button_ResetNameIP);
+			this.tabPage2.Controls.Add(this.button_SetNameIP);
+			this.tabPage2.Controls.Add(this.button_GetNameIP);
+			this.tabPage2.Controls.Add(this.label11);
+			this.tabPage2.Controls.Add(this.label10);
+			this.tabPage2.Controls.Add(this.label7);
+			this.tabPage2.Controls.Add(this.textBox_Ip4);
+			this.tabPage2.Controls.Add(this.textBox_Msk);
+			this.tabPage2.Controls.Add(this.textBox_Gw);
+			this.tabPage2.Controls.Add(this.label8);
+			this.tabPage2.Controls.Add(this.textBox_Name);
+			this.tabPage2.Location = new System.Drawing.Point(4, 26);
+			this.tabPage2.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.tabPage2.Name = "tabPage2";
+			this.tabPage2.Padding = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.tabPage2.Size = new System.Drawing.Size(1275, 525);
+			this.tabPage2.TabIndex = 1;
+			this.tabPage2.Text = "设备名/IP设置";
+			this.button_ResetNameIP.AutoSize = true;
+			this.button_ResetNameIP.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.button_ResetNameIP.Location = new System.Drawing.Point(412, 284);
+			this.button_ResetNameIP.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.button_ResetNameIP.Name = "button_ResetNameIP";
+			this.button_ResetNameIP.Size = new System.Drawing.Size(250, 26);
+			this.button_ResetNameIP.TabIndex = 103;
+			this.button_ResetNameIP.Text = "恢复设备名/IP出厂设置";
+			this.button_ResetNameIP.UseVisualStyleBackColor = true;
+			this.button_ResetNameIP.Click += new System.EventHandler(this.Button_ResetNameIPClick);
+			this.button_SetNameIP.AutoSize = true;
+			this.button_SetNameIP.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.button_SetNameIP.Location = new System.Drawing.Point(208, 284);
+			this.button_SetNameIP.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.button_SetNameIP.Name = "button_SetNameIP";
+			this.button_SetNameIP.Size = new System.Drawing.Size(200, 26);
+			this.button_SetNameIP.TabIndex = 102;
+			this.button_SetNameIP.Text = "设置设备名/IP";
+			this.button_SetNameIP.UseVisualStyleBackColor = true;
+			this.button_SetNameIP.Click += new System.EventHandler(this.Button_SetNameIPClick);
+			this.button_GetNameIP.AutoSize = true;
+			this.button_GetNameIP.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.button_GetNameIP.Location = new System.Drawing.Point(4, 284);
+			this.button_GetNameIP.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.button_GetNameIP.Name = "button_GetNameIP";
+			this.button_GetNameIP.Size = new System.Drawing.Size(200, 26);
+			this.button_GetNameIP.TabIndex = 101;
+			this.button_GetNameIP.Text = "获取设备名/IP";
+			this.button_GetNameIP.UseVisualStyleBackColor = true;
+			this.button_GetNameIP.Click += new System.EventHandler(this.Button_GetNameIPClick);
+			this.label11.AutoSize = true;
+			this.label11.Location = new System.Drawing.Point(5, 41);
+			this.label11.Name = "label11";
+			this.label11.Size = new System.Drawing.Size(56, 16);
+			this.label11.TabIndex = 100;
+			this.label11.Text = "IP地址";
+			this.label10.AutoSize = true;
+			this.label10.Location = new System.Drawing.Point(5, 73);
+			this.label10.Name = "label10";
+			this.label10.Size = new System.Drawing.Size(72, 16);
+			this.label10.TabIndex = 99;
+			this.label10.Text = "子网掩码";
+			this.label7.AutoSize = true;
+			this.label7.Location = new System.Drawing.Point(5, 105);
+			this.label7.Name = "label7";
+			this.label7.Size = new System.Drawing.Size(40, 16);
+			this.label7.TabIndex = 98;
+			this.label7.Text = "网关";
+			this.textBox_Ip4.Location = new System.Drawing.Point(83, 38);
+			this.textBox_Ip4.MaxLength = 15;
+			this.textBox_Ip4.Name = "textBox_Ip4";
+			this.textBox_Ip4.Size = new System.Drawing.Size(280, 26);
+			this.textBox_Ip4.TabIndex = 97;
+			this.textBox_Ip4.Text = "192.168.1.37";
+			this.textBox_Msk.Location = new System.Drawing.Point(83, 70);
+			this.textBox_Msk.MaxLength = 15;
+			this.textBox_Msk.Name = "textBox_Msk";
+			this.textBox_Msk.Size = new System.Drawing.Size(280, 26);
+			this.textBox_Msk.TabIndex = 96;
+			this.textBox_Msk.Text = "255.255.255.0";
+			this.textBox_Gw.Location = new System.Drawing.Point(83, 102);
+			this.textBox_Gw.MaxLength = 15;
+			this.textBox_Gw.Name = "textBox_Gw";
+			this.textBox_Gw.Size = new System.Drawing.Size(280, 26);
+			this.textBox_Gw.TabIndex = 95;
+			this.textBox_Gw.Text = "192.168.1.1";
+			this.label8.AutoSize = true;
+			this.label8.Location = new System.Drawing.Point(5, 9);
+			this.label8.Name = "label8";
+			this.label8.Size = new System.Drawing.Size(56, 16);
+			this.label8.TabIndex = 93;
+			this.label8.Text = "设备名";
+			this.textBox_Name.Location = new System.Drawing.Point(83, 6);
+			this.textBox_Name.MaxLength = 63;
+			this.textBox_Name.Name = "textBox_Name";
+			this.textBox_Name.Size = new System.Drawing.Size(560, 26);
+			this.textBox_Name.TabIndex = 94;
+			this.textBox_Name.Text = "Bronze100";
+			this.tabPage3.BackColor = System.Drawing.SystemColors.Control;
+			this.tabPage3.Controls.Add(this.button_SetPcTime);
+			this.tabPage3.Controls.Add(this.button_SetTime);
+			this.tabPage3.Controls.Add(this.button_GetTime);
+			this.tabPage3.Controls.Add(this.textBox_Minute);
+			this.tabPage3.Controls.Add(this.label18);
+			this.tabPage3.Controls.Add(this.textBox_Hour);
+			this.tabPage3.Controls.Add(this.label17);
+			this.tabPage3.Controls.Add(this.textBox_Second);
+			this.tabPage3.Controls.Add(this.label16);
+			this.tabPage3.Controls.Add(this.textBox_Week);
+			this.tabPage3.Controls.Add(this.label15);
+			this.tabPage3.Controls.Add(this.textBox_Month);
+			this.tabPage3.Controls.Add(this.label14);
+			this.tabPage3.Controls.Add(this.textBox_Date);
+			this.tabPage3.Controls.Add(this.label13);
+			this.tabPage3.Controls.Add(this.textBox_Year);
+			this.tabPage3.Controls.Add(this.label12);
+			this.tabPage3.Location = new System.Drawing.Point(4, 26);
+			this.tabPage3.Name = "tabPage3";
+			this.tabPage3.Size = new System.Drawing.Size(1275, 525);
+			this.tabPage3.TabIndex = 2;
+			this.tabPage3.Text = "时间设置";
+			this.button_SetPcTime.AutoSize = true;
+			this.button_SetPcTime.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.button_SetPcTime.Location = new System.Drawing.Point(412, 284);
+			this.button_SetPcTime.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.button_SetPcTime.Name = "button_SetPcTime";
+			this.button_SetPcTime.Size = new System.Drawing.Size(250, 26);
+			this.button_SetPcTime.TabIndex = 105;
+			this.button_SetPcTime.Text = "一键设置电脑时间到PLC";
+			this.button_SetPcTime.UseVisualStyleBackColor = true;
+			this.button_SetPcTime.Click += new System.EventHandler(this.Button_SetPcTimeClick);
+			this.button_SetTime.AutoSize = true;
+			this.button_SetTime.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.button_SetTime.Location = new System.Drawing.Point(208, 284);
+			this.button_SetTime.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.button_SetTime.Name = "button_SetTime";
+			this.button_SetTime.Size = new System.Drawing.Size(200, 26);
+			this.button_SetTime.TabIndex = 104;
+			this.button_SetTime.Text = "设置PLC时间";
+			this.button_SetTime.UseVisualStyleBackColor = true;
+			this.button_SetTime.Click += new System.EventHandler(this.Button_SetTimeClick);
+			this.button_GetTime.AutoSize = true;
+			this.button_GetTime.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.button_GetTime.Location = new System.Drawing.Point(4, 284);
+			this.button_GetTime.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.button_GetTime.Name = "button_GetTime";
+			this.button_GetTime.Size = new System.Drawing.Size(200, 26);
+			this.button_GetTime.TabIndex = 103;
+			this.button_GetTime.Text = "获取PLC时间";
+			this.button_GetTime.UseVisualStyleBackColor = true;
+			this.button_GetTime.Click += new System.EventHandler(this.Button_GetTimeClick);
+			this.textBox_Minute.Location = new System.Drawing.Point(133, 38);
+			this.textBox_Minute.MaxLength = 2;
+			this.textBox_Minute.Name = "textBox_Minute";
+			this.textBox_Minute.Size = new System.Drawing.Size(64, 26);
+			this.textBox_Minute.TabIndex = 15;
+			this.textBox_Minute.Text = "0";
+			this.label18.AutoSize = true;
+			this.label18.Location = new System.Drawing.Point(103, 41);
+			this.label18.Name = "label18";
+			this.label18.Size = new System.Drawing.Size(24, 16);
+			this.label18.TabIndex = 14;
+			this.label18.Text = "分";
+			this.textBox_Hour.Location = new System.Drawing.Point(33, 38);
+			this.textBox_Hour.MaxLength = 2;
+			this.textBox_Hour.Name = "textBox_Hour";
+			this.textBox_Hour.Size = new System.Drawing.Size(64, 26);
+			this.textBox_Hour.TabIndex = 13;
+			this.textBox_Hour.Text = "0";
+			this.label17.AutoSize = true;
+			this.label17.Location = new System.Drawing.Point(3, 41);
+			this.label17.Name = "label17";
+			this.label17.Size = new System.Drawing.Size(24, 16);
+			this.label17.TabIndex = 12;
+			this.label17.Text = "时";
+			this.textBox_Second.Location = new System.Drawing.Point(233, 38);
+			this.textBox_Second.MaxLength = 2;
+			this.textBox_Second.Name = "textBox_Second";
+			this.textBox_Second.Size = new System.Drawing.Size(64, 26);
+			this.textBox_Second.TabIndex = 11;
+			this.textBox_Second.Text = "0";
+			this.label16.AutoSize = true;
+			this.label16.Location = new System.Drawing.Point(203, 41);
+			this.label16.Name = "label16";
+			this.label16.Size = new System.Drawing.Size(24, 16);
+			this.label16.TabIndex = 10;
+			this.label16.Text = "秒";
+			this.textBox_Week.Location = new System.Drawing.Point(349, 6);
+			this.textBox_Week.MaxLength = 1;
+			this.textBox_Week.Name = "textBox_Week";
+			this.textBox_Week.Size = new System.Drawing.Size(64, 26);
+			this.textBox_Week.TabIndex = 9;
+			this.textBox_Week.Text = "6";
+			this.label15.AutoSize = true;
+			this.label15.Location = new System.Drawing.Point(303, 9);
+			this.label15.Name = "label15";
+			this.label15.Size = new System.Drawing.Size(40, 16);
+			this.label15.TabIndex = 8;
+			this.label15.Text = "星期";
+			this.textBox_Month.Location = new System.Drawing.Point(133, 6);
+			this.textBox_Month.MaxLength = 2;
+			this.textBox_Month.Name = "textBox_Month";
+			this.textBox_Month.Size = new System.Drawing.Size(64, 26);
+			this.textBox_Month.TabIndex = 7;
+			this.textBox_Month.Text = "1";
+			this.label14.AutoSize = true;
+			this.label14.Location = new System.Drawing.Point(103, 9);
+			this.label14.Name = "label14";
+			this.label14.Size = new System.Drawing.Size(24, 16);
+			this.label14.TabIndex = 6;
+			this.label14.Text = "月";
+			this.textBox_Date.Location = new System.Drawing.Point(233, 6);
+			this.textBox_Date.MaxLength = 2;
+			this.textBox_Date.Name = "textBox_Date";
+			this.textBox_Date.Size = new System.Drawing.Size(64, 26);
+			this.textBox_Date.TabIndex = 5;
+			this.textBox_Date.Text = "1";
+			this.label13.AutoSize = true;
+			this.label13.Location = new System.Drawing.Point(203, 9);
+			this.label13.Name = "label13";
+			this.label13.Size = new System.Drawing.Size(24, 16);
+			this.label13.TabIndex = 4;
+			this.label13.Text = "日";
+			this.textBox_Year.Location = new System.Drawing.Point(33, 6);
+			this.textBox_Year.MaxLength = 4;
+			this.textBox_Year.Name = "textBox_Year";
+			this.textBox_Year.Size = new System.Drawing.Size(64, 26);
+			this.textBox_Year.TabIndex = 3;
+			this.textBox_Year.Text = "2000";
+			this.label12.AutoSize = true;
+			this.label12.Location = new System.Drawing.Point(3, 9);
+			this.label12.Name = "label12";
+			this.label12.Size = new System.Drawing.Size(24, 16);
+			this.label12.TabIndex = 2;
+			this.label12.Text = "年";
+			this.tabPage4.BackColor = System.Drawing.SystemColors.Control;
+			this.tabPage4.Controls.Add(this.button_ResetModbus);
+			this.tabPage4.Controls.Add(this.button_SetModbus);
+			this.tabPage4.Controls.Add(this.dataGridView_ModbusSlvMap);
+			this.tabPage4.Controls.Add(this.button_GetModbus);
+			this.tabPage4.Location = new System.Drawing.Point(4, 26);
+			this.tabPage4.Name = "tabPage4";
+			this.tabPage4.Size = new System.Drawing.Size(1275, 525);
+			this.tabPage4.TabIndex = 3;
+			this.tabPage4.Text = "Modbus从站映射表";
+			this.button_ResetModbus.AutoSize = true;
+			this.button_ResetModbus.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.button_ResetModbus.Location = new System.Drawing.Point(412, 284);
+			this.button_ResetModbus.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.button_ResetModbus.Name = "button_ResetModbus";
+			this.button_ResetModbus.Size = new System.Drawing.Size(250, 26);
+			this.button_ResetModbus.TabIndex = 107;
+			this.button_ResetModbus.Text = "恢复Modbus从站映射表出厂设置";
+			this.button_ResetModbus.UseVisualStyleBackColor = true;
+			this.button_ResetModbus.Click += new System.EventHandler(this.Button_ResetModbusClick);
+			this.button_SetModbus.AutoSize = true;
+			this.button_SetModbus.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.button_SetModbus.Location = new System.Drawing.Point(208, 284);
+			this.button_SetModbus.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.button_SetModbus.Name = "button_SetModbus";
+			this.button_SetModbus.Size = new System.Drawing.Size(200, 26);
+			this.button_SetModbus.TabIndex = 106;
+			this.button_SetModbus.Text = "设置Modbus从站映射表";
+			this.button_SetModbus.UseVisualStyleBackColor = true;
+			this.button_SetModbus.Click += new System.EventHandler(this.Button_SetModbusClick);
+			this.dataGridView_ModbusSlvMap.AllowUserToAddRows = false;
+			this.dataGridView_ModbusSlvMap.AllowUserToDeleteRows = false;
+			this.dataGridView_ModbusSlvMap.BackgroundColor = System.Drawing.Color.White;
+			this.dataGridView_ModbusSlvMap.ColumnHeadersHeight = 30;
+			this.dataGridView_ModbusSlvMap.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[]{Column6, Column1, Column3, Column8, Column4});
+			this.dataGridView_ModbusSlvMap.GridColor = System.Drawing.SystemColors.Control;
+			this.dataGridView_ModbusSlvMap.Location = new System.Drawing.Point(4, 4);
+			this.dataGridView_ModbusSlvMap.Margin = new System.Windows.Forms.Padding(4);
+			this.dataGridView_ModbusSlvMap.Name = "dataGridView_ModbusSlvMap";
+			this.dataGridView_ModbusSlvMap.RowTemplate.Height = 23;
+			this.dataGridView_ModbusSlvMap.Size = new System.Drawing.Size(727, 273);
+			this.dataGridView_ModbusSlvMap.TabIndex = 20;
+			this.Column6.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
+			this.Column6.HeaderText = "寄存器长度";
+			this.Column6.Name = "Column6";
+			this.Column6.Width = 113;
+			this.Column1.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
+			this.Column1.HeaderText = "寄存器类型";
+			System.Windows.Forms.DataGridViewComboBoxCell.ObjectCollection cd = this.Column1.Items;
+			bz = new object[4];
+			bz[0] = "离散输入";
+			bz[1] = "线圈";
+			bz[2] = "输入寄存器";
+			bz[3] = "保持寄存器";
+			cd.AddRange(bz);
+			this.Column1.Name = "Column1";
+			this.Column1.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+			this.Column1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+			this.Column1.Width = 113;
+			this.Column3.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
+			this.Column3.HeaderText = "寄存器偏移";
+			this.Column3.Name = "Column3";
+			this.Column3.Width = 113;
+			this.Column8.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
+			this.Column8.HeaderText = "PLC数据区";
+			System.Windows.Forms.DataGridViewComboBoxCell.ObjectCollection ce = this.Column8.Items;
+			bz = new object[3];
+			bz[0] = "I";
+			bz[1] = "Q";
+			bz[2] = "M";
+			ce.AddRange(bz);
+			this.Column8.Name = "Column8";
+			this.Column8.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+			this.Column8.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+			this.Column8.Width = 105;
+			this.Column4.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
+			this.Column4.HeaderText = "PLC数据区偏移";
+			this.Column4.Name = "Column4";
+			this.Column4.Width = 137;
+			this.button_GetModbus.AutoSize = true;
+			this.button_GetModbus.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.button_GetModbus.Location = new System.Drawing.Point(4, 284);
+			this.button_GetModbus.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.button_GetModbus.Name = "button_GetModbus";
+			this.button_GetModbus.Size = new System.Drawing.Size(200, 26);
+			this.button_GetModbus.TabIndex = 105;
+			this.button_GetModbus.Text = "获取Modbus从站映射表";
+			this.button_GetModbus.UseVisualStyleBackColor = true;
+			this.button_GetModbus.Click += new System.EventHandler(this.Button_GetModbusClick);
+			this.tabPage8.BackColor = System.Drawing.SystemColors.Control;
+			this.tabPage8.Controls.Add(this.button_ResetMC0);
+			this.tabPage8.Controls.Add(this.button_SetMC0);
+			this.tabPage8.Controls.Add(this.button_GetMC0);
+			this.tabPage8.Controls.Add(this.tabControl2);
+			this.tabPage8.Location = new System.Drawing.Point(4, 26);
+			this.tabPage8.Name = "tabPage8";
+			this.tabPage8.Size = new System.Drawing.Size(1275, 525);
+			this.tabPage8.TabIndex = 7;
+			this.tabPage8.Text = "脉冲轴0";
+			this.button_ResetMC0.AutoSize = true;
+			this.button_ResetMC0.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.button_ResetMC0.Location = new System.Drawing.Point(412, 284);
+			this.button_ResetMC0.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.button_ResetMC0.Name = "button_ResetMC0";
+			this.button_ResetMC0.Size = new System.Drawing.Size(250, 26);
+			this.button_ResetMC0.TabIndex = 109;
+			this.button_ResetMC0.Text = "恢复脉冲轴0出厂设置";
+			this.button_ResetMC0.UseVisualStyleBackColor = true;
+			this.button_ResetMC0.Click += new System.EventHandler(this.Button_ResetMC0Click);
+			this.button_SetMC0.AutoSize = true;
+			this.button_SetMC0.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.button_SetMC0.Location = new System.Drawing.Point(208, 284);
+			this.button_SetMC0.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.button_SetMC0.Name = "button_SetMC0";
+			this.button_SetMC0.Size = new System.Drawing.Size(200, 26);
+			this.button_SetMC0.TabIndex = 108;
+			this.button_SetMC0.Text = "设置脉冲轴0";
+			this.button_SetMC0.UseVisualStyleBackColor = true;
+			this.button_SetMC0.Click += new System.EventHandler(this.Button_SetMC0Click);
+			this.button_GetMC0.AutoSize = true;
+			this.button_GetMC0.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+			this.button_GetMC0.Location = new System.Drawing.Point(4, 284);
+			this.button_GetMC0.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+			this.button_GetMC0.Name = "button_GetMC0";
+			this.button_GetMC0.Size = new System.Drawing.Size(200, 26);
+			this.button_GetMC0.TabIndex = 107;
+			this.button_GetMC0.Text = "获取脉冲轴0配置";
+			this.button_GetMC0.UseVisualStyleBackColor = true;
+			this.button_GetMC0.Click += new System.EventHandler(this.Button_GetMC0Click);
+            this.tabControl2.Controls.Add(tabPage9);
+            this.tabControl2.Controls.Add(tabPage10);
+            this.tabControl2.Controls.Add(tabPage11);
+            this.tabControl2.Controls.Add(tabPage12);
+            this.tabControl2.Location = new System.Drawing.Point(2, 3);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.InitializeComponentPart2();
+            this.InitializeComponentPart3();
+            this.InitializeComponentPart4();
+            this.InitializeComponentPart5();
+        }
+    }
 }
