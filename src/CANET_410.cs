@@ -13,8 +13,8 @@ namespace IxsaNor
 {
 	public partial class CANET_410 : Form
 	{
-		Thread t1 = null;
-		Thread t2 = null;
+		Thread sendThread = null;
+		Thread receiveThread = null;
 		public Socket udpSocket;
 		/// <summary>
 		/// Set to 1 to ask sendMsg for one broadcast of the first sendCount bytes of sendBuffer.
@@ -424,14 +424,14 @@ namespace IxsaNor
 		
 		/// <summary>
 		/// Both threads use udpSocket, so the socket must already exist when this is called. Each
-		/// call starts a new pair of threads and replaces the references in t1 and t2.
+		/// call starts a new pair of threads and replaces the references in sendThread and receiveThread.
 		/// </summary>
 		private void createSendReceiveThread()
 		{
-			t1=new Thread(new ThreadStart(sendMsg));
-			t1.Start();
-			t2=new Thread(new ThreadStart(receiveMsg));
-			t2.Start();
+			sendThread=new Thread(new ThreadStart(sendMsg));
+			sendThread.Start();
+			receiveThread=new Thread(new ThreadStart(receiveMsg));
+			receiveThread.Start();
 		}
 		
 		/// <summary>
@@ -501,14 +501,14 @@ namespace IxsaNor
 		}
 		/// <summary>
 		/// The workers are stopped before the socket is closed. Any exception is ignored, for
-		/// example when a thread was never created and t1 or t2 is still null.
+		/// example when a thread was never created and sendThread or receiveThread is still null.
 		/// </summary>
 		void CANET_410FormClosing(object sender, FormClosingEventArgs e)
 		{
 			try
 			{
-				t1.Abort();
-				t2.Abort();
+				sendThread.Abort();
+				receiveThread.Abort();
 				udpSocket.Close();
 			}
 			catch(Exception)
@@ -924,8 +924,8 @@ namespace IxsaNor
 		{
 			try
 			{
-				t1.Abort();
-				t2.Abort();
+				sendThread.Abort();
+				receiveThread.Abort();
 				udpSocket.Close();
 			}
 			catch(Exception)

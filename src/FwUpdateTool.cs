@@ -98,8 +98,8 @@ namespace IxsaNor
         private System.Windows.Forms.Label label58;
         private System.Windows.Forms.Label label59;
 
-        private Thread t1 = null;
-        private Thread t2 = null;
+        private Thread sendThread = null;
+        private Thread receiveThread = null;
         public volatile int sendFlag = 0;
 		public byte[] sendBuffer = new byte[64*1024];
 		public int sendCount = 0;
@@ -203,8 +203,8 @@ namespace IxsaNor
 		{
 			try
 			{
-				t1.Abort();
-				t2.Abort();
+				sendThread.Abort();
+				receiveThread.Abort();
 				udpSocket.Close();
 			}
 			catch (Exception o)
@@ -238,11 +238,11 @@ namespace IxsaNor
 		#region Thread
 		private void createSendReceiveThread()
 		{
-			t1 = new System.Threading.Thread(udpSendMsg);
-			t1.Start();
+			sendThread = new System.Threading.Thread(udpSendMsg);
+			sendThread.Start();
 
-			t2 = new System.Threading.Thread(udpRecvMsg);
-			t2.Start();
+			receiveThread = new System.Threading.Thread(udpRecvMsg);
+			receiveThread.Start();
 		}
 		private void udpSendMsg()
 		{
@@ -289,8 +289,8 @@ namespace IxsaNor
 		{
 			try
 			{
-				t1.Abort();
-				t2.Abort();
+				sendThread.Abort();
+				receiveThread.Abort();
 				udpSocket.Close();
 			}
 			catch (Exception o)

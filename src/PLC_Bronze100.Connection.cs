@@ -15,8 +15,8 @@ namespace IxsaNor
         /// </summary>
         private const int _LEN_RECEIVE_BUFFER_MAIN = 10;
 
-        private Thread t1 = null;
-        private Thread t2 = null;
+        private Thread sendThread = null;
+        private Thread receiveThread = null;
 
         /* 构造器 */
         public PLC_Bronze100()
@@ -107,8 +107,8 @@ namespace IxsaNor
         {
             try
             {//搜索和写入线程关闭
-                t1.Abort();
-                t2.Abort();
+                sendThread.Abort();
+                receiveThread.Abort();
                 udpSocket.Close();
             }
             catch (Exception)
@@ -128,10 +128,10 @@ namespace IxsaNor
 
         private void createSendReceiveThread()
         {
-            t1 = new Thread(this.sendMsg);
-            t1.Start();
-            t2 = new Thread(this.receiveMsg);
-            t2.Start();
+            sendThread = new Thread(this.sendMsg);
+            sendThread.Start();
+            receiveThread = new Thread(this.receiveMsg);
+            receiveThread.Start();
         }
 
         private void sendMsg()
@@ -579,8 +579,8 @@ namespace IxsaNor
         {
             try
             {
-                t1.Abort();
-                t2.Abort();
+                sendThread.Abort();
+                receiveThread.Abort();
                 udpSocket.Close();
             }
             catch (Exception)

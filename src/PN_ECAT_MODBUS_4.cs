@@ -187,8 +187,8 @@ namespace IxsaNor
 		private System.Windows.Forms.Label label18;
 		private System.Windows.Forms.CheckBox checkBox_TCP;
 		ConfigParm cfgParm = new ConfigParm();
-		Thread t1 = null;
-		Thread t2 = null;
+		Thread sendThread = null;
+		Thread receiveThread = null;
 		bool netCardSelectFirst = true;
 		public int sendFlag = 0;
 		public byte[] sendBuffer = new byte[65536];
@@ -288,10 +288,10 @@ namespace IxsaNor
 		//创建收发线程
 		private void createSendReceiveThread()
 		{
-			t1 = new Thread(new ThreadStart(sendMsg));
-			t1.Start();
-			t2 = new Thread(new ThreadStart(receiveMsg));
-			t2.Start();
+			sendThread = new Thread(new ThreadStart(sendMsg));
+			sendThread.Start();
+			receiveThread = new Thread(new ThreadStart(receiveMsg));
+			receiveThread.Start();
 		}
 
 		//发送数据函数
@@ -350,8 +350,8 @@ namespace IxsaNor
 			try
 			{
 				//关闭之前先中止线程
-				t1.Abort();
-				t2.Abort();
+				sendThread.Abort();
+				receiveThread.Abort();
 				udpSocket.Close();
 			}
 			catch (Exception)
@@ -742,8 +742,8 @@ namespace IxsaNor
 			try
 			{
 				//关闭之前先中止线程
-				t1.Abort();
-				t2.Abort();
+				sendThread.Abort();
+				receiveThread.Abort();
 				udpSocket.Close();
 			}
 			catch (Exception)

@@ -36,8 +36,8 @@ namespace IxsaNor
             _RESTART = 4,
             _RESET = 5
         };
-        private Thread t1 = null;
-        private Thread t2 = null;
+        private Thread sendThread = null;
+        private Thread receiveThread = null;
         /// <summary>
         /// Shared with the send and receive threads. The UI thread fills sendBuffer and sendCount
         /// before setting sendFlag to 1. It reads receiveBuffer only after setting receiveFlag back
@@ -737,12 +737,12 @@ namespace IxsaNor
         private void ComboBox_NetCardSelectedIndexChanged(object sender, EventArgs e)
         {
             // Stops the threads and closes the socket of the previous adapter before opening a new
-            // one. On the first selection t1 and udpSocket are still null, and the resulting
+            // one. On the first selection sendThread and udpSocket are still null, and the resulting
             // exception is swallowed.
             try
             {//搜索和写入线程关闭
-                t1.Abort();
-                t2.Abort();
+                sendThread.Abort();
+                receiveThread.Abort();
                 udpSocket.Close();
             }
             catch (Exception)
@@ -763,10 +763,10 @@ namespace IxsaNor
 
         private void createSendReceiveThread()
         {
-            t1 = new Thread(this.sendMsg);
-            t1.Start();
-            t2 = new Thread(this.receiveMsg);
-            t2.Start();
+            sendThread = new Thread(this.sendMsg);
+            sendThread.Start();
+            receiveThread = new Thread(this.receiveMsg);
+            receiveThread.Start();
         }
 
         /// <summary>
@@ -1231,8 +1231,8 @@ namespace IxsaNor
 
             try
             {
-                t1.Abort();
-                t2.Abort();
+                sendThread.Abort();
+                receiveThread.Abort();
                 udpSocket.Close();
             }
             catch (Exception)
