@@ -380,9 +380,9 @@ namespace IxsaNor
 			NetworkInterface[] ifaces = NetworkInterface.GetAllNetworkInterfaces();
 			foreach (NetworkInterface card in ifaces)
 			{
-				IPInterfaceProperties item = card.GetIPProperties();
-				UnicastIPAddressInformationCollection UnicastIPAddressInformationCollection1 = item.UnicastAddresses;
-				foreach (UnicastIPAddressInformation unicast in UnicastIPAddressInformationCollection1)
+				IPInterfaceProperties ipProperties = card.GetIPProperties();
+				UnicastIPAddressInformationCollection unicastAddresses = ipProperties.UnicastAddresses;
+				foreach (UnicastIPAddressInformation unicast in unicastAddresses)
 				{
 					// Only IPv4 addresses are listed. IPv6 entries on the same adapter are
 					// skipped.

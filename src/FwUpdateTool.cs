@@ -166,8 +166,8 @@ namespace IxsaNor
 			NetworkInterface[] netEntry = NetworkInterface.GetAllNetworkInterfaces();
 			for (int i = 0; i < netEntry.Length; i++)
 			{
-				IPInterfaceProperties ipAddress = netEntry[i].GetIPProperties();
-				UnicastIPAddressInformationCollection uniCast = ipAddress.UnicastAddresses;
+				IPInterfaceProperties ipProperties = netEntry[i].GetIPProperties();
+				UnicastIPAddressInformationCollection uniCast = ipProperties.UnicastAddresses;
 				foreach (UnicastIPAddressInformation uip in uniCast)
 				{
 					if (uip.Address.AddressFamily == AddressFamily.InterNetwork)

@@ -69,8 +69,8 @@ namespace IxsaNor
             NetworkInterface[] netCardArray = NetworkInterface.GetAllNetworkInterfaces();
             foreach (NetworkInterface netCard in netCardArray)
             {
-                IPInterfaceProperties ip = netCard.GetIPProperties();
-                UnicastIPAddressInformationCollection uniCast = ip.UnicastAddresses;
+                IPInterfaceProperties ipProperties = netCard.GetIPProperties();
+                UnicastIPAddressInformationCollection uniCast = ipProperties.UnicastAddresses;
                 foreach (UnicastIPAddressInformation uni in uniCast)
                 {
                     if (uni.Address.AddressFamily == AddressFamily.InterNetwork)

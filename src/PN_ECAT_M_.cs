@@ -72,8 +72,8 @@ namespace IxsaNor
             NetworkInterface[] netCardArray = NetworkInterface.GetAllNetworkInterfaces();
             foreach (NetworkInterface netCard in netCardArray)
             {
-                IPInterfaceProperties ip = netCard.GetIPProperties();
-                UnicastIPAddressInformationCollection uniCast = ip.UnicastAddresses;
+                IPInterfaceProperties ipProperties = netCard.GetIPProperties();
+                UnicastIPAddressInformationCollection uniCast = ipProperties.UnicastAddresses;
                 foreach (UnicastIPAddressInformation uni in uniCast)
                 {
                     // Only IPv4 addresses other than loopback are listed, one item per address, so
