@@ -24,8 +24,9 @@ namespace IxsaNor
 		public byte[] sendBuffer=new byte[65536];
 		public int sendCount=0;
 		/// <summary>
-		/// Chooses how receiveMsg stores replies. 1 (search) keeps only the latest datagram. 2
-		/// (cfg) appends datagrams after each other. Any other value drops incoming datagrams.
+		/// Chooses how receiveMsg stores replies. 1 (a request's reply) keeps only the latest
+		/// datagram. 2 (search) appends datagrams after each other. Any other value drops incoming
+		/// datagrams.
 		/// </summary>
 		public int receiveFlag=0;
 		public byte[] receiveBuffer=new byte[65536];
@@ -467,28 +468,28 @@ namespace IxsaNor
 			{
 				EndPoint remoteEp=new IPEndPoint(IPAddress.Any, 0);
 				byte[] recData=new byte[65536];
-				int s=udpSocket.ReceiveFrom(recData, ref remoteEp);
+				int received=udpSocket.ReceiveFrom(recData, ref remoteEp);
 				int i;
-				if(receiveFlag==1)//Search
+				if(receiveFlag==1)//reply
 				{
-					// In search mode each reply starts again at index 0, so receiveBuffer holds
+					// In reply mode each reply starts again at index 0, so receiveBuffer holds
 					// only the latest datagram. For example, a 40-byte reply after a 60-byte one
 					// leaves receiveCount at 40, with stale bytes still in positions 40 to 59.
 					receiveCount=0;
-					for(i=0;i<s;i++)
+					for(i=0;i<received;i++)
 					{
-						// s is at most 65536, the size of receiveBuffer, so one datagram always
+						// received is at most 65536, the size of receiveBuffer, so one datagram always
 						// fits here.
 						receiveBuffer[receiveCount++]=recData[i];
 					}
 				}
-				else if(receiveFlag==2)	//cfg
+				else if(receiveFlag==2)	//Search
 				{
-					// In cfg mode datagrams are appended and receiveCount is not reset here.
+					// In search mode datagrams are appended and receiveCount is not reset here.
 					// Copying stops when the buffer is full, and the rest of that datagram is
 					// dropped. For example, with receiveCount at 65500, a 100-byte datagram adds
 					// only 36 bytes.
-					for(i=0;i<s && receiveCount<receiveBuffer.Length;i++)
+					for(i=0;i<received && receiveCount<receiveBuffer.Length;i++)
 					{
 						receiveBuffer[receiveCount++]=recData[i];
 					}
@@ -1007,21 +1008,21 @@ namespace IxsaNor
 			Thread.Sleep(1000);
 			sendFlag=0;
 			receiveFlag=0;
-			int k=receiveCount/34;
+			int recordCount=receiveCount/34;
 			listBox_CANET410.Items.Clear();
-			for(int j=0;j<k;j++)
+			for(int j=0;j<recordCount;j++)
 			{
-				int p=34*j;
-				if(receiveBuffer[p+1]!=COMMAND_SEARCH)
+				int recordStart=34*j;
+				if(receiveBuffer[recordStart+1]!=COMMAND_SEARCH)
 				{
 					continue;
 				}
-				string ip=MyTool.transIpToString(receiveBuffer, p+8);
-				string name=System.Text.Encoding.UTF8.GetString(receiveBuffer, p+12, 20).Replace("\0", "");
+				string ip=MyTool.transIpToString(receiveBuffer, recordStart+8);
+				string name=System.Text.Encoding.UTF8.GetString(receiveBuffer, recordStart+12, 20).Replace("\0", "");
 				// The row starts with the 17-character MAC, which the other handlers read back.
-				string s=MyTool.transMacToString(receiveBuffer, p+2)+"   "+ip.PadRight(18)+name.PadRight(17);
-				s=s+"v"+receiveBuffer[p+32]+"           v"+receiveBuffer[p+33];
-				listBox_CANET410.Items.Add(s);
+				string row=MyTool.transMacToString(receiveBuffer, recordStart+2)+"   "+ip.PadRight(18)+name.PadRight(17);
+				row=row+"v"+receiveBuffer[recordStart+32]+"           v"+receiveBuffer[recordStart+33];
+				listBox_CANET410.Items.Add(row);
 			}
 		}
 		//获取参数
