@@ -261,7 +261,7 @@ namespace IxsaNor
                         // is then enabled for inputs.
                         soemDev.SM3f = soemDev.SM3f | 0x00010000;
                         soemDev.FM1ac = 1;
-                        soemDev.inMapNum = Convert.ToUInt16(soemDev.inMapNum + Convert.ToUInt16(pdo.mapList.Count));
+                        soemDev.inMapNum = Convert.ToUInt16(soemDev.inMapNum + pdo.mapList.Count);
                     }
                     else if (pdo.type == ECAT_PDO_TYPE.RPDO)
                     {
@@ -276,7 +276,7 @@ namespace IxsaNor
                         soemDev.SM2f = soemDev.SM2f | 0x00010000;
                         soemDev.FM0ac = 1;
 
-                        soemDev.outMapNum = Convert.ToUInt16(soemDev.outMapNum + Convert.ToUInt16(pdo.mapList.Count));
+                        soemDev.outMapNum = Convert.ToUInt16(soemDev.outMapNum + pdo.mapList.Count);
                     }
                 }
             }
@@ -710,11 +710,11 @@ namespace IxsaNor
 
                                     // The subindex wraps into one byte. For example, LBound 1 with
                                     // element 255 gives (1 + 255) & 0xFF = 0.
-                                    subItem.subIndex = Convert.ToByte((Convert.ToInt64(lBound) + i) & 0xFF);
+                                    subItem.subIndex = Convert.ToByte((lBound + i) & 0xFF);
                                     subItem.name = dataType.name + subItem.subIndex;
                                     subItem.DType = baseType;
                                     subItem.bitLen = dataType.bitLen / elenum;
-                                    subItem.bitOffset = Convert.ToUInt32(Convert.ToInt64(subItem.bitLen) * i);
+                                    subItem.bitOffset = Convert.ToUInt32(subItem.bitLen * i);
 
                                     dataType.subList.Add(subItem);
                                 }
@@ -1249,11 +1249,11 @@ namespace IxsaNor
                                         {
                                             ECAT_ESI_DataType_SubItem subItem = new ECAT_ESI_DataType_SubItem();
 
-                                            subItem.subIndex = Convert.ToByte((Convert.ToInt64(lBound) + i) & 0xFF);
+                                            subItem.subIndex = Convert.ToByte((lBound + i) & 0xFF);
                                             subItem.name = dataType.name + subItem.subIndex;
                                             subItem.DType = baseType;
                                             subItem.bitLen = dataType.bitLen / elenum;
-                                            subItem.bitOffset = Convert.ToUInt32(Convert.ToInt64(subItem.bitLen) * i);
+                                            subItem.bitOffset = Convert.ToUInt32(subItem.bitLen * i);
 
                                             dataType.subList.Add(subItem);
                                         }

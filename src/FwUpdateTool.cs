@@ -648,7 +648,7 @@ namespace IxsaNor
 
 			sendBuffer[12] = (byte)0x01;                        //req
 			sendBuffer[13] = (byte)0x0C;
-			sendBuffer[14] = (byte)(byte)SG_CMD_XX.SG_CMD_FW_UPDATE;
+			sendBuffer[14] = (byte)SG_CMD_XX.SG_CMD_FW_UPDATE;
 
 			MyTool.getMacFromString(sendBuffer, 15, listBox_Dev.SelectedItem.ToString().Substring(0, 17));
 
@@ -727,7 +727,7 @@ namespace IxsaNor
 								&& receiveBuffer[6] == sendBuffer[20]
 								)
 							{
-								if (sendBuffer[11] == Convert.ToByte((int)SG_NET_DEV_CODE_XX.SIEMENS_485_2_NET))
+								if (sendBuffer[11] == (byte)SG_NET_DEV_CODE_XX.SIEMENS_485_2_NET)
 								{
 									if (receiveBuffer[7] ==  0 
 										&& receiveBuffer[8] == 0 
@@ -991,8 +991,8 @@ namespace IxsaNor
 			}
 			int ptr = 0;
 			sendBuffer[ptr++] = Convert.ToByte(1);
-			sendBuffer[ptr++] = Convert.ToByte(SG_CMD_XX.SG_CMD_REQ_FLAG);
-			sendBuffer[ptr++] = Convert.ToByte((int)SG_CMD_XX.SG_CMD_READ_VER);
+			sendBuffer[ptr++] = (byte)SG_CMD_XX.SG_CMD_REQ_FLAG;
+			sendBuffer[ptr++] = (byte)SG_CMD_XX.SG_CMD_READ_VER;
 			sendBuffer[ptr++] = Convert.ToByte(0);
 
 			sendBuffer[ptr++] = Convert.ToByte(0);

@@ -314,9 +314,9 @@ namespace IxsaNor
                         textBox_MC0_ModeErrorDece.Text = System.BitConverter.ToDouble(receiveBuffer, index).ToString(); index += 8;
                         // The pin bytes are used directly as list positions, so the item order in
                         // these combo boxes must match the device's numbering.
-                        comboBox_MC0_HomePin.SelectedIndex = (int)receiveBuffer[index++];
-                        comboBox_MC0_HomeLimitP_Pin.SelectedIndex = (int)receiveBuffer[index++];
-                        comboBox_MC0_HomeLimitN_Pin.SelectedIndex = (int)receiveBuffer[index++];
+                        comboBox_MC0_HomePin.SelectedIndex = receiveBuffer[index++];
+                        comboBox_MC0_HomeLimitP_Pin.SelectedIndex = receiveBuffer[index++];
+                        comboBox_MC0_HomeLimitN_Pin.SelectedIndex = receiveBuffer[index++];
                         // The home mode is set through Text as a decimal number, not through
                         // SelectedIndex. A value with no matching item does not select anything in
                         // a drop-down list.
@@ -372,9 +372,9 @@ namespace IxsaNor
                         textBox_MC1_ModeCirclePeriod.Text = System.BitConverter.ToDouble(receiveBuffer, index).ToString(); index += 8;
                         textBox_MC1_ModeSoftLimitDece.Text = System.BitConverter.ToDouble(receiveBuffer, index).ToString(); index += 8;
                         textBox_MC1_ModeErrorDece.Text = System.BitConverter.ToDouble(receiveBuffer, index).ToString(); index += 8;
-                        comboBox_MC1_HomePin.SelectedIndex = (int)receiveBuffer[index++];
-                        comboBox_MC1_HomeLimitP_Pin.SelectedIndex = (int)receiveBuffer[index++];
-                        comboBox_MC1_HomeLimitN_Pin.SelectedIndex = (int)receiveBuffer[index++];
+                        comboBox_MC1_HomePin.SelectedIndex = receiveBuffer[index++];
+                        comboBox_MC1_HomeLimitP_Pin.SelectedIndex = receiveBuffer[index++];
+                        comboBox_MC1_HomeLimitN_Pin.SelectedIndex = receiveBuffer[index++];
                         comboBox_MC1_HomeMode.Text = receiveBuffer[index++].ToString();
                         textBox_MC1_HomeTimoMs.Text = System.BitConverter.ToInt32(receiveBuffer, index).ToString(); index += 4;
                         textBox_MC1_HomeVelo.Text = System.BitConverter.ToDouble(receiveBuffer, index).ToString(); index += 8;
@@ -426,9 +426,9 @@ namespace IxsaNor
                         textBox_MC2_ModeCirclePeriod.Text = System.BitConverter.ToDouble(receiveBuffer, index).ToString(); index += 8;
                         textBox_MC2_ModeSoftLimitDece.Text = System.BitConverter.ToDouble(receiveBuffer, index).ToString(); index += 8;
                         textBox_MC2_ModeErrorDece.Text = System.BitConverter.ToDouble(receiveBuffer, index).ToString(); index += 8;
-                        comboBox_MC2_HomePin.SelectedIndex = (int)receiveBuffer[index++];
-                        comboBox_MC2_HomeLimitP_Pin.SelectedIndex = (int)receiveBuffer[index++];
-                        comboBox_MC2_HomeLimitN_Pin.SelectedIndex = (int)receiveBuffer[index++];
+                        comboBox_MC2_HomePin.SelectedIndex = receiveBuffer[index++];
+                        comboBox_MC2_HomeLimitP_Pin.SelectedIndex = receiveBuffer[index++];
+                        comboBox_MC2_HomeLimitN_Pin.SelectedIndex = receiveBuffer[index++];
                         comboBox_MC2_HomeMode.Text = receiveBuffer[index++].ToString();
                         textBox_MC2_HomeTimoMs.Text = System.BitConverter.ToInt32(receiveBuffer, index).ToString(); index += 4;
                         textBox_MC2_HomeVelo.Text = System.BitConverter.ToDouble(receiveBuffer, index).ToString(); index += 8;

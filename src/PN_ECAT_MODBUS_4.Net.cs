@@ -412,7 +412,7 @@ namespace IxsaNor
                 case 1:
                     // Empty or non-numeric text keeps the current row count and writes it back to
                     // the box.
-                    if (!int.TryParse(this.textBox_CmdNum_1.Text.ToString().Trim(), out i))
+                    if (!int.TryParse(this.textBox_CmdNum_1.Text.Trim(), out i))
                     {
                         i = this.dataGridView_CmdList_1.RowCount;
                         this.textBox_CmdNum_1.Text = i.ToString();
@@ -427,7 +427,7 @@ namespace IxsaNor
                     n = this.dataGridView_CmdList_1.RowCount;
                     break;
                 case 2:
-                    if (!int.TryParse(this.textBox_CmdNum_2.Text.ToString().Trim(), out i))
+                    if (!int.TryParse(this.textBox_CmdNum_2.Text.Trim(), out i))
                     {
                         i = this.dataGridView_CmdList_2.RowCount;
                         this.textBox_CmdNum_2.Text = i.ToString();
@@ -440,7 +440,7 @@ namespace IxsaNor
                     n = this.dataGridView_CmdList_2.RowCount;
                     break;
                 case 3:
-                    if (!int.TryParse(this.textBox_CmdNum_3.Text.ToString().Trim(), out i))
+                    if (!int.TryParse(this.textBox_CmdNum_3.Text.Trim(), out i))
                     {
                         i = this.dataGridView_CmdList_3.RowCount;
                         this.textBox_CmdNum_3.Text = i.ToString();
@@ -453,7 +453,7 @@ namespace IxsaNor
                     n = this.dataGridView_CmdList_3.RowCount;
                     break;
                 case 4:
-                    if (!int.TryParse(this.textBox_CmdNum_4.Text.ToString().Trim(), out i))
+                    if (!int.TryParse(this.textBox_CmdNum_4.Text.Trim(), out i))
                     {
                         i = this.dataGridView_CmdList_4.RowCount;
                         this.textBox_CmdNum_4.Text = i.ToString();

@@ -1194,9 +1194,9 @@ namespace IxsaNor
             // little-endian, and byte 6 the blockLRW index.
             UInt32 time = Convert.ToUInt32(localCfg[0]); time |= Convert.ToUInt32(localCfg[1]) << 8; time |= Convert.ToUInt32(localCfg[2]) << 16; time |= Convert.ToUInt32(localCfg[3]) << 24;
             time = 5000000;
-            ushort packErrMax = Convert.ToUInt16((Convert.ToUInt16(localCfg[4]))); packErrMax |= Convert.ToUInt16(Convert.ToUInt16(localCfg[5]) << 8);
+            ushort packErrMax = Convert.ToUInt16(localCfg[4]); packErrMax |= Convert.ToUInt16(Convert.ToUInt16(localCfg[5]) << 8);
             packErrMax = 500;
-            byte blocklrw = Convert.ToByte(localCfg[6]);
+            byte blocklrw = localCfg[6];
             textBox_StartUpDelay.Text = time.ToString();
             textBox_WkcErrMax.Text = packErrMax.ToString();
             comboBox_BlockLRW.SelectedIndex = blocklrw;
@@ -1251,13 +1251,12 @@ namespace IxsaNor
         {
             if (dataGridView_StartList.Rows.Count <= 0) { return; }
             if (treeView_Slave.SelectedNode == null) { return; }
-            DataGridViewCellEventArgs tempDataGridView = (DataGridViewCellEventArgs)e;
-            string dataStr = (string)dataGridView_StartList.Rows[tempDataGridView.RowIndex].Cells[tempDataGridView.ColumnIndex].Value;
+            string dataStr = (string)dataGridView_StartList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
             ECAT_ESI_Device device = (ECAT_ESI_Device)treeView_Slave.SelectedNode.Tag;
             // The grid lists mapping commands first, so the row numbered n in column 0 maps to
             // esiStartList[n − 1 − mapStartList.Count], also after the user sorts the grid. With 3
             // mapping rows, row 6 is esiStartList[2].
-            ECAT_ESI_START_SDO sdo = device.esiStartList[Convert.ToInt32(dataGridView_StartList.Rows[tempDataGridView.RowIndex].Cells[0].Value) - 1 - device.mapStartList.Count];
+            ECAT_ESI_START_SDO sdo = device.esiStartList[Convert.ToInt32(dataGridView_StartList.Rows[e.RowIndex].Cells[0].Value) - 1 - device.mapStartList.Count];
             // Cells hold "16#" plus hex digits; the prefix is cut off and the rest parsed as hex.
             // Example: "16#12345678" gives 0x12345678. Other text, or an empty cell, is refused and
             // the cell shows the command's data again.
@@ -1265,7 +1264,7 @@ namespace IxsaNor
             if (dataStr == null || !dataStr.StartsWith("16#") || !UInt32.TryParse(dataStr.Substring(3), System.Globalization.NumberStyles.HexNumber, null, out data32Bit))
             {
                 MessageBox.Show("数据格式错误", "ERROR");
-                dataGridView_StartList.Rows[tempDataGridView.RowIndex].Cells[tempDataGridView.ColumnIndex].Value = "16#" + sdo.data.ToString("X8");
+                dataGridView_StartList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "16#" + sdo.data.ToString("X8");
                 return;
             }
             sdo.data = data32Bit;
