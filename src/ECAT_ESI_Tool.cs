@@ -240,7 +240,6 @@ namespace IxsaNor
             soemDev.outMapNum = 0;
 
 
-            ECAT_ESI_OBJ_SubItem itemObj;
             // Only PDOs marked selected count. Ibits sums the entry bit lengths of selected
             // TxPdos, and Obits does the same for RxPdos. For example, entries of 16 and 32 bits
             // in one selected TxPdo give Ibits = 48 and inMapNum = 2. Convert.ToUInt16 throws once
@@ -254,8 +253,7 @@ namespace IxsaNor
                         //SubItem
                         foreach (ECAT_ESI_OBJ_SubItem item in pdo.mapList)
                         {
-                            itemObj = item;
-                            soemDev.Ibits += itemObj.bitLen;
+                            soemDev.Ibits += item.bitLen;
                         }
                         // Bit 16 of the SM3 flag word is set once any selected TxPdo exists. FMMU1
                         // is then enabled for inputs.
@@ -268,8 +266,7 @@ namespace IxsaNor
                         //add all SubItem lengths, the result is fmmu' length
                         foreach (ECAT_ESI_OBJ_SubItem item in pdo.mapList)
                         {
-                            itemObj = item;
-                            soemDev.Obits += itemObj.bitLen;
+                            soemDev.Obits += item.bitLen;
                         }
                         // Bit 16 of the SM2 flag word is set once any selected RxPdo exists. FMMU0
                         // is then enabled for outputs.
@@ -430,10 +427,7 @@ namespace IxsaNor
                         XmlNodeList fmmuList = descNode.SelectNodes("Fmmu");
                         foreach (XmlNode fmmu in fmmuList)
                         {
-                            string str;
-                            str = fmmu.InnerText;
-
-                            tempDev.fmmuList.Add(str);
+                            tempDev.fmmuList.Add(fmmu.InnerText);
                         }
 
 

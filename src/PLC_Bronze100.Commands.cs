@@ -689,13 +689,12 @@ namespace IxsaNor
                 MessageBox.Show("固件读取失败", "ERROR");
                 return;
             }
-            string FileName = openFileDialog_App.FileName;
             // The file is read whole into if_buf before any block is sent. After that, sending no
             // longer depends on the file.
-            BinaryReader BinaryReader = new BinaryReader(new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
+            BinaryReader reader = new BinaryReader(new FileStream(openFileDialog_App.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
 
             //计算数据区长度
-            Int64 if_len = 0x10 + BinaryReader.BaseStream.Length;
+            Int64 if_len = 0x10 + reader.BaseStream.Length;
             // The data area is the 16-byte header plus the file, rounded up to a whole number of
             // 256-byte blocks. For example, a 1000-byte file gives 1016, which rounds up to 1024,
             // so four blocks are sent.
@@ -715,26 +714,26 @@ namespace IxsaNor
             if_buf[6] = 0x00;
             if_buf[7] = 0x00;
             //文件长度
-            if_buf[8] = Convert.ToByte((BinaryReader.BaseStream.Length >> 0) & 0xFF);
-            if_buf[9] = Convert.ToByte((BinaryReader.BaseStream.Length >> 8) & 0xFF);
-            if_buf[10] = Convert.ToByte((BinaryReader.BaseStream.Length >> 16) & 0xFF);
-            if_buf[11] = Convert.ToByte((BinaryReader.BaseStream.Length >> 24) & 0xFF);
+            if_buf[8] = Convert.ToByte((reader.BaseStream.Length >> 0) & 0xFF);
+            if_buf[9] = Convert.ToByte((reader.BaseStream.Length >> 8) & 0xFF);
+            if_buf[10] = Convert.ToByte((reader.BaseStream.Length >> 16) & 0xFF);
+            if_buf[11] = Convert.ToByte((reader.BaseStream.Length >> 24) & 0xFF);
             //文件头
             if_buf[12] = 0x55;
             if_buf[13] = 0x55;
             if_buf[14] = 0xAA;
             if_buf[15] = 0xAA;
-            for (i = 16; i < BinaryReader.BaseStream.Length + 16; i++)
+            for (i = 16; i < reader.BaseStream.Length + 16; i++)
             {
-                if_buf[i] = BinaryReader.ReadByte();
+                if_buf[i] = reader.ReadByte();
             }
             // Bytes after the file, up to the block boundary, are set to 0xFF. That value keeps
             // the padding apart from zero-filled data.
-            for (i = (int)(BinaryReader.BaseStream.Length + 16); i < if_len; i++)
+            for (i = (int)(reader.BaseStream.Length + 16); i < if_len; i++)
             {
                 if_buf[i] = 0xFF;
             }
-            BinaryReader.Close();
+            reader.Close();
 
             //设置进度条范围  
             progressBar_Download.Visible = true;

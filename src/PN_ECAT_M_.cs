@@ -1435,7 +1435,6 @@ namespace IxsaNor
 
                     if (currentModule != null)
                     {
-                        uint slotInstanceIdx = slotInstanceIndex;
                         uint pdoIncrement = device.slots.slotPdoIncrement;
                         uint indexIncrement = device.slots.slotIndexIncrement;
                         
@@ -1447,7 +1446,7 @@ namespace IxsaNor
                                 // Display-only offset, using the same formula as
                                 // AddModulePdosToDevice, so the tree shows the indices the
                                 // device's PDO list holds.
-                                ushort pdoDispIndex = (ushort)(tempPdo.index + slotInstanceIdx * pdoIncrement);
+                                ushort pdoDispIndex = (ushort)(tempPdo.index + slotInstanceIndex * pdoIncrement);
                                 
                                 TreeNode pdoNode = new TreeNode(string.Format(
                                     "{0} (0x{1:X4})", tempPdo.name, pdoDispIndex));
@@ -1462,7 +1461,7 @@ namespace IxsaNor
                                         ushort subDispIndex;
                                         if (tempSub.index != 0)
                                         {
-                                            subDispIndex = (ushort)(tempSub.index + slotInstanceIdx * indexIncrement);
+                                            subDispIndex = (ushort)(tempSub.index + slotInstanceIndex * indexIncrement);
                                         }
                                         else
                                         {
@@ -1481,7 +1480,7 @@ namespace IxsaNor
                             foreach (ECAT_ESI_PDO pdo in currentModule.rxPdoList)
                             {
                                 ECAT_ESI_PDO tempPdo = pdo;
-                                ushort pdoDispIndex = (ushort)(tempPdo.index + slotInstanceIdx * pdoIncrement);
+                                ushort pdoDispIndex = (ushort)(tempPdo.index + slotInstanceIndex * pdoIncrement);
                                 
                                 TreeNode pdoNode = new TreeNode(string.Format(
                                     "{0} (0x{1:X4})", tempPdo.name, pdoDispIndex));
@@ -1496,7 +1495,7 @@ namespace IxsaNor
                                         ushort subDispIndex;
                                         if (tempSub.index != 0)
                                         {
-                                            subDispIndex = (ushort)(tempSub.index + slotInstanceIdx * indexIncrement);
+                                            subDispIndex = (ushort)(tempSub.index + slotInstanceIndex * indexIncrement);
                                         }
                                         else
                                         {
@@ -1940,8 +1939,7 @@ namespace IxsaNor
                     // TreeView_SlaveAfterSelect and labelPdoListClick search for, so its format
                     // must stay in step with all three. Example: "Inputs" in slot 3 of module
                     // "AI4" becomes "Inputs[Module_3_AI4]".
-                    string newName = string.Format("{0}[Module_{1}_{2}]", tempPdo.name, globalSlotIndex, module.name);
-                    clonedPdo.name = newName;
+                    clonedPdo.name = string.Format("{0}[Module_{1}_{2}]", tempPdo.name, globalSlotIndex, module.name);
                     
                     device.pdoList.Add(clonedPdo);
                 }
@@ -1971,8 +1969,7 @@ namespace IxsaNor
                         }
                     }
 
-                    string newName = string.Format("{0}[Module_{1}_{2}]", tempPdo.name, globalSlotIndex, module.name);
-                    clonedPdo.name = newName;
+                    clonedPdo.name = string.Format("{0}[Module_{1}_{2}]", tempPdo.name, globalSlotIndex, module.name);
                     
                     device.pdoList.Add(clonedPdo);
                 }
