@@ -25,70 +25,70 @@ namespace IxsaNor
                 // The device MAC is taken from the first 17 characters of the list entry and
                 // written into bytes 15..20.
                 MyTool.getMacFromString(sendBuffer, 15, listBox_PLC.SelectedItem.ToString().Substring(0, 17));
-                int ind = 21;
-                sendBuffer[ind++] = 0;                                                            // uint8    cycle
-                sendBuffer[ind++] = Convert.ToByte(comboBox_MgCirCurve_Type.SelectedIndex);       // uint8    axisNum
-                sendBuffer[ind++] = Convert.ToByte(comboBox_MgCirCurve_CW_CCW.SelectedIndex);     // uint8    circleType
+                int sendLen = 21;
+                sendBuffer[sendLen++] = 0;                                                            // uint8    cycle
+                sendBuffer[sendLen++] = Convert.ToByte(comboBox_MgCirCurve_Type.SelectedIndex);       // uint8    axisNum
+                sendBuffer[sendLen++] = Convert.ToByte(comboBox_MgCirCurve_CW_CCW.SelectedIndex);     // uint8    circleType
                 // Skipped bytes keep whatever sendBuffer already holds. The layout depends on
                 // these gaps: mode lands at 29 and sX at 53.
-                ind += 5;
-                sendBuffer[ind++] = Convert.ToByte(comboBox_MgCirCurve_Mode.SelectedIndex);       // uint8    mode
-                ind += 1;
-                ind += 6;
-                ind += 16;
+                sendLen += 5;
+                sendBuffer[sendLen++] = Convert.ToByte(comboBox_MgCirCurve_Mode.SelectedIndex);       // uint8    mode
+                sendLen += 1;
+                sendLen += 6;
+                sendLen += 16;
                 byte[] sx_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_SX.Text));
-                for (int c0 = 0; c0 < sx_byte.Length; c0++) { sendBuffer[ind++] = sx_byte[c0]; }  // double   sX
+                for (int c0 = 0; c0 < sx_byte.Length; c0++) { sendBuffer[sendLen++] = sx_byte[c0]; }  // double   sX
                 byte[] sy_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_SY.Text));
-                for (int c0 = 0; c0 < sy_byte.Length; c0++) { sendBuffer[ind++] = sy_byte[c0]; }  // double   sY
+                for (int c0 = 0; c0 < sy_byte.Length; c0++) { sendBuffer[sendLen++] = sy_byte[c0]; }  // double   sY
                 byte[] ax_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_AX.Text));
-                for (int c0 = 0; c0 < ax_byte.Length; c0++) { sendBuffer[ind++] = ax_byte[c0]; }  // double   aX
+                for (int c0 = 0; c0 < ax_byte.Length; c0++) { sendBuffer[sendLen++] = ax_byte[c0]; }  // double   aX
                 byte[] ay_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_AY.Text));
-                for (int c0 = 0; c0 < ay_byte.Length; c0++) { sendBuffer[ind++] = ay_byte[c0]; }  // double   aY
+                for (int c0 = 0; c0 < ay_byte.Length; c0++) { sendBuffer[sendLen++] = ay_byte[c0]; }  // double   aY
                 byte[] ex_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_EX.Text));
-                for (int c0 = 0; c0 < ex_byte.Length; c0++) { sendBuffer[ind++] = ex_byte[c0]; }  // double   eX
+                for (int c0 = 0; c0 < ex_byte.Length; c0++) { sendBuffer[sendLen++] = ex_byte[c0]; }  // double   eX
                 byte[] ey_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_EY.Text));
-                for (int c0 = 0; c0 < ey_byte.Length; c0++) { sendBuffer[ind++] = ey_byte[c0]; }  // double   eY
-                ind += 16;
+                for (int c0 = 0; c0 < ey_byte.Length; c0++) { sendBuffer[sendLen++] = ey_byte[c0]; }  // double   eY
+                sendLen += 16;
                 byte[] radius_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_Radius.Text));
-                for (int c0 = 0; c0 < radius_byte.Length; c0++) { sendBuffer[ind++] = radius_byte[c0]; } // double   radiusArc
-                ind += 8;
+                for (int c0 = 0; c0 < radius_byte.Length; c0++) { sendBuffer[sendLen++] = radius_byte[c0]; } // double   radiusArc
+                sendLen += 8;
                 byte[] sf_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_SF.Text));
-                for (int c0 = 0; c0 < sf_byte.Length; c0++) { sendBuffer[ind++] = sf_byte[c0]; }  // double   sF
+                for (int c0 = 0; c0 < sf_byte.Length; c0++) { sendBuffer[sendLen++] = sf_byte[c0]; }  // double   sF
                 byte[] vx_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_VX.Text));
-                for (int c0 = 0; c0 < vx_byte.Length; c0++) { sendBuffer[ind++] = vx_byte[c0]; }  // double   vX
+                for (int c0 = 0; c0 < vx_byte.Length; c0++) { sendBuffer[sendLen++] = vx_byte[c0]; }  // double   vX
                 byte[] vy_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_VY.Text));
-                for (int c0 = 0; c0 < vy_byte.Length; c0++) { sendBuffer[ind++] = vy_byte[c0]; }  // double   vY
+                for (int c0 = 0; c0 < vy_byte.Length; c0++) { sendBuffer[sendLen++] = vy_byte[c0]; }  // double   vY
                 byte[] vf_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_VF.Text));
-                for (int c0 = 0; c0 < vf_byte.Length; c0++) { sendBuffer[ind++] = vf_byte[c0]; }  // double   vF
+                for (int c0 = 0; c0 < vf_byte.Length; c0++) { sendBuffer[sendLen++] = vf_byte[c0]; }  // double   vF
                 byte[] vconst_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_VConst.Text));
-                for (int c0 = 0; c0 < vconst_byte.Length; c0++) { sendBuffer[ind++] = vconst_byte[c0]; } // double   vConstSpeed
+                for (int c0 = 0; c0 < vconst_byte.Length; c0++) { sendBuffer[sendLen++] = vconst_byte[c0]; } // double   vConstSpeed
                 byte[] vend_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_VEnd.Text));
-                for (int c0 = 0; c0 < vend_byte.Length; c0++) { sendBuffer[ind++] = vend_byte[c0]; } // double   vEnd
+                for (int c0 = 0; c0 < vend_byte.Length; c0++) { sendBuffer[sendLen++] = vend_byte[c0]; } // double   vEnd
                 byte[] acce_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_Acce.Text));
-                for (int c0 = 0; c0 < acce_byte.Length; c0++) { sendBuffer[ind++] = acce_byte[c0]; } // double   acceAcce
+                for (int c0 = 0; c0 < acce_byte.Length; c0++) { sendBuffer[sendLen++] = acce_byte[c0]; } // double   acceAcce
                 byte[] dece_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_Dece.Text));
-                for (int c0 = 0; c0 < dece_byte.Length; c0++) { sendBuffer[ind++] = dece_byte[c0]; } // double   acceDece
+                for (int c0 = 0; c0 < dece_byte.Length; c0++) { sendBuffer[sendLen++] = dece_byte[c0]; } // double   acceDece
                 byte[] jerk_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_Jerk.Text));
-                for (int c0 = 0; c0 < jerk_byte.Length; c0++) { sendBuffer[ind++] = jerk_byte[c0]; } // double   acceJerk
+                for (int c0 = 0; c0 < jerk_byte.Length; c0++) { sendBuffer[sendLen++] = jerk_byte[c0]; } // double   acceJerk
                 // 加入单位脉冲所代表的毫米
                 byte[] ratiox_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_RatioX.Text));
-                for (int c0 = 0; c0 < ratiox_byte.Length; c0++) { sendBuffer[ind++] = ratiox_byte[c0]; }
+                for (int c0 = 0; c0 < ratiox_byte.Length; c0++) { sendBuffer[sendLen++] = ratiox_byte[c0]; }
                 byte[] ratioy_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_RatioY.Text));
-                for (int c0 = 0; c0 < ratioy_byte.Length; c0++) { sendBuffer[ind++] = ratioy_byte[c0]; }
+                for (int c0 = 0; c0 < ratioy_byte.Length; c0++) { sendBuffer[sendLen++] = ratioy_byte[c0]; }
                 byte[] ratioz_byte = BitConverter.GetBytes(Convert.ToDouble(textBox_MgCirCurve_RatioZ.Text));
-                for (int c0 = 0; c0 < ratioz_byte.Length; c0++) { sendBuffer[ind++] = ratioz_byte[c0]; }
+                for (int c0 = 0; c0 < ratioz_byte.Length; c0++) { sendBuffer[sendLen++] = ratioz_byte[c0]; }
                 // Room for 2^20 sections per axis. The check below rejects any chunk that would
                 // pass this limit instead of growing the arrays.
                 double[,] sp = new double[3, 1048576];
                 int[,] dir = new int[3, 1048576];
-                long idx = 0;
-                double[] my_single = new double[3];
-                my_single[0] = Convert.ToDouble(textBox_MgCirCurve_RatioX.Text);
-                my_single[1] = Convert.ToDouble(textBox_MgCirCurve_RatioY.Text);
-                my_single[2] = Convert.ToDouble(textBox_MgCirCurve_RatioZ.Text);
+                long totalSection = 0;
+                double[] ratio = new double[3];
+                ratio[0] = Convert.ToDouble(textBox_MgCirCurve_RatioX.Text);
+                ratio[1] = Convert.ToDouble(textBox_MgCirCurve_RatioY.Text);
+                ratio[2] = Convert.ToDouble(textBox_MgCirCurve_RatioZ.Text);
                 while (true)
                 {
-                    if (idx == 0)
+                    if (totalSection == 0)
                     {
                         // Byte 21 is the cycle field. 0 asks the device to start a new curve, 1
                         // asks for the next chunk of the same curve.
@@ -103,7 +103,7 @@ namespace IxsaNor
                     int c1 = 0;
                     for (; c1 <= 3; c1++)
                     {
-                        sendCount = ind;
+                        sendCount = sendLen;
                         sendFlag = 1;
                         // receiveCount is cleared before the wait, so only a reply arriving after
                         // this send can end the loop.
@@ -127,22 +127,22 @@ namespace IxsaNor
                             // signed pulse count. Record i, axis c3, starts at 11 + 12 * (3i +
                             // c3); a count of 2 spans bytes 11..82. The check keeps the chunk
                             // inside both sp and receiveBuffer.
-                            if (idx + receiveBuffer[10] > sp.GetLength(1) || 11 + 12 * receiveBuffer[10] * 3 > receiveBuffer.Length)
+                            if (totalSection + receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN] > sp.GetLength(1) || _LEN_RECEIVE_BUFFER_MAIN + 1 + 12 * receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN] * 3 > receiveBuffer.Length)
                             {
                                 MessageBox.Show("获取曲线失败，请重试", "ERROR");
                                 return;
                             }
                             int c0 = 0;
                             int c3;
-                            for (; c0 < receiveBuffer[10]; c0++)
+                            for (; c0 < receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN]; c0++)
                             {
                                 c3 = 0;
                                 for (; c3 < 3; c3++)
                                 {
-                                    sp[c3, idx + c0] = BitConverter.ToDouble(receiveBuffer, 0 + 11 + 12 * (c0 * 3 + c3));
+                                    sp[c3, totalSection + c0] = BitConverter.ToDouble(receiveBuffer, _LEN_RECEIVE_BUFFER_MAIN + 1 + 12 * (c0 * 3 + c3));
                                     // Scales the speed from pulses to real displacement per axis.
-                                    sp[c3, idx + c0] *= my_single[c3];                              // 单轴单位脉冲对应的实际位移
-                                    dir[c3, idx + c0] = BitConverter.ToInt32(receiveBuffer, 0 + 19 + 12 * (c0 * 3 + c3));
+                                    sp[c3, totalSection + c0] *= ratio[c3];                              // 单轴单位脉冲对应的实际位移
+                                    dir[c3, totalSection + c0] = BitConverter.ToInt32(receiveBuffer, _LEN_RECEIVE_BUFFER_MAIN + 1 + 8 + 12 * (c0 * 3 + c3));
                                 }
                             }
 
@@ -153,7 +153,7 @@ namespace IxsaNor
                             {
                                 // The trailer is seven ints (28 bytes) plus five doubles (40
                                 // bytes), 68 bytes in all, right after the records.
-                                if (11 + 12 * receiveBuffer[10] * 3 + 68 > receiveBuffer.Length)
+                                if (_LEN_RECEIVE_BUFFER_MAIN + 1 + 12 * receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN] * 3 + 68 > receiveBuffer.Length)
                                 {
                                     MessageBox.Show("获取曲线失败，请重试", "ERROR");
                                     return;
@@ -161,18 +161,18 @@ namespace IxsaNor
                                 // Clears the six series only once the full curve is in, so a
                                 // failed request keeps the previous plot.
                                 for (c0 = 0; c0 < 6; c0++) { chart_MgCirCurve.Series[c0].Points.Clear(); }
-                                int idxS_byte0 = BitConverter.ToInt32(receiveBuffer, 11 + 12 * receiveBuffer[10] * 3);
-                                int idxS_byte1 = BitConverter.ToInt32(receiveBuffer, 11 + 12 * receiveBuffer[10] * 3 + 4);
-                                int idxS_byte2 = BitConverter.ToInt32(receiveBuffer, 11 + 12 * receiveBuffer[10] * 3 + 8);
-                                int idxS_byte3 = BitConverter.ToInt32(receiveBuffer, 11 + 12 * receiveBuffer[10] * 3 + 12);
-                                int idxS_byte4 = BitConverter.ToInt32(receiveBuffer, 11 + 12 * receiveBuffer[10] * 3 + 16);
-                                int idxS_byte5 = BitConverter.ToInt32(receiveBuffer, 11 + 12 * receiveBuffer[10] * 3 + 20);
-                                int idxS_byte6 = BitConverter.ToInt32(receiveBuffer, 11 + 12 * receiveBuffer[10] * 3 + 24);
-                                double attach_centerX = BitConverter.ToDouble(receiveBuffer, 11 + 12 * receiveBuffer[10] * 3 + 28);
-                                double attach_centerY = BitConverter.ToDouble(receiveBuffer, 11 + 12 * receiveBuffer[10] * 3 + 36);
-                                double attach_R = BitConverter.ToDouble(receiveBuffer, 11 + 12 * receiveBuffer[10] * 3 + 44);
-                                double attach_angleStart = BitConverter.ToDouble(receiveBuffer, 11 + 12 * receiveBuffer[10] * 3 + 52);
-                                double attach_angleS = BitConverter.ToDouble(receiveBuffer, 11 + 12 * receiveBuffer[10] * 3 + 60);
+                                int idxS0 = BitConverter.ToInt32(receiveBuffer, _LEN_RECEIVE_BUFFER_MAIN + 1 + 12 * receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN] * 3);
+                                int idxS1 = BitConverter.ToInt32(receiveBuffer, _LEN_RECEIVE_BUFFER_MAIN + 1 + 12 * receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN] * 3 + 4);
+                                int idxS2 = BitConverter.ToInt32(receiveBuffer, _LEN_RECEIVE_BUFFER_MAIN + 1 + 12 * receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN] * 3 + 8);
+                                int idxS3 = BitConverter.ToInt32(receiveBuffer, _LEN_RECEIVE_BUFFER_MAIN + 1 + 12 * receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN] * 3 + 12);
+                                int idxS4 = BitConverter.ToInt32(receiveBuffer, _LEN_RECEIVE_BUFFER_MAIN + 1 + 12 * receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN] * 3 + 16);
+                                int idxS5 = BitConverter.ToInt32(receiveBuffer, _LEN_RECEIVE_BUFFER_MAIN + 1 + 12 * receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN] * 3 + 20);
+                                int idxS6 = BitConverter.ToInt32(receiveBuffer, _LEN_RECEIVE_BUFFER_MAIN + 1 + 12 * receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN] * 3 + 24);
+                                double attach_centerX = BitConverter.ToDouble(receiveBuffer, _LEN_RECEIVE_BUFFER_MAIN + 1 + 12 * receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN] * 3 + 28);
+                                double attach_centerY = BitConverter.ToDouble(receiveBuffer, _LEN_RECEIVE_BUFFER_MAIN + 1 + 12 * receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN] * 3 + 36);
+                                double attach_R = BitConverter.ToDouble(receiveBuffer, _LEN_RECEIVE_BUFFER_MAIN + 1 + 12 * receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN] * 3 + 44);
+                                double attach_angleStart = BitConverter.ToDouble(receiveBuffer, _LEN_RECEIVE_BUFFER_MAIN + 1 + 12 * receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN] * 3 + 52);
+                                double attach_angleS = BitConverter.ToDouble(receiveBuffer, _LEN_RECEIVE_BUFFER_MAIN + 1 + 12 * receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN] * 3 + 60);
                                 double[] pp_sum = new double[3];
                                 double yymax = 0;
                                 // Rebuilds the whole plot from all sections collected so far. Each
@@ -181,7 +181,7 @@ namespace IxsaNor
                                 // For example, speed 1000 and dir 3 put pulses at t, t+0.001 and
                                 // t+0.002, and the section ends at t+0.003. sp is already scaled
                                 // by the ratio, so the pulse interval divides the ratio back out.
-                                for (c0 = 0; c0 < idx + receiveBuffer[10]; c0++)
+                                for (c0 = 0; c0 < totalSection + receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN]; c0++)
                                 {
                                     double yymax2 = 0;
                                     double[] t = new double[3];
@@ -197,8 +197,8 @@ namespace IxsaNor
                                                 pp_sum[c3]++;
                                                 // Position is the running pulse total times the axis
                                                 // scale factor.
-                                                chart_MgCirCurve.Series[c3 + 3].Points.AddXY(t[c3], pp_sum[c3] * my_single[c3]);
-                                                t[c3] += my_single[c3] / sp[c3, c0];
+                                                chart_MgCirCurve.Series[c3 + 3].Points.AddXY(t[c3], pp_sum[c3] * ratio[c3]);
+                                                t[c3] += ratio[c3] / sp[c3, c0];
                                             }
                                         }
                                         else if (dir[c3, c0] < 0)
@@ -207,8 +207,8 @@ namespace IxsaNor
                                             {
                                                 chart_MgCirCurve.Series[c3].Points.AddXY(t[c3], -sp[c3, c0]);
                                                 pp_sum[c3]--;
-                                                chart_MgCirCurve.Series[c3 + 3].Points.AddXY(t[c3], pp_sum[c3] * my_single[c3]);
-                                                t[c3] += my_single[c3] / sp[c3, c0];
+                                                chart_MgCirCurve.Series[c3 + 3].Points.AddXY(t[c3], pp_sum[c3] * ratio[c3]);
+                                                t[c3] += ratio[c3] / sp[c3, c0];
                                             }
                                         }
                                         // An axis with dir 0 leaves t at yymax, so it never pushes
@@ -221,8 +221,8 @@ namespace IxsaNor
                                 // Shows pulse totals per axis, the section count and the trailer
                                 // values for checking against the input.
                                 textBox_MgCirCurve_Len.Text = "s[0]: " + pp_sum[0] + "  s[1]: " + pp_sum[1] + "  s[2]: " + pp_sum[2] +
-                                    "  section: " + (idx + receiveBuffer[10]) + "  idxS0: " + (idxS_byte0) + "  idxS1: " + (idxS_byte1) + "  idxS2: " + (idxS_byte2) +
-                                    "  idxS3: " + (idxS_byte3) + "  idxS4: " + (idxS_byte4) + "  idxS5: " + (idxS_byte5) + "  idxS6: " + (idxS_byte6) +
+                                    "  section: " + (totalSection + receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN]) + "  idxS0: " + (idxS0) + "  idxS1: " + (idxS1) + "  idxS2: " + (idxS2) +
+                                    "  idxS3: " + (idxS3) + "  idxS4: " + (idxS4) + "  idxS5: " + (idxS5) + "  idxS6: " + (idxS6) +
                                     "  center: (" + attach_centerX + ", " + attach_centerY + ")  R: " + attach_R +
                                     "  angleStart: (" + attach_angleStart + ")  angleS: (" + attach_angleS + ")";
                                 MessageBox.Show("获取曲线成功", "SUCCESS");
@@ -237,7 +237,7 @@ namespace IxsaNor
                             {
                                 // Advances only on an intermediate chunk, so the next request
                                 // appends after the records already stored.
-                                idx += receiveBuffer[10];
+                                totalSection += receiveBuffer[_LEN_RECEIVE_BUFFER_MAIN];
                             }
                             break;
                         }
