@@ -67,42 +67,42 @@ namespace IxsaNor
         {
             // The unit text is copied to every unit label. Velocity labels add "/s" and
             // acceleration labels add "/s^2", so "mm" shows as "mm/s" and "mm/s^2".
-            String strUint = comboBox_MC0_UnitUnit.Text;
-            label_MC0_UserUnit1.Text = strUint;
-            label_MC0_UserUnit2.Text = strUint;
-            label_MC0_UserUnit3.Text = strUint;
-            label_MC0_UserUnit4.Text = strUint;
-            label_MC0_UserUnitVelo1.Text = strUint + "/s";
-            label_MC0_UserUnitVelo2.Text = strUint + "/s";
-            label_MC0_UserUnitAcce1.Text = strUint + "/s^2";
-            label_MC0_UserUnitAcce2.Text = strUint + "/s^2";
-            label_MC0_UserUnitAcce3.Text = strUint + "/s^2";
+            String strUnit = comboBox_MC0_UnitUnit.Text;
+            label_MC0_UserUnit1.Text = strUnit;
+            label_MC0_UserUnit2.Text = strUnit;
+            label_MC0_UserUnit3.Text = strUnit;
+            label_MC0_UserUnit4.Text = strUnit;
+            label_MC0_UserUnitVelo1.Text = strUnit + "/s";
+            label_MC0_UserUnitVelo2.Text = strUnit + "/s";
+            label_MC0_UserUnitAcce1.Text = strUnit + "/s^2";
+            label_MC0_UserUnitAcce2.Text = strUnit + "/s^2";
+            label_MC0_UserUnitAcce3.Text = strUnit + "/s^2";
         }
         private void ComboBox_MC1_UnitUnitSelectedIndexChanged(object sender, EventArgs e)
         {
-            String strUint = comboBox_MC1_UnitUnit.Text;
-            label_MC1_UserUnit1.Text = strUint;
-            label_MC1_UserUnit2.Text = strUint;
-            label_MC1_UserUnit3.Text = strUint;
-            label_MC1_UserUnit4.Text = strUint;
-            label_MC1_UserUnitVelo1.Text = strUint + "/s";
-            label_MC1_UserUnitVelo2.Text = strUint + "/s";
-            label_MC1_UserUnitAcce1.Text = strUint + "/s^2";
-            label_MC1_UserUnitAcce2.Text = strUint + "/s^2";
-            label_MC1_UserUnitAcce3.Text = strUint + "/s^2";
+            String strUnit = comboBox_MC1_UnitUnit.Text;
+            label_MC1_UserUnit1.Text = strUnit;
+            label_MC1_UserUnit2.Text = strUnit;
+            label_MC1_UserUnit3.Text = strUnit;
+            label_MC1_UserUnit4.Text = strUnit;
+            label_MC1_UserUnitVelo1.Text = strUnit + "/s";
+            label_MC1_UserUnitVelo2.Text = strUnit + "/s";
+            label_MC1_UserUnitAcce1.Text = strUnit + "/s^2";
+            label_MC1_UserUnitAcce2.Text = strUnit + "/s^2";
+            label_MC1_UserUnitAcce3.Text = strUnit + "/s^2";
         }
         private void ComboBox_MC2_UnitUnitSelectedIndexChanged(object sender, EventArgs e)
         {
-            String strUint = comboBox_MC2_UnitUnit.Text;
-            label_MC2_UserUnit1.Text = strUint;
-            label_MC2_UserUnit2.Text = strUint;
-            label_MC2_UserUnit3.Text = strUint;
-            label_MC2_UserUnit4.Text = strUint;
-            label_MC2_UserUnitVelo1.Text = strUint + "/s";
-            label_MC2_UserUnitVelo2.Text = strUint + "/s";
-            label_MC2_UserUnitAcce1.Text = strUint + "/s^2";
-            label_MC2_UserUnitAcce2.Text = strUint + "/s^2";
-            label_MC2_UserUnitAcce3.Text = strUint + "/s^2";
+            String strUnit = comboBox_MC2_UnitUnit.Text;
+            label_MC2_UserUnit1.Text = strUnit;
+            label_MC2_UserUnit2.Text = strUnit;
+            label_MC2_UserUnit3.Text = strUnit;
+            label_MC2_UserUnit4.Text = strUnit;
+            label_MC2_UserUnitVelo1.Text = strUnit + "/s";
+            label_MC2_UserUnitVelo2.Text = strUnit + "/s";
+            label_MC2_UserUnitAcce1.Text = strUnit + "/s^2";
+            label_MC2_UserUnitAcce2.Text = strUnit + "/s^2";
+            label_MC2_UserUnitAcce3.Text = strUnit + "/s^2";
         }
 
         private void ComboBox_MC0_MoveModeSelectedIndexChanged(object sender, EventArgs e)
@@ -274,8 +274,8 @@ namespace IxsaNor
                     // Result 1 means a usable reply and the fields are filled. Result 2 ends the
                     // click at once with no message from this method. Any other value moves on to
                     // the next attempt.
-                    int cmd = checkPlcRespCmdMAC();
-                    if (cmd == 1)
+                    int result = checkPlcRespCmdMAC();
+                    if (result == 1)
                     {
                         // The reply layout read below, as byte offsets: 7 basic mode, 15 unit, 19
                         // int32 pulses, 23 double position, 31 move mode, 32/33/34 soft-limit P/N
@@ -328,7 +328,7 @@ namespace IxsaNor
                         MessageBox.Show("获取脉冲轴0配置成功", "SUCCESS");
                         return;
                     }
-                    else if (cmd == 2)
+                    else if (result == 2)
                     {
                         return;
                     }
@@ -352,8 +352,8 @@ namespace IxsaNor
                     sendCount = 22; sendFlag = 1; receiveCount = 0; receiveFlag = 1; int j = 0;
                     while (receiveCount == 0) { System.Threading.Thread.Sleep(1); if (++j >= 150) { break; } }
                     sendFlag = 0; receiveFlag = 0;
-                    int cmd = checkPlcRespCmdMAC();
-                    if (cmd == 1)
+                    int result = checkPlcRespCmdMAC();
+                    if (result == 1)
                     {
                         int index = 7;
                         comboBox_MC1_BasicMode.SelectedIndex = Convert.ToInt32(receiveBuffer[index++]);
@@ -383,7 +383,7 @@ namespace IxsaNor
                         MessageBox.Show("获取脉冲轴1配置成功", "SUCCESS");
                         return;
                     }
-                    else if (cmd == 2)
+                    else if (result == 2)
                     {
                         return;
                     }
@@ -406,8 +406,8 @@ namespace IxsaNor
                     sendCount = 22; sendFlag = 1; receiveCount = 0; receiveFlag = 1; int j = 0;
                     while (receiveCount == 0) { System.Threading.Thread.Sleep(1); if (++j >= 150) { break; } }
                     sendFlag = 0; receiveFlag = 0;
-                    int cmd = checkPlcRespCmdMAC();
-                    if (cmd == 1)
+                    int result = checkPlcRespCmdMAC();
+                    if (result == 1)
                     {
                         int index = 7;
                         comboBox_MC2_BasicMode.SelectedIndex = Convert.ToInt32(receiveBuffer[index++]);
@@ -437,7 +437,7 @@ namespace IxsaNor
                         MessageBox.Show("获取脉冲轴2配置成功", "SUCCESS");
                         return;
                     }
-                    else if (cmd == 2)
+                    else if (result == 2)
                     {
                         return;
                     }

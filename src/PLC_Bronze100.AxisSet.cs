@@ -97,11 +97,11 @@ namespace IxsaNor
                 // checked.
                 sendFlag = 0; receiveFlag = 0;
 
-                int flag = checkPlcRespCmdMAC();
+                int result = checkPlcRespCmdMAC();
                 // Result 1 is success. Result 2 stops retrying and shows no message here. Any
                 // other result retries.
-                if (flag == 1) { MessageBox.Show("设置脉冲轴0成功", "SUCCESS"); break; }
-                else if (flag == 2) { break; }
+                if (result == 1) { MessageBox.Show("设置脉冲轴0成功", "SUCCESS"); break; }
+                else if (result == 2) { break; }
                 else if (j == 3) { MessageBox.Show("设置脉冲轴0失败，请重试", "ERROR"); break; }
             }
         }
@@ -170,9 +170,9 @@ namespace IxsaNor
                 while (receiveCount == 0) { Thread.Sleep(1); if (++k >= 150) break; }
                 sendFlag = 0; receiveFlag = 0;
 
-                int flag = checkPlcRespCmdMAC();
-                if (flag == 1) { MessageBox.Show("设置脉冲轴1成功", "SUCCESS"); break; }
-                else if (flag == 2) { break; }
+                int result = checkPlcRespCmdMAC();
+                if (result == 1) { MessageBox.Show("设置脉冲轴1成功", "SUCCESS"); break; }
+                else if (result == 2) { break; }
                 else if (j == 3) { MessageBox.Show("设置脉冲轴1失败，请重试", "ERROR"); break; }
             }
         }
@@ -241,9 +241,9 @@ namespace IxsaNor
                 while (receiveCount == 0) { Thread.Sleep(1); if (++k >= 150) break; }
                 sendFlag = 0; receiveFlag = 0;
 
-                int flag = checkPlcRespCmdMAC();
-                if (flag == 1) { MessageBox.Show("设置脉冲轴2成功", "SUCCESS"); break; }
-                else if (flag == 2) { break; }
+                int result = checkPlcRespCmdMAC();
+                if (result == 1) { MessageBox.Show("设置脉冲轴2成功", "SUCCESS"); break; }
+                else if (result == 2) { break; }
                 else if (j == 3) { MessageBox.Show("设置脉冲轴2失败，请重试", "ERROR"); break; }
             }
         }
@@ -266,9 +266,9 @@ namespace IxsaNor
                 while (receiveCount == 0) { Thread.Sleep(1); if (++k >= 150) break; }
                 sendFlag = 0; receiveFlag = 0;
 
-                int flag = checkPlcRespCmdMAC();
-                if (flag == 1) { MessageBox.Show("恢复脉冲轴0出厂设置成功", "SUCCESS"); break; }
-                else if (flag == 2) { break; }
+                int result = checkPlcRespCmdMAC();
+                if (result == 1) { MessageBox.Show("恢复脉冲轴0出厂设置成功", "SUCCESS"); break; }
+                else if (result == 2) { break; }
                 else if (j == 3) { MessageBox.Show("恢复脉冲轴0出厂设置失败，请重试", "ERROR"); break; }
             }
         }
@@ -290,9 +290,9 @@ namespace IxsaNor
                 while (receiveCount == 0) { Thread.Sleep(1); if (++k >= 150) break; }
                 sendFlag = 0; receiveFlag = 0;
 
-                int flag = checkPlcRespCmdMAC();
-                if (flag == 1) { MessageBox.Show("恢复脉冲轴1出厂设置成功", "SUCCESS"); break; }
-                else if (flag == 2) { break; }
+                int result = checkPlcRespCmdMAC();
+                if (result == 1) { MessageBox.Show("恢复脉冲轴1出厂设置成功", "SUCCESS"); break; }
+                else if (result == 2) { break; }
                 else if (j == 3) { MessageBox.Show("恢复脉冲轴1出厂设置失败，请重试", "ERROR"); break; }
             }
         }
@@ -314,9 +314,9 @@ namespace IxsaNor
                 while (receiveCount == 0) { Thread.Sleep(1); if (++k >= 150) break; }
                 sendFlag = 0; receiveFlag = 0;
 
-                int flag = checkPlcRespCmdMAC();
-                if (flag == 1) { MessageBox.Show("恢复脉冲轴2出厂设置成功", "SUCCESS"); break; }
-                else if (flag == 2) { break; }
+                int result = checkPlcRespCmdMAC();
+                if (result == 1) { MessageBox.Show("恢复脉冲轴2出厂设置成功", "SUCCESS"); break; }
+                else if (result == 2) { break; }
                 else if (j == 3) { MessageBox.Show("恢复脉冲轴2出厂设置失败，请重试", "ERROR"); break; }
             }
         }
@@ -360,8 +360,8 @@ namespace IxsaNor
                 while (receiveCount == 0) { Thread.Sleep(1); if (++k >= 150) break; }
                 sendFlag = 0; receiveFlag = 0;
 
-                int flag = checkPlcRespCmdMAC();
-                if (flag == 1)
+                int result = checkPlcRespCmdMAC();
+                if (result == 1)
                 {
                     // The reply fields start at byte 7 of receiveBuffer: enable, X, Y, Z, one byte
                     // each.
@@ -378,7 +378,7 @@ namespace IxsaNor
 
                     MessageBox.Show("获取轴组配置成功", "SUCCESS"); break;
                 }
-                else if (flag == 2) { break; }
+                else if (result == 2) { break; }
                 else if (j == 3) { MessageBox.Show("获取轴组配置失败，请重试", "ERROR"); break; }
             }
         }
@@ -409,9 +409,9 @@ namespace IxsaNor
                 while (receiveCount == 0) { Thread.Sleep(1); if (++k >= 150) break; }
                 sendFlag = 0; receiveFlag = 0;
 
-                int flag = checkPlcRespCmdMAC();
-                if (flag == 1) { MessageBox.Show("设置轴组成功", "SUCCESS"); break; }
-                else if (flag == 2) { break; }
+                int result = checkPlcRespCmdMAC();
+                if (result == 1) { MessageBox.Show("设置轴组成功", "SUCCESS"); break; }
+                else if (result == 2) { break; }
                 else if (j == 3) { MessageBox.Show("设置轴组失败，请重试", "ERROR"); break; }
             }
         }
@@ -434,9 +434,9 @@ namespace IxsaNor
                 while (receiveCount == 0) { Thread.Sleep(1); if (++k >= 150) break; }
                 sendFlag = 0; receiveFlag = 0;
 
-                int flag = checkPlcRespCmdMAC();
-                if (flag == 1) { MessageBox.Show("恢复轴组出厂设置成功", "SUCCESS"); break; }
-                else if (flag == 2) { break; }
+                int result = checkPlcRespCmdMAC();
+                if (result == 1) { MessageBox.Show("恢复轴组出厂设置成功", "SUCCESS"); break; }
+                else if (result == 2) { break; }
                 else if (j == 3) { MessageBox.Show("恢复轴组出厂设置失败，请重试", "ERROR"); break; }
             }
         }

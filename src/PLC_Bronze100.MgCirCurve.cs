@@ -119,8 +119,8 @@ namespace IxsaNor
                         receiveFlag = 0;
                         // 1 means a valid reply for this command and MAC, so it is parsed. 2 ends
                         // the request without a message. Any other value retries.
-                        int flag_checkPlcResp = checkPlcRespCmdMAC();
-                        if (flag_checkPlcResp == 1)
+                        int result = checkPlcRespCmdMAC();
+                        if (result == 1)
                         {
                             // receiveBuffer[10] is the record count in this chunk. Each record
                             // holds 3 axes of 12 bytes: an 8-byte double speed, then a 4-byte int
@@ -241,7 +241,7 @@ namespace IxsaNor
                             }
                             break;
                         }
-                        else if (flag_checkPlcResp == 2) { return; }
+                        else if (result == 2) { return; }
                     }
                     // c1 passes 3 only when all four attempts ran out without a break. The break
                     // then leaves the outer chunk loop.
