@@ -420,7 +420,7 @@ namespace IxsaNor
 			sendBuffer[8]=0x39;
 			sendBuffer[9]=0x39;
 			sendBuffer[10]=0x39;
-			sendBuffer[11]=0x03;
+			sendBuffer[11]=(byte)FwUpdateTool.SG_NET_DEV_CODE_XX.CANET_410;
 		}
 		
 		/// <summary>

@@ -98,7 +98,7 @@ namespace IxsaNor
             sendBuffer[8] = (byte)'9';
             sendBuffer[9] = (byte)'9';
             sendBuffer[10] = (byte)'9';
-            sendBuffer[11] = (byte)38;     //SG_PLC_Bronze100
+            sendBuffer[11] = (byte)FwUpdateTool.SG_NET_DEV_CODE_XX.SG_PLC_Bronze100;
             sendBuffer[12] = (byte)0xff;
             sendBuffer[13] = (byte)0xff;
         }
