@@ -72,7 +72,7 @@ namespace IxsaNor
 				c["textBox_IdleMs" + n].Text = p.idleMs.ToString();
 				c["textBox_TimoMs" + n].Text = p.timoMs.ToString();
 				c["textBox_CmdNum" + n].Text = p.cmdNum.ToString();
-				this.dataGridView_TCP110Slot_addOrRemoveRows(i + 1);
+				this.dataGridView_CmdList_addOrRemoveRows(i + 1);
 				DataGridView g = (DataGridView)c["dataGridView_CmdList" + n];
 				for (int j = 0; j < g.RowCount; j++)
 				{
@@ -103,7 +103,7 @@ namespace IxsaNor
 				this.cfgParm.list[i].idleMs = Convert.ToUInt16(c["textBox_IdleMs" + n].Text);
 				this.cfgParm.list[i].timoMs = Convert.ToUInt16(c["textBox_TimoMs" + n].Text);
 				// 指令表行数以指令数量为准
-				this.dataGridView_TCP110Slot_addOrRemoveRows(i + 1);
+				this.dataGridView_CmdList_addOrRemoveRows(i + 1);
 				DataGridView g = (DataGridView)c["dataGridView_CmdList" + n];
 				this.cfgParm.list[i].cmdNum = (ushort)g.RowCount;
 				for (int j = 0; j < g.RowCount; j++)

@@ -59,15 +59,15 @@ namespace IxsaNor
                 // records in the buffer are skipped.
                 if (data[1] == Convert.ToByte(SG_CMD_XX.SERACH))
                 {
-                    string serial = "";
-                    // Bytes 2 to 7 become the serial, for example "00:1A:2B:3C:4D:5E", which is
+                    string mac = "";
+                    // Bytes 2 to 7 become the MAC, for example "00:1A:2B:3C:4D:5E", which is
                     // exactly 17 characters; the read and write handlers rely on that width.
                     for (int i1 = 2; i1 <= 7; i1 = i1 + 1)
                     {
-                        serial = serial + data[i1].ToString("X2");
+                        mac = mac + data[i1].ToString("X2");
                         if (i1 != 7)
                         {
-                            serial = serial + ":";
+                            mac = mac + ":";
                         }
                     }
                     string ip = "";
@@ -86,7 +86,7 @@ namespace IxsaNor
                     string webVer = Convert.ToString(data[32]);
                     string devVer = Convert.ToString(data[33]);
                     string s = "";
-                    s = s + serial + "   ";//方便对齐‘\t'无效，所以自由排版;
+                    s = s + mac + "   ";//方便对齐‘\t'无效，所以自由排版;
                     s = s + ip;
                     // If the text is longer than 18 (or the model longer than 17) the loop runs
                     // zero times and the columns simply shift.
@@ -132,7 +132,7 @@ namespace IxsaNor
             {
                 if (this.listBox_Device.SelectedItems.Contains(this.listBox_Device.Items[j]))
                 {
-                    // The first 17 characters of the list line are the serial written by the
+                    // The first 17 characters of the list line are the MAC written by the
                     // search, so splitting on ':' gives back the six hex bytes. A line built any
                     // other way would not parse here.
                     string[] str = this.listBox_Device.Items[j].ToString().Substring(0, 17).Split(':');
@@ -403,7 +403,7 @@ namespace IxsaNor
         /// Makes the command table of port chan (1 to 4) have as many rows as its count box asks
         /// for, capped at 64. A chan outside 1 to 4 leaves both counts at zero and nothing changes.
         /// </summary>
-        void dataGridView_TCP110Slot_addOrRemoveRows(int chan)
+        void dataGridView_CmdList_addOrRemoveRows(int chan)
         {
             int i = 0;
             int n = 0;
@@ -549,22 +549,22 @@ namespace IxsaNor
         /// </summary>
         void TextBox_CmdNum_1Leave(object sender, EventArgs e)
         {
-            this.dataGridView_TCP110Slot_addOrRemoveRows(1);
+            this.dataGridView_CmdList_addOrRemoveRows(1);
         }
 
         void TextBox_CmdNum_2Leave(object sender, EventArgs e)
         {
-            this.dataGridView_TCP110Slot_addOrRemoveRows(2);
+            this.dataGridView_CmdList_addOrRemoveRows(2);
         }
 
         void TextBox_CmdNum_3Leave(object sender, EventArgs e)
         {
-            this.dataGridView_TCP110Slot_addOrRemoveRows(3);
+            this.dataGridView_CmdList_addOrRemoveRows(3);
         }
 
         void TextBox_CmdNum_4Leave(object sender, EventArgs e)
         {
-            this.dataGridView_TCP110Slot_addOrRemoveRows(4);
+            this.dataGridView_CmdList_addOrRemoveRows(4);
         }
     }
 }

@@ -169,14 +169,14 @@ namespace IxsaNor
                 // and 500.
                 tempPos += 30;
                 int tempPos1 = 140;
-                TextBox textBox_SM_idnex = new TextBox();
-                textBox_SM_idnex.ReadOnly = true;
-                textBox_SM_idnex.Width = 100;
-                textBox_SM_idnex.Height = 26;
-                textBox_SM_idnex.Location = new Point(tempPos1, tempPos);
+                TextBox textBox_SM_name = new TextBox();
+                textBox_SM_name.ReadOnly = true;
+                textBox_SM_name.Width = 100;
+                textBox_SM_name.Height = 26;
+                textBox_SM_name.Location = new Point(tempPos1, tempPos);
                 tempPos1 += 120;
-                textBox_SM_idnex.Text = sm.name;
-                panel_SM.Controls.Add(textBox_SM_idnex);
+                textBox_SM_name.Text = sm.name;
+                panel_SM.Controls.Add(textBox_SM_name);
 
                 TextBox textBox_SM_size = new TextBox();
                 textBox_SM_size.ReadOnly = true;
@@ -875,8 +875,8 @@ namespace IxsaNor
                     if (j != 11) { ipStr += "."; }
                 }
                 string dNameStr = Encoding.UTF8.GetString(data, 12, 20).Replace("\0", "");
-                string MainVesion = data[32].ToString();
-                string MinxVesion = data[33].ToString();
+                string mainVersion = data[32].ToString();
+                string minorVersion = data[33].ToString();
                 //用于显示搜索到的网关
                 string dataStr = "";
                 // The row starts with the 17-character MAC text, which reset and configure read
@@ -887,9 +887,9 @@ namespace IxsaNor
                 for (int j = 0; j < (18 - ipStr.Length); j++) { dataStr += " "; }
                 dataStr += dNameStr;
                 for (int j = 0; j < (25 - dNameStr.Length); j++) { dataStr += " "; }
-                dataStr += ("v" + MainVesion);
+                dataStr += ("v" + mainVersion);
                 for (int j = 0; j < 9; j++) { dataStr += " "; }
-                dataStr += ("v" + MinxVesion);
+                dataStr += ("v" + minorVersion);
                 listBox_Device.Items.Add(dataStr);
             }
         }
