@@ -384,8 +384,8 @@ namespace IxsaNor
                     // Vendor Id and Name are required. A file without them makes SelectSingleNode
                     // return null, and the NullReferenceException ends the whole folder scan,
                     // including files not yet read.
-                    string venderId = myDocument.SelectSingleNode("EtherCATInfo/Vendor/Id").InnerText;
-                    string venderName = myDocument.SelectSingleNode("EtherCATInfo/Vendor/Name").InnerText;
+                    string vendorId = myDocument.SelectSingleNode("EtherCATInfo/Vendor/Id").InnerText;
+                    string vendorName = myDocument.SelectSingleNode("EtherCATInfo/Vendor/Name").InnerText;
 
 
                     // Each Device element becomes its own ECAT_ESI_Device, and all of them share
@@ -410,8 +410,8 @@ namespace IxsaNor
 
 
                         //Device Infomation
-                        tempDev.vendorId = venderId;
-                        tempDev.vendorName = venderName;
+                        tempDev.vendorId = vendorId;
+                        tempDev.vendorName = vendorName;
                         // GroupType, Type and Name are required children of Device. The
                         // ProductCode attribute is optional and leaves productCode at 0 when
                         // missing.
@@ -691,14 +691,14 @@ namespace IxsaNor
                             {
                                 string baseType = node.SelectSingleNode("BaseType").InnerText;
                                 uint lBound = ECAT_ESI_Tool.getUintFromStr(node.SelectSingleNode("ArrayInfo/LBound").InnerText);
-                                uint elenum = ECAT_ESI_Tool.getUintFromStr(node.SelectSingleNode("ArrayInfo/Elements").InnerText);
+                                uint elementCount = ECAT_ESI_Tool.getUintFromStr(node.SelectSingleNode("ArrayInfo/Elements").InnerText);
                                 // Array types become one sub item per element. Each element gets
                                 // the total bit size divided evenly, and element i sits at i times
                                 // that size. For example, BitSize 48 with LBound 1 and Elements 3
                                 // gives subindexes 1, 2 and 3, each 16 bits, at offsets 0, 16 and
                                 // 32, named after the type plus the subindex. With Elements 0 the
                                 // loop never runs, so the division is never reached.
-                                for (int i = 0; i < elenum; i++)
+                                for (int i = 0; i < elementCount; i++)
                                 {
                                     ECAT_ESI_DataType_SubItem subItem = new ECAT_ESI_DataType_SubItem();
 
@@ -707,7 +707,7 @@ namespace IxsaNor
                                     subItem.subIndex = Convert.ToByte((lBound + i) & 0xFF);
                                     subItem.name = dataType.name + subItem.subIndex;
                                     subItem.DType = baseType;
-                                    subItem.bitLen = dataType.bitLen / elenum;
+                                    subItem.bitLen = dataType.bitLen / elementCount;
                                     subItem.bitOffset = Convert.ToUInt32(subItem.bitLen * i);
 
                                     dataType.subList.Add(subItem);
@@ -785,25 +785,25 @@ namespace IxsaNor
                                         {
                                             dataTypeCnt = dataTypeEsi.subList.Count - 1;
                                         }
-                                        ECAT_ESI_OBJ_SubItem obSubItem = new ECAT_ESI_OBJ_SubItem();
+                                        ECAT_ESI_OBJ_SubItem objSubItem = new ECAT_ESI_OBJ_SubItem();
 
-                                        obSubItem.index = objTemp.index;
+                                        objSubItem.index = objTemp.index;
                                         if (infoSub.SelectSingleNode("Name") != null)
                                         {
-                                            obSubItem.name = infoSub.SelectSingleNode("Name").InnerText;
+                                            objSubItem.name = infoSub.SelectSingleNode("Name").InnerText;
                                         }
                                         else
                                         {
-                                            obSubItem.name = "Name";
+                                            objSubItem.name = "Name";
                                         }
-                                        obSubItem.DType = dataTypeEsi.subList[dataTypeCnt].DType;
-                                        obSubItem.bitLen = Convert.ToUInt16(dataTypeEsi.subList[dataTypeCnt].bitLen);
-                                        obSubItem.subIndex = dataTypeEsi.subList[dataTypeCnt].subIndex;
+                                        objSubItem.DType = dataTypeEsi.subList[dataTypeCnt].DType;
+                                        objSubItem.bitLen = Convert.ToUInt16(dataTypeEsi.subList[dataTypeCnt].bitLen);
+                                        objSubItem.subIndex = dataTypeEsi.subList[dataTypeCnt].subIndex;
 
                                         dataTypeCnt += 1;
 
 
-                                        objTemp.subList.Add(obSubItem);
+                                        objTemp.subList.Add(objSubItem);
                                     }
                                 }
                                 else
@@ -835,42 +835,42 @@ namespace IxsaNor
                                     //3. 1 Obj node can match many dataType subitem
                                     foreach (ECAT_ESI_DataType_SubItem eachSub in dataTypeEsi.subList)
                                     {
-                                        ECAT_ESI_OBJ_SubItem obSubItem = new ECAT_ESI_OBJ_SubItem();
-                                        obSubItem.index = objTemp.index;
-                                        obSubItem.name = eachSub.name;
-                                        obSubItem.DType = eachSub.DType;
+                                        ECAT_ESI_OBJ_SubItem objSubItem = new ECAT_ESI_OBJ_SubItem();
+                                        objSubItem.index = objTemp.index;
+                                        objSubItem.name = eachSub.name;
+                                        objSubItem.DType = eachSub.DType;
                                         // Bit lengths are taken modulo 65536 so the value fits the
                                         // ushort field without Convert throwing. For example,
                                         // 65552 becomes 16.
-                                        obSubItem.bitLen = Convert.ToUInt16(eachSub.bitLen % 0x10000);
-                                        obSubItem.subIndex = eachSub.subIndex;
+                                        objSubItem.bitLen = Convert.ToUInt16(eachSub.bitLen % 0x10000);
+                                        objSubItem.subIndex = eachSub.subIndex;
 
-                                        objTemp.subList.Add(obSubItem);
+                                        objTemp.subList.Add(objSubItem);
                                     }
                                 }
                                 else if (dataTypeEsi.subList.Count > 0)
                                 {
-                                    ECAT_ESI_OBJ_SubItem obSubItem = new ECAT_ESI_OBJ_SubItem();
+                                    ECAT_ESI_OBJ_SubItem objSubItem = new ECAT_ESI_OBJ_SubItem();
 
-                                    obSubItem.name = objTemp.name;
-                                    obSubItem.DType = objTemp.DType;
-                                    obSubItem.bitLen = objTemp.bitLen;
-                                    obSubItem.subIndex = 0x00;
-                                    obSubItem.index = objTemp.index;
+                                    objSubItem.name = objTemp.name;
+                                    objSubItem.DType = objTemp.DType;
+                                    objSubItem.bitLen = objTemp.bitLen;
+                                    objSubItem.subIndex = 0x00;
+                                    objSubItem.index = objTemp.index;
 
-                                    objTemp.subList.Add(obSubItem);
+                                    objTemp.subList.Add(objSubItem);
                                 }
                                 else
                                 {
-                                    ECAT_ESI_OBJ_SubItem obSubItem = new ECAT_ESI_OBJ_SubItem();
+                                    ECAT_ESI_OBJ_SubItem objSubItem = new ECAT_ESI_OBJ_SubItem();
 
-                                    obSubItem.name = objTemp.name;
-                                    obSubItem.DType = objTemp.DType;
-                                    obSubItem.bitLen = objTemp.bitLen;
-                                    obSubItem.subIndex = 0x00;
-                                    obSubItem.index = objTemp.index;
+                                    objSubItem.name = objTemp.name;
+                                    objSubItem.DType = objTemp.DType;
+                                    objSubItem.bitLen = objTemp.bitLen;
+                                    objSubItem.subIndex = 0x00;
+                                    objSubItem.index = objTemp.index;
 
-                                    objTemp.subList.Add(obSubItem);
+                                    objTemp.subList.Add(objSubItem);
 
                                     System.Diagnostics.Debug.WriteLine("dataType.subList.Count == 0" + file.Name + objTemp.name);
                                 }
@@ -1238,15 +1238,15 @@ namespace IxsaNor
                                     {
                                         string baseType = node.SelectSingleNode("BaseType").InnerText;
                                         uint lBound = ECAT_ESI_Tool.getUintFromStr(node.SelectSingleNode("ArrayInfo/LBound").InnerText);
-                                        uint elenum = ECAT_ESI_Tool.getUintFromStr(node.SelectSingleNode("ArrayInfo/Elements").InnerText);
-                                        for (int i = 0; i < elenum; i++)
+                                        uint elementCount = ECAT_ESI_Tool.getUintFromStr(node.SelectSingleNode("ArrayInfo/Elements").InnerText);
+                                        for (int i = 0; i < elementCount; i++)
                                         {
                                             ECAT_ESI_DataType_SubItem subItem = new ECAT_ESI_DataType_SubItem();
 
                                             subItem.subIndex = Convert.ToByte((lBound + i) & 0xFF);
                                             subItem.name = dataType.name + subItem.subIndex;
                                             subItem.DType = baseType;
-                                            subItem.bitLen = dataType.bitLen / elenum;
+                                            subItem.bitLen = dataType.bitLen / elementCount;
                                             subItem.bitOffset = Convert.ToUInt32(subItem.bitLen * i);
 
                                             dataType.subList.Add(subItem);
@@ -1314,17 +1314,17 @@ namespace IxsaNor
                                                 {
                                                     dataTypeCnt = dataTypeEsi.subList.Count - 1;
                                                 }
-                                                ECAT_ESI_OBJ_SubItem obSubItem = new ECAT_ESI_OBJ_SubItem();
+                                                ECAT_ESI_OBJ_SubItem objSubItem = new ECAT_ESI_OBJ_SubItem();
 
-                                                obSubItem.index = objTemp.index;
-                                                obSubItem.name = infoSub.SelectSingleNode("Name").InnerText;
-                                                obSubItem.DType = dataTypeEsi.subList[dataTypeCnt].DType;
-                                                obSubItem.bitLen = Convert.ToUInt16(dataTypeEsi.subList[dataTypeCnt].bitLen);
-                                                obSubItem.subIndex = dataTypeEsi.subList[dataTypeCnt].subIndex;
+                                                objSubItem.index = objTemp.index;
+                                                objSubItem.name = infoSub.SelectSingleNode("Name").InnerText;
+                                                objSubItem.DType = dataTypeEsi.subList[dataTypeCnt].DType;
+                                                objSubItem.bitLen = Convert.ToUInt16(dataTypeEsi.subList[dataTypeCnt].bitLen);
+                                                objSubItem.subIndex = dataTypeEsi.subList[dataTypeCnt].subIndex;
 
                                                 dataTypeCnt += 1;
 
-                                                objTemp.subList.Add(obSubItem);
+                                                objTemp.subList.Add(objSubItem);
                                             }
                                         }
 
@@ -1332,15 +1332,15 @@ namespace IxsaNor
                                     }
                                     else
                                     {
-                                        ECAT_ESI_OBJ_SubItem obSubItem = new ECAT_ESI_OBJ_SubItem();
+                                        ECAT_ESI_OBJ_SubItem objSubItem = new ECAT_ESI_OBJ_SubItem();
 
-                                        obSubItem.name = objTemp.name;
-                                        obSubItem.DType = objTemp.DType;
-                                        obSubItem.bitLen = objTemp.bitLen;
-                                        obSubItem.subIndex = 0x00;
-                                        obSubItem.index = objTemp.index;
+                                        objSubItem.name = objTemp.name;
+                                        objSubItem.DType = objTemp.DType;
+                                        objSubItem.bitLen = objTemp.bitLen;
+                                        objSubItem.subIndex = 0x00;
+                                        objSubItem.index = objTemp.index;
 
-                                        objTemp.subList.Add(obSubItem);
+                                        objTemp.subList.Add(objSubItem);
 
                                         module.objectList.Add(objTemp);
                                     }
@@ -1411,27 +1411,27 @@ namespace IxsaNor
                         // The tree has three levels: vendor name, then GroupType, then device
                         // name. Each device node's Tag holds the parsed ECAT_ESI_Device. Matching
                         // is by exact text, so names that differ only in case get separate nodes.
-                        bool isVenderNameFind = false;
+                        bool isVendorNameFind = false;
 
 
-                        foreach (TreeNode venderNode in treeView.Nodes)
+                        foreach (TreeNode vendorNode in treeView.Nodes)
                         {
-                            if (venderNode.Text == tempDev.vendorName)
+                            if (vendorNode.Text == tempDev.vendorName)
                             {
-                                isVenderNameFind = true;
+                                isVendorNameFind = true;
 
                                 bool isGroupFind = false;
 
-                                foreach (TreeNode groupNode in venderNode.Nodes)
+                                foreach (TreeNode groupNode in vendorNode.Nodes)
                                 {
                                     if (groupNode.Text == tempDev.groupType)
                                     {
                                         isGroupFind = true;
 
-                                        TreeNode decNode = new TreeNode(tempDev.deviceName);
+                                        TreeNode deviceNode = new TreeNode(tempDev.deviceName);
 
-                                        decNode.Tag = tempDev;
-                                        groupNode.Nodes.Add(decNode);
+                                        deviceNode.Tag = tempDev;
+                                        groupNode.Nodes.Add(deviceNode);
                                         break;
                                     }
                                 }
@@ -1441,12 +1441,12 @@ namespace IxsaNor
                                 if (isGroupFind == false)
                                 {
                                     TreeNode groupNode = new TreeNode(tempDev.groupType);
-                                    venderNode.Nodes.Add(groupNode);
+                                    vendorNode.Nodes.Add(groupNode);
 
-                                    TreeNode decNode = new TreeNode(tempDev.deviceName);
+                                    TreeNode deviceNode = new TreeNode(tempDev.deviceName);
 
-                                    decNode.Tag = tempDev;
-                                    groupNode.Nodes.Add(decNode);
+                                    deviceNode.Tag = tempDev;
+                                    groupNode.Nodes.Add(deviceNode);
 
                                     break;
                                 }
@@ -1457,18 +1457,18 @@ namespace IxsaNor
 
                         // An unknown vendor gets a new vendor node, a new group node and the
                         // device node in one step.
-                        if (isVenderNameFind == false)
+                        if (isVendorNameFind == false)
                         {
-                            TreeNode venderNode = new TreeNode(tempDev.vendorName);
-                            treeView.Nodes.Add(venderNode);
+                            TreeNode vendorNode = new TreeNode(tempDev.vendorName);
+                            treeView.Nodes.Add(vendorNode);
 
                             TreeNode groupNode = new TreeNode(tempDev.groupType);
-                            venderNode.Nodes.Add(groupNode);
+                            vendorNode.Nodes.Add(groupNode);
 
-                            TreeNode decNode = new TreeNode(tempDev.deviceName);
+                            TreeNode deviceNode = new TreeNode(tempDev.deviceName);
 
-                            decNode.Tag = tempDev;
-                            groupNode.Nodes.Add(decNode);
+                            deviceNode.Tag = tempDev;
+                            groupNode.Nodes.Add(deviceNode);
                         }
 
                     }
