@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using System.IO;
-using System.ComponentModel;
 using System.Threading;
 using System.Net;
 using System.Net.NetworkInformation;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using System.Drawing.Drawing2D;
 using System.Windows.Forms.DataVisualization.Charting;
-using System.Windows.Forms;
 
 using System.Runtime.InteropServices;
 using System.Net.Sockets;
