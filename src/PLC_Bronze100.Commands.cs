@@ -29,8 +29,8 @@ namespace IxsaNor
             MyTool.getMacFromString(sendBuffer, 15, listBox_PLC.SelectedItem.ToString().Substring(0, 17));
 
             field_cnt = 21;
-            // Exactly ten grid rows are read, and each row takes 8 bytes, so sendCount ends at 21
-            // + 80 = 101. A grid with fewer rows throws; a row left empty is sent as zeros.
+            // Exactly ten grid rows are read, and each row takes 10 bytes, so sendCount ends at
+            // 21 + 100 = 121. A grid with fewer rows throws; a row left empty is sent as zeros.
             for (i=0; i<10; i++)
             {
                 //站地址

@@ -272,8 +272,8 @@ namespace IxsaNor
 
                 sendBuffer[sendLen++] = 0; //分段计数
 
-                // Same layout as the single-axis request. Here byte 22 selects the scheme, and 12
-                // doubles from offset 29 end the request at 125 bytes.
+                // Same layout as the single-axis request. Here byte 22 selects the scheme, and 14
+                // doubles from offset 29 end the request at 141 bytes.
                 sendBuffer[sendLen++] = Convert.ToByte(comboBox_MgLineCurve_Type.SelectedIndex);//方案：点起点
                 sendLen += 6;
                 byte[] buffer;
