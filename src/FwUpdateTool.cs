@@ -573,15 +573,15 @@ namespace IxsaNor
 			sendBuffer[8] = (byte)'9';
 			sendBuffer[9] = (byte)'9';
 			sendBuffer[10] = (byte)'9';
-			sendBuffer[12] = (byte)0x00;  //MAC号固定成 0，这样能广播给所有设备
-			sendBuffer[13] = (byte)0x01;
+			sendBuffer[12] = 0x00;  //MAC号固定成 0，这样能广播给所有设备
+			sendBuffer[13] = 0x01;
 			sendBuffer[14] = (byte)SG_CMD_XX.SG_CMD_SERACH_DEV;
 
 			sendCount = 15;
 			if (sendBuffer[11] == (byte)SG_NET_DEV_CODE_XX.ACard_8
 				|| sendBuffer[11] == (byte)SG_NET_DEV_CODE_XX.ACard_4)
 			{
-				sendBuffer[13] = (byte)0x02;
+				sendBuffer[13] = 0x02;
 				sendCount = 16;
 			}
 			sendFlag = 1;
@@ -645,8 +645,8 @@ namespace IxsaNor
 			sendBuffer[9] = (byte)'9';
 			sendBuffer[10] = (byte)'9';
 
-			sendBuffer[12] = (byte)0x01;                        //req
-			sendBuffer[13] = (byte)0x0C;
+			sendBuffer[12] = 0x01;                        //req
+			sendBuffer[13] = 0x0C;
 			sendBuffer[14] = (byte)SG_CMD_XX.SG_CMD_FW_UPDATE;
 
 			MyTool.getMacFromString(sendBuffer, 15, listBox_Dev.SelectedItem.ToString().Substring(0, 17));
@@ -877,8 +877,8 @@ namespace IxsaNor
 						|| comboBox_Dev.Text == "CAN-WIFI(HF-A11)"
 						)
 					{
-						sendBuffer[index++] = (byte)0x04;
-						sendBuffer[index++] = (byte)0x01;
+						sendBuffer[index++] = 0x04;
+						sendBuffer[index++] = 0x01;
 					}
 
 					int data_addr = index;
@@ -1062,8 +1062,8 @@ namespace IxsaNor
 					sendBuffer[9] = (byte)'9';
 					sendBuffer[10] = (byte)'9';
 
-					sendBuffer[12] = (byte)(0xff);
-					sendBuffer[13] = (byte)(0xff);
+					sendBuffer[12] = 0xff;
+					sendBuffer[13] = 0xff;
 					sendBuffer[14] = (byte)SG_CMD_XX.SG_CMD_GET_MAC;
 
 					MyTool.getMacFromString(sendBuffer, 15, listBox_Dev.Items[i].ToString().Substring(0, 17));
@@ -1131,8 +1131,8 @@ namespace IxsaNor
 					sendBuffer[9] = (byte)'9';
 					sendBuffer[10] = (byte)'9';
 
-					sendBuffer[12] = (byte)(0xff);
-					sendBuffer[13] = (byte)(0xff);
+					sendBuffer[12] = 0xff;
+					sendBuffer[13] = 0xff;
 					sendBuffer[14] = (byte)SG_CMD_XX.SG_CMD_SET_MAC;
 					MyTool.getMacFromString(sendBuffer, 15, listBox_Dev.Items[i].ToString().Substring(0, 17));
 
@@ -1206,10 +1206,10 @@ namespace IxsaNor
 					sendBuffer[9] = (byte)'9';
 					sendBuffer[10] = (byte)'9';
 
-					sendBuffer[12] = (byte)(0xff);
-					sendBuffer[13] = (byte)(0xff);
-					sendBuffer[14] = (byte)34;
-					sendBuffer[15] = (byte)4;
+					sendBuffer[12] = 0xff;
+					sendBuffer[13] = 0xff;
+					sendBuffer[14] = 34;
+					sendBuffer[15] = 4;
 					MyTool.getMacFromString(sendBuffer, 16, listBox_Dev.Items[i].ToString().Substring(0, 17));
 
 					int sendCnt = 0;
@@ -1279,10 +1279,10 @@ namespace IxsaNor
 					sendBuffer[9] = (byte)'9';
 					sendBuffer[10] = (byte)'9';
 
-					sendBuffer[12] = (byte)(0xff);
-					sendBuffer[13] = (byte)(0xff);
-					sendBuffer[14] = (byte)34;
-					sendBuffer[15] = (byte)1;
+					sendBuffer[12] = 0xff;
+					sendBuffer[13] = 0xff;
+					sendBuffer[14] = 34;
+					sendBuffer[15] = 1;
 					MyTool.getMacFromString(sendBuffer, 16, listBox_Dev.Items[i].ToString().Substring(0, 17));
 
 					int sendCnt = 0;
@@ -1351,10 +1351,10 @@ namespace IxsaNor
 					sendBuffer[9] = (byte)'9';
 					sendBuffer[10] = (byte)'9';
 
-					sendBuffer[12] = (byte)(0xff);
-					sendBuffer[13] = (byte)(0xff);
-					sendBuffer[14] = (byte)34;
-					sendBuffer[15] = (byte)2;
+					sendBuffer[12] = 0xff;
+					sendBuffer[13] = 0xff;
+					sendBuffer[14] = 34;
+					sendBuffer[15] = 2;
 					MyTool.getMacFromString(sendBuffer, 16, listBox_Dev.Items[i].ToString().Substring(0, 17));
 
 					int sendCnt = 0;
@@ -1423,10 +1423,10 @@ namespace IxsaNor
 					sendBuffer[9] = (byte)'9';
 					sendBuffer[10] = (byte)'9';
 
-					sendBuffer[12] = (byte)(0xff);
-					sendBuffer[13] = (byte)(0xff);
-					sendBuffer[14] = (byte)34;
-					sendBuffer[15] = (byte)3;
+					sendBuffer[12] = 0xff;
+					sendBuffer[13] = 0xff;
+					sendBuffer[14] = 34;
+					sendBuffer[15] = 3;
 					MyTool.getMacFromString(sendBuffer, 16, listBox_Dev.Items[i].ToString().Substring(0, 17));
 
 					int sendCnt = 0;

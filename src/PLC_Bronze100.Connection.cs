@@ -99,8 +99,8 @@ namespace IxsaNor
             sendBuffer[9] = (byte)'9';
             sendBuffer[10] = (byte)'9';
             sendBuffer[11] = (byte)FwUpdateTool.SG_NET_DEV_CODE_XX.SG_PLC_Bronze100;
-            sendBuffer[12] = (byte)0xff;
-            sendBuffer[13] = (byte)0xff;
+            sendBuffer[12] = 0xff;
+            sendBuffer[13] = 0xff;
         }
 
         private void ComboBox_NetCardSelectedIndexChanged(object sender, EventArgs e)

@@ -103,9 +103,9 @@ namespace IxsaNor
             sendBuffer[9] = (byte)'9';
             sendBuffer[10] = (byte)'9';
             sendBuffer[11] = (byte)FwUpdateTool.SG_NET_DEV_CODE_XX.ECAT_M;
-            sendBuffer[12] = (byte)0xff;
-            sendBuffer[13] = (byte)0xff;
-            sendBuffer[14] = (byte)0x11;
+            sendBuffer[12] = 0xff;
+            sendBuffer[13] = 0xff;
+            sendBuffer[14] = 0x11;
         }
 
         /// <summary>
