@@ -1021,7 +1021,7 @@ namespace IxsaNor
             foreach (TreeNode node in treeView_Slave.Nodes)
             {
                 ECAT_ESI_Device device = (ECAT_ESI_Device)node.Tag;
-                ECAT_SOEM_Device soemClass = ECAT_ESI_Tool.transEsiClassToSoemStruct(device);
+                ECAT_SOEM_Device soemDevice = ECAT_ESI_Tool.transEsiClassToSoemStruct(device);
                 
                 sendDataLen = 22;
                 // Byte 22 carries the slave number, 1 for the first node in the tree. The payload
@@ -1034,7 +1034,7 @@ namespace IxsaNor
                 // bytes per mapping start command, then 8 bytes per ESI start command. After those
                 // comes one bit-length byte per entry of every selected TxPdo, and last the same
                 // for every selected RxPdo.
-                byte[] structBuffer = MyTool.structToByteArray(soemClass);  //转成 byte[]
+                byte[] structBuffer = MyTool.structToByteArray(soemDevice);  //转成 byte[]
                 Array.Copy(structBuffer, 0, sendBuffer, sendDataLen, structBuffer.Length);
                 sendDataLen += structBuffer.Length;
 
