@@ -236,8 +236,7 @@ namespace IxsaNor
             panel_Pdo.Controls.Add(label_Rpdo);
             foreach (ECAT_ESI_PDO pdo in slv.pdoList)
             {
-                ECAT_ESI_PDO tempPdo = pdo;
-                if (tempPdo.type == ECAT_PDO_TYPE.RPDO)
+                if (pdo.type == ECAT_PDO_TYPE.RPDO)
                 {
                     CheckBox checkBox = new CheckBox();
                     checkBox.Location = new Point(0, tempHeight);
@@ -248,18 +247,18 @@ namespace IxsaNor
                     // labelPdoListClick rebuild the same string to find the PDO, and
                     // labelPdoListBackColorRefresh matches the "_XXXX" suffix. Two PDOs producing
                     // the same name resolve to the first in pdoList.
-                    string pdoName = tempPdo.name.Replace(" ", "_").Replace("[", "_").Replace("]", "_");
-                    checkBox.Name = "checkBox_Pdo_" + pdoName + "_" + tempPdo.index.ToString("X4");
-                    checkBox.Checked = tempPdo.selected;
+                    string pdoName = pdo.name.Replace(" ", "_").Replace("[", "_").Replace("]", "_");
+                    checkBox.Name = "checkBox_Pdo_" + pdoName + "_" + pdo.index.ToString("X4");
+                    checkBox.Checked = pdo.selected;
                     checkBox.CheckedChanged += checkBoxPdoCheckChanged;
                     panel_Pdo.Controls.Add(checkBox);
 
                     Label label = new Label();
                     label.Location = new Point(20, tempHeight - 2);
                     label.AutoSize = true;
-                    label.Text = "16#" + tempPdo.index.ToString("X4") + " - " + tempPdo.name;
-                    label.Name = "label_Pdo_" + pdoName + "_" + tempPdo.index.ToString("X4");
-                    if (tempPdo.fix) { label.ForeColor = Color.Red; }
+                    label.Text = "16#" + pdo.index.ToString("X4") + " - " + pdo.name;
+                    label.Name = "label_Pdo_" + pdoName + "_" + pdo.index.ToString("X4");
+                    if (pdo.fix) { label.ForeColor = Color.Red; }
                     else { label.ForeColor = Color.Blue; }
                     label.Click += labelPdoListClick;
                     panel_Pdo.Controls.Add(label);
@@ -277,25 +276,24 @@ namespace IxsaNor
             panel_Pdo.Controls.Add(label_Tpdo);
             foreach (ECAT_ESI_PDO pdo in slv.pdoList)
             {
-                ECAT_ESI_PDO tempPdo = pdo;
-                if (tempPdo.type == ECAT_PDO_TYPE.TPDO)
+                if (pdo.type == ECAT_PDO_TYPE.TPDO)
                 {
                     CheckBox checkBox = new CheckBox();
                     checkBox.Location = new Point(0, tempHeight);
                     checkBox.AutoSize = true;
                     checkBox.Text = "";
-                    string pdoName = tempPdo.name.Replace(" ", "_").Replace("[", "_").Replace("]", "_");
-                    checkBox.Name = "checkBox_Pdo_" + pdoName + "_" + tempPdo.index.ToString("X4");
-                    checkBox.Checked = tempPdo.selected;
+                    string pdoName = pdo.name.Replace(" ", "_").Replace("[", "_").Replace("]", "_");
+                    checkBox.Name = "checkBox_Pdo_" + pdoName + "_" + pdo.index.ToString("X4");
+                    checkBox.Checked = pdo.selected;
                     checkBox.CheckedChanged += checkBoxPdoCheckChanged;
                     panel_Pdo.Controls.Add(checkBox);
 
                     Label label = new Label();
                     label.Location = new Point(20, tempHeight - 2);
                     label.AutoSize = true;
-                    label.Text = "16#" + tempPdo.index.ToString("X4") + " - " + tempPdo.name;
-                    label.Name = "label_Pdo_" + pdoName + "_" + tempPdo.index.ToString("X4");
-                    if (tempPdo.fix) { label.ForeColor = Color.Red; }
+                    label.Text = "16#" + pdo.index.ToString("X4") + " - " + pdo.name;
+                    label.Name = "label_Pdo_" + pdoName + "_" + pdo.index.ToString("X4");
+                    if (pdo.fix) { label.ForeColor = Color.Red; }
                     else { label.ForeColor = Color.Blue; }
                     label.Click += labelPdoListClick;
                     panel_Pdo.Controls.Add(label);
@@ -1442,34 +1440,32 @@ namespace IxsaNor
                         {
                             foreach (ECAT_ESI_PDO pdo in currentModule.txPdoList)
                             {
-                                ECAT_ESI_PDO tempPdo = pdo;
                                 // Display-only offset, using the same formula as
                                 // AddModulePdosToDevice, so the tree shows the indices the
                                 // device's PDO list holds.
-                                ushort pdoDispIndex = (ushort)(tempPdo.index + slotInstanceIndex * pdoIncrement);
+                                ushort pdoDispIndex = (ushort)(pdo.index + slotInstanceIndex * pdoIncrement);
                                 
                                 TreeNode pdoNode = new TreeNode(string.Format(
-                                    "{0} (0x{1:X4})", tempPdo.name, pdoDispIndex));
-                                pdoNode.Tag = tempPdo;
+                                    "{0} (0x{1:X4})", pdo.name, pdoDispIndex));
+                                pdoNode.Tag = pdo;
                                 itemNode.Nodes.Add(pdoNode);
 
-                                if (tempPdo.mapList != null && tempPdo.mapList.Count > 0)
+                                if (pdo.mapList != null && pdo.mapList.Count > 0)
                                 {
-                                    foreach (ECAT_ESI_OBJ_SubItem sub in tempPdo.mapList)
+                                    foreach (ECAT_ESI_OBJ_SubItem sub in pdo.mapList)
                                     {
-                                        ECAT_ESI_OBJ_SubItem tempSub = sub;
                                         ushort subDispIndex;
-                                        if (tempSub.index != 0)
+                                        if (sub.index != 0)
                                         {
-                                            subDispIndex = (ushort)(tempSub.index + slotInstanceIndex * indexIncrement);
+                                            subDispIndex = (ushort)(sub.index + slotInstanceIndex * indexIncrement);
                                         }
                                         else
                                         {
                                             subDispIndex = 0;
                                         }
                                         TreeNode subNode = new TreeNode(string.Format(
-                                            "{0} (0x{1:X4}:{2})", tempSub.name, subDispIndex, tempSub.subIndex));
-                                        subNode.Tag = tempSub;
+                                            "{0} (0x{1:X4}:{2})", sub.name, subDispIndex, sub.subIndex));
+                                        subNode.Tag = sub;
                                         pdoNode.Nodes.Add(subNode);
                                     }
                                 }
@@ -1479,31 +1475,29 @@ namespace IxsaNor
                         {
                             foreach (ECAT_ESI_PDO pdo in currentModule.rxPdoList)
                             {
-                                ECAT_ESI_PDO tempPdo = pdo;
-                                ushort pdoDispIndex = (ushort)(tempPdo.index + slotInstanceIndex * pdoIncrement);
+                                ushort pdoDispIndex = (ushort)(pdo.index + slotInstanceIndex * pdoIncrement);
                                 
                                 TreeNode pdoNode = new TreeNode(string.Format(
-                                    "{0} (0x{1:X4})", tempPdo.name, pdoDispIndex));
-                                pdoNode.Tag = tempPdo;
+                                    "{0} (0x{1:X4})", pdo.name, pdoDispIndex));
+                                pdoNode.Tag = pdo;
                                 itemNode.Nodes.Add(pdoNode);
 
-                                if (tempPdo.mapList != null && tempPdo.mapList.Count > 0)
+                                if (pdo.mapList != null && pdo.mapList.Count > 0)
                                 {
-                                    foreach (ECAT_ESI_OBJ_SubItem sub in tempPdo.mapList)
+                                    foreach (ECAT_ESI_OBJ_SubItem sub in pdo.mapList)
                                     {
-                                        ECAT_ESI_OBJ_SubItem tempSub = sub;
                                         ushort subDispIndex;
-                                        if (tempSub.index != 0)
+                                        if (sub.index != 0)
                                         {
-                                            subDispIndex = (ushort)(tempSub.index + slotInstanceIndex * indexIncrement);
+                                            subDispIndex = (ushort)(sub.index + slotInstanceIndex * indexIncrement);
                                         }
                                         else
                                         {
                                             subDispIndex = 0;
                                         }
                                         TreeNode subNode = new TreeNode(string.Format(
-                                            "{0} (0x{1:X4}:{2})", tempSub.name, subDispIndex, tempSub.subIndex));
-                                        subNode.Tag = tempSub;
+                                            "{0} (0x{1:X4}:{2})", sub.name, subDispIndex, sub.subIndex));
+                                        subNode.Tag = sub;
                                         pdoNode.Nodes.Add(subNode);
                                     }
                                 }
@@ -1552,20 +1546,18 @@ namespace IxsaNor
                 {
                     foreach (ECAT_ESI_PDO pdo in module.txPdoList)
                     {
-                        ECAT_ESI_PDO tempPdo = pdo;
                         TreeNode pdoNode = new TreeNode(string.Format(
-                            "{0} (0x{1:X4})", tempPdo.name, tempPdo.index));
-                        pdoNode.Tag = tempPdo;
+                            "{0} (0x{1:X4})", pdo.name, pdo.index));
+                        pdoNode.Tag = pdo;
                         moduleNode.Nodes.Add(pdoNode);
 
-                        if (tempPdo.mapList != null && tempPdo.mapList.Count > 0)
+                        if (pdo.mapList != null && pdo.mapList.Count > 0)
                         {
-                            foreach (ECAT_ESI_OBJ_SubItem sub in tempPdo.mapList)
+                            foreach (ECAT_ESI_OBJ_SubItem sub in pdo.mapList)
                             {
-                                ECAT_ESI_OBJ_SubItem tempSub = sub;
                                 TreeNode subNode = new TreeNode(string.Format(
-                                    "{0} (0x{1:X4}:{2})", tempSub.name, tempSub.index, tempSub.subIndex));
-                                subNode.Tag = tempSub;
+                                    "{0} (0x{1:X4}:{2})", sub.name, sub.index, sub.subIndex));
+                                subNode.Tag = sub;
                                 pdoNode.Nodes.Add(subNode);
                             }
                         }
@@ -1575,20 +1567,18 @@ namespace IxsaNor
                 {
                     foreach (ECAT_ESI_PDO pdo in module.rxPdoList)
                     {
-                        ECAT_ESI_PDO tempPdo = pdo;
                         TreeNode pdoNode = new TreeNode(string.Format(
-                            "{0} (0x{1:X4})", tempPdo.name, tempPdo.index));
-                        pdoNode.Tag = tempPdo;
+                            "{0} (0x{1:X4})", pdo.name, pdo.index));
+                        pdoNode.Tag = pdo;
                         moduleNode.Nodes.Add(pdoNode);
 
-                        if (tempPdo.mapList != null && tempPdo.mapList.Count > 0)
+                        if (pdo.mapList != null && pdo.mapList.Count > 0)
                         {
-                            foreach (ECAT_ESI_OBJ_SubItem sub in tempPdo.mapList)
+                            foreach (ECAT_ESI_OBJ_SubItem sub in pdo.mapList)
                             {
-                                ECAT_ESI_OBJ_SubItem tempSub = sub;
                                 TreeNode subNode = new TreeNode(string.Format(
-                                    "{0} (0x{1:X4}:{2})", tempSub.name, tempSub.index, tempSub.subIndex));
-                                subNode.Tag = tempSub;
+                                    "{0} (0x{1:X4}:{2})", sub.name, sub.index, sub.subIndex));
+                                subNode.Tag = sub;
                                 pdoNode.Nodes.Add(subNode);
                             }
                         }
@@ -1910,15 +1900,14 @@ namespace IxsaNor
                 bool isFirstPdo = true;
                 foreach (ECAT_ESI_PDO pdo in module.txPdoList)
                 {
-                    ECAT_ESI_PDO tempPdo = pdo;
-                    ECAT_ESI_PDO clonedPdo = MyTool.DeepClone<ECAT_ESI_PDO>(tempPdo);
+                    ECAT_ESI_PDO clonedPdo = MyTool.DeepClone<ECAT_ESI_PDO>(pdo);
                     
                     // PDO indices shift by instance × slotPdoIncrement, and entry indices by
                     // instance × slotIndexIncrement. Entries with index 0 stay 0. Example:
                     // instance 2, PDO increment 1, index increment 0x10 turns PDO 0x1A00 into
                     // 0x1A02 and entry 0x6000 into 0x6020. The ushort cast wraps sums above
                     // 0xFFFF.
-                    clonedPdo.index = (ushort)(tempPdo.index + globalSlotIndex * pdoIncrement);
+                    clonedPdo.index = (ushort)(pdo.index + globalSlotIndex * pdoIncrement);
                     clonedPdo.selected = isFirstPdo;  // 只有第一个PDO默认选中
                     isFirstPdo = false;
                     clonedPdo.isFromModule = true;
@@ -1927,10 +1916,9 @@ namespace IxsaNor
                     {
                         foreach (ECAT_ESI_OBJ_SubItem obj in clonedPdo.mapList)
                         {
-                            ECAT_ESI_OBJ_SubItem tempObj = obj;
-                            if (tempObj.index != 0)
+                            if (obj.index != 0)
                             {
-                                tempObj.index = (ushort)(tempObj.index + globalSlotIndex * indexIncrement);
+                                obj.index = (ushort)(obj.index + globalSlotIndex * indexIncrement);
                             }
                         }
                     }
@@ -1939,7 +1927,7 @@ namespace IxsaNor
                     // TreeView_SlaveAfterSelect and labelPdoListClick search for, so its format
                     // must stay in step with all three. Example: "Inputs" in slot 3 of module
                     // "AI4" becomes "Inputs[Module_3_AI4]".
-                    clonedPdo.name = string.Format("{0}[Module_{1}_{2}]", tempPdo.name, globalSlotIndex, module.name);
+                    clonedPdo.name = string.Format("{0}[Module_{1}_{2}]", pdo.name, globalSlotIndex, module.name);
                     
                     device.pdoList.Add(clonedPdo);
                 }
@@ -1949,10 +1937,9 @@ namespace IxsaNor
                 bool isFirstPdo = true;
                 foreach (ECAT_ESI_PDO pdo in module.rxPdoList)
                 {
-                    ECAT_ESI_PDO tempPdo = pdo;
-                    ECAT_ESI_PDO clonedPdo = MyTool.DeepClone<ECAT_ESI_PDO>(tempPdo);
+                    ECAT_ESI_PDO clonedPdo = MyTool.DeepClone<ECAT_ESI_PDO>(pdo);
                     
-                    clonedPdo.index = (ushort)(tempPdo.index + globalSlotIndex * pdoIncrement);
+                    clonedPdo.index = (ushort)(pdo.index + globalSlotIndex * pdoIncrement);
                     clonedPdo.selected = isFirstPdo;  // 只有第一个PDO默认选中
                     isFirstPdo = false;
                     clonedPdo.isFromModule = true;
@@ -1961,15 +1948,14 @@ namespace IxsaNor
                     {
                         foreach (ECAT_ESI_OBJ_SubItem obj in clonedPdo.mapList)
                         {
-                            ECAT_ESI_OBJ_SubItem tempObj = obj;
-                            if (tempObj.index != 0)
+                            if (obj.index != 0)
                             {
-                                tempObj.index = (ushort)(tempObj.index + globalSlotIndex * indexIncrement);
+                                obj.index = (ushort)(obj.index + globalSlotIndex * indexIncrement);
                             }
                         }
                     }
 
-                    clonedPdo.name = string.Format("{0}[Module_{1}_{2}]", tempPdo.name, globalSlotIndex, module.name);
+                    clonedPdo.name = string.Format("{0}[Module_{1}_{2}]", pdo.name, globalSlotIndex, module.name);
                     
                     device.pdoList.Add(clonedPdo);
                 }
