@@ -425,7 +425,8 @@ namespace IxsaNor
 		
 		/// <summary>
 		/// Both threads use udpSocket, so the socket must already exist when this is called. Each
-		/// call starts a new pair of threads and replaces the references in sendThread and receiveThread.
+		/// call starts a new pair of threads and replaces the references in sendThread and
+		/// receiveThread.
 		/// </summary>
 		private void createSendReceiveThread()
 		{
@@ -478,8 +479,8 @@ namespace IxsaNor
 					receiveCount=0;
 					for(i=0;i<received;i++)
 					{
-						// received is at most 65536, the size of receiveBuffer, so one datagram always
-						// fits here.
+						// received is at most 65536, the size of receiveBuffer, so one datagram
+						// always fits here.
 						receiveBuffer[receiveCount++]=recData[i];
 					}
 				}

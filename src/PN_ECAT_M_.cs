@@ -735,8 +735,8 @@ namespace IxsaNor
         private void ComboBox_NetCardSelectedIndexChanged(object sender, EventArgs e)
         {
             // Stops the threads and closes the socket of the previous adapter before opening a new
-            // one. On the first selection sendThread and udpSocket are still null, and the resulting
-            // exception is swallowed.
+            // one. On the first selection sendThread and udpSocket are still null, and the
+            // resulting exception is swallowed.
             try
             {//搜索和写入线程关闭
                 sendThread.Abort();
